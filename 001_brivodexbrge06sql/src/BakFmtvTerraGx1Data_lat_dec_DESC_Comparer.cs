@@ -1,0 +1,15 @@
+using System;
+using System.Collections;
+namespace brivodex.br.ge06.sql
+{
+
+	/// <summary>
+	/// Sorts by lat_dec descending by negating CompareTo.
+	/// </summary>
+	public class BakFmtvTerraGx1Data_lat_dec_DESC_Comparer:IComparer {
+		public int Compare(object x, object y)
+				{
+				return (-1)*(((BakFmtvTerraGx1Data)x).lat_dec.CompareTo(((BakFmtvTerraGx1Data)y).lat_dec));
+				}
+    }
+}

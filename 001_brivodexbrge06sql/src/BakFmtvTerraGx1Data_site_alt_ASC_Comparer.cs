@@ -1,0 +1,15 @@
+using System;
+using System.Collections;
+namespace brivodex.br.ge06.sql
+{
+
+	/// <summary>
+	/// Sorts by site_alt ascending, with no null handling.
+	/// </summary>
+	public class BakFmtvTerraGx1Data_site_alt_ASC_Comparer:IComparer {
+		public int Compare(object x, object y)
+				{
+				return((BakFmtvTerraGx1Data)x).site_alt.CompareTo(((BakFmtvTerraGx1Data)y).site_alt);
+				}
+    }
+}

@@ -1,0 +1,17 @@
+using System.Collections;
+using brivodex.br.ge06.utils;
+
+namespace brivodex.br.ge06.sql
+{
+	/// <summary>
+	/// Descending by nb_test_pts. Both arguments must be BakRrcContourData.
+	/// </summary>
+	public class BakRrcContourData_nb_test_pts_DESC_Comparer : IComparer
+	{
+		public int Compare(object x, object y)
+		{
+			return -((BakRrcContourData)x).nb_test_pts.CompareTo(((BakRrcContourData)y).nb_test_pts);
+		}
+	}
+
+}

@@ -1,0 +1,17 @@
+using System.Collections;
+using brivodex.br.ge06.utils;
+
+namespace brivodex.br.ge06.sql
+{
+	/// <summary>
+	/// Ascending by id. Both arguments must be BakRrcSubAreaData.
+	/// </summary>
+	public class BakRrcSubAreaData_id_ASC_Comparer : IComparer
+	{
+		public int Compare(object x, object y)
+		{
+			return ((BakRrcSubAreaData)x).id.CompareTo(((BakRrcSubAreaData)y).id);
+		}
+	}
+
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections;
+
+namespace brivodex.br.ge06.sql
+{
+	/// <summary>
+	/// Orders ConformityCalcPtData rows by envelope_fs_h, smallest first; both arguments must be
+	/// ConformityCalcPtData rows.
+	/// </summary>
+	public class ConformityCalcPtData_envelope_fs_h_ASC_Comparer : IComparer
+	{
+		public int Compare(object x, object y){
+			return((((ConformityCalcPtData)x).envelope_fs_h.CompareTo(((ConformityCalcPtData)y).envelope_fs_h))*1);
+		}
+	}
+
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections;
+
+namespace brivodex.br.ge06.sql
+{
+	/// <summary>
+	/// Orders ConformityCalcPtData rows by lon_dec, largest first, by negating the ascending
+	/// comparison result.
+	/// </summary>
+	public class ConformityCalcPtData_lon_dec_DESC_Comparer : IComparer
+	{
+		public int Compare(object x, object y){
+			return((((ConformityCalcPtData)x).lon_dec.CompareTo(((ConformityCalcPtData)y).lon_dec))*-1);
+		}
+	}
+
+}

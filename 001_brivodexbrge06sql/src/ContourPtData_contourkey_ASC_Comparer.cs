@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Data.OleDb;
+using brivodex.br.ge06.sql;
+using brivodex.br.ge06.utils;
+
+namespace brivodex.br.ge06.sql
+{
+	// project 'ge06v3.DPCData.Algorithms', file 'ContourPtData.cs':
+
+	/// <summary> 
+	/// Comparers to ContourPtData, for <c cref="RowCollection"/> <c cref="ContourPtData"/>
+	/// </summary>
+	/// <date> 4/6/2007 </date>
+	public class ContourPtData_contourkey_ASC_Comparer : IComparer
+  { 
+		public int Compare(System.Object x, System.Object y)
+	  { 
+	    // Ascending by contourkey. Points of the same contour stay adjacent, but their order
+	    // within it is not fixed by this comparer.
+	    return ((ContourPtData) x).contourkey.CompareTo(((ContourPtData) y).contourkey);
+	  }
+	} // end class ContourPtData_contourkey_ASC_Comparer
+} // namespace brivodex.br.ge06.sql

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Data.OleDb;
+using brivodex.br.ge06.sql;
+using brivodex.br.ge06.utils;
+
+namespace brivodex.br.ge06.sql
+{
+	// project 'ge06v3.DPCData.Algorithms', file 'ContourPtData.cs':
+
+	/// <summary> 
+	/// Comparers to ContourPtData, for <c cref="RowCollection"/> <c cref="ContourPtData"/>
+	/// </summary>
+	/// <date> 4/6/2007 </date>
+	public class ContourPtData_lat_dec_ASC_Comparer : IComparer
+  { 
+		public int Compare(System.Object x, System.Object y)
+	  { 
+	    // Ascending by lat_dec with Double.CompareTo. A missing latitude is stored as 0.0 and
+	    // sorts among equator points.
+	    return ((ContourPtData) x).lat_dec.CompareTo(((ContourPtData) y).lat_dec);
+	  }
+	} // end class ContourPtData_lat_dec_ASC_Comparer
+} // namespace brivodex.br.ge06.sql

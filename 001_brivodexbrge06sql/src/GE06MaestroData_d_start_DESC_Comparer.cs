@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using brivodex.br.ge06.utils;
+using System.Xml.Serialization;
+
+namespace  brivodex.br.ge06.sql {
+   	
+   /// <summary>
+   /// Descending order, so rows with a missing start date come last.
+   /// </summary>
+   public class GE06MaestroData_d_start_DESC_Comparer : IComparer {
+   	  public int Compare( object x, object y) { 
+      	GE06MaestroData	left	=	(GE06MaestroData)x;
+      	GE06MaestroData	right	=	(GE06MaestroData)y;
+return -(left.d_start).CompareTo(right.d_start);
+		  }
+   }
+    
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections;
+using brivodex.br.ge06.utils;
+using System.Xml.Serialization;
+
+namespace  brivodex.br.ge06.sql {
+   	
+   public class GE06logData_terrakey_ASC_Comparer : IComparer {
+   	  public int Compare( object x, object y) { 
+		  return ((GE06logData)x).terrakey.CompareTo(((GE06logData)y).terrakey); }
+   }
+    
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections;
+
+namespace brivodex.br.ge06.sql {
+	/// <summary>
+	/// Ascending order on freq_max, as given by the field type's own CompareTo.
+	/// </summary>
+	public class NoticeFmtvTerraData_freq_max_ASC_Comparer : IComparer {
+
+		#region IComparer Members
+		public int Compare(object x, object y) {
+		    return ((NoticeFmtvTerraData)x).freq_max.CompareTo(((NoticeFmtvTerraData)y).freq_max);
+		}
+		#endregion
+
+	}
+
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections;
+
+namespace brivodex.br.ge06.sql {
+	/// <summary>
+	/// Descending order on freq_min, made by negating the ascending comparison.
+	/// </summary>
+	public class NoticeFmtvTerraData_freq_min_DESC_Comparer : IComparer {
+
+		#region IComparer Members
+		public int Compare(object x, object y) {
+		    return -((NoticeFmtvTerraData)x).freq_min.CompareTo(((NoticeFmtvTerraData)y).freq_min);
+		}
+		#endregion
+
+	}
+
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Collections;
+
+namespace brivodex.br.ge06.sql {
+	/// <summary>
+	/// Descending order on adm with nulls last, which mirrors the ascending comparer exactly.
+	/// </summary>
+	public class NoticeGe06AdmAffectedBroadData_adm_DESC_Comparer : IComparer {
+
+		#region IComparer Members
+		public int Compare(object x, object y) {
+		    NoticeGe06AdmAffectedBroadData xedited = (NoticeGe06AdmAffectedBroadData)x;  
+		    NoticeGe06AdmAffectedBroadData yedited = (NoticeGe06AdmAffectedBroadData)y;
+		    if ((xedited.adm == null) && (yedited.adm == null))
+		      return 0;
+		    else if (xedited.adm == null)
+		      return 1;
+		    else if (yedited.adm == null)
+		      return -1;
+		    else
+		      return -xedited.adm.CompareTo(yedited.adm);
+		}
+		#endregion
+
+	}
+
+}

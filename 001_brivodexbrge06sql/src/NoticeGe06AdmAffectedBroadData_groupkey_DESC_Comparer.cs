@@ -1,0 +1,18 @@
+using System;
+using System.Collections;
+
+namespace brivodex.br.ge06.sql {
+	/// <summary>
+	/// Descending order on groupkey, made by negating the ascending result.
+	/// </summary>
+	public class NoticeGe06AdmAffectedBroadData_groupkey_DESC_Comparer : IComparer {
+
+		#region IComparer Members
+		public int Compare(object x, object y) {
+		    return -((NoticeGe06AdmAffectedBroadData)x).groupkey.CompareTo(((NoticeGe06AdmAffectedBroadData)y).groupkey);
+		}
+		#endregion
+
+	}
+
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections;
+namespace brivodex.br.ge06.sql
+{
+	//My Comparer for dist of NoticeGe06GeomContour
+	public class NoticeGe06GeomContourData_dist_DESC_Comparer : IComparer
+	{
+		#region IComparer Members
+
+		/// <summary>
+		/// Descending by dist. Negating puts NaN values after every number.
+		/// </summary>
+		public int Compare(object x, object y)
+		{
+			return -((NoticeGe06GeomContourData)x).dist.CompareTo(((NoticeGe06GeomContourData)y).dist);
+	        }
+
+		#endregion
+	}
+}

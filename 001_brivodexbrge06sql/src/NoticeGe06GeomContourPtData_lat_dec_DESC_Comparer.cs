@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+namespace brivodex.br.ge06.sql
+{
+	//My Comparer for lat_dec of NoticeGe06GeomContourPt
+	public class NoticeGe06GeomContourPtData_lat_dec_DESC_Comparer : IComparer
+	{
+		#region IComparer Members
+
+		/// <summary>
+		/// Descending by lat_dec. Unset points at NegativeInfinity and NaN values end up at the
+		/// end.
+		/// </summary>
+		public int Compare(object x, object y)
+		{
+			return -((NoticeGe06GeomContourPtData)x).lat_dec.CompareTo(((NoticeGe06GeomContourPtData)y).lat_dec);
+	        }
+
+		#endregion
+	}
+}

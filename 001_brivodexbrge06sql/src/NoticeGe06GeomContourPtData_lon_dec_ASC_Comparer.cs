@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+namespace brivodex.br.ge06.sql
+{
+	//My Comparer for lon_dec of NoticeGe06GeomContourPt
+	public class NoticeGe06GeomContourPtData_lon_dec_ASC_Comparer : IComparer
+	{
+		#region IComparer Members
+
+		/// <summary>
+		/// Ascending by lon_dec. Points left at the NegativeInfinity default sort first, before all
+		/// real longitudes.
+		/// </summary>
+		public int Compare(object x, object y)
+		{
+			return ((NoticeGe06GeomContourPtData)x).lon_dec.CompareTo(((NoticeGe06GeomContourPtData)y).lon_dec);
+	        }
+
+		#endregion
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections;
+namespace brivodex.br.ge06.sql
+{
+	//My Comparer for groupkey of NoticeGe06RefPt
+	public class NoticeGe06RefPtData_groupkey_DESC_Comparer : IComparer
+	{
+		#region IComparer Members
+
+		/// <summary>
+		/// Descending by groupkey. Negating is exact because int CompareTo returns -1, 0 or 1.
+		/// </summary>
+		public int Compare(object x, object y)
+		{
+			return -((NoticeGe06RefPtData)x).groupkey.CompareTo(((NoticeGe06RefPtData)y).groupkey);
+	        }
+
+		#endregion
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+
+namespace brivodex.br.ge06.sql
+{
+    /// <summary>
+    /// Ascending order on azm_max_e. Null columns hold NegativeInfinity and sort first.
+    /// </summary>
+    public class OSAntData_azm_max_e_ASC_Comparer : IComparer
+    {
+        public int Compare(object x, object y)
+        {
+            OSAntData xx = (OSAntData)x;
+            OSAntData yy = (OSAntData)y;
+            
+            return xx.azm_max_e.CompareTo(yy.azm_max_e);
+        }
+    }
+}

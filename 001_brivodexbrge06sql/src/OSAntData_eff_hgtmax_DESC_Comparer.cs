@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+
+namespace brivodex.br.ge06.sql
+{
+    /// <summary>
+    /// Descending order on eff_hgtmax. Null columns hold int.MinValue and sort last.
+    /// </summary>
+    public class OSAntData_eff_hgtmax_DESC_Comparer : IComparer
+    {
+        public int Compare(object x, object y)
+        {
+            OSAntData xx = (OSAntData)x;
+            OSAntData yy = (OSAntData)y;
+            
+            return -xx.eff_hgtmax.CompareTo(yy.eff_hgtmax);
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+
+namespace brivodex.br.ge06.sql
+{
+    /// <summary>
+    /// Ascending order on hgt_agl. Null columns hold NegativeInfinity and sort first.
+    /// </summary>
+    public class OSAntData_hgt_agl_ASC_Comparer : IComparer
+    {
+        public int Compare(object x, object y)
+        {
+            OSAntData xx = (OSAntData)x;
+            OSAntData yy = (OSAntData)y;
+            
+            return xx.hgt_agl.CompareTo(yy.hgt_agl);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Collections;
+
+namespace brivodex.br.ge06.sql
+{
+	/// <summary>
+	/// Sorts by nfs ascending in numeric order, with no null handling.
+	/// </summary>
+	public class OSOutputData_nfs_ASC_Comparer : IComparer
+	{
+		public int Compare(Object x, Object y)
+        {
+			return ((OSOutputData)x).nfs.CompareTo(((OSOutputData)y).nfs);
+        }
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+
+namespace brivodex.br.ge06.sql
+{
+
+	/// <summary>
+	/// Generated comparer class for order by clause and sorting
+	/// </summary>
+	
+	public class PubHistData_terrakey_ASC_Comparer : IComparer
+    {
+        #region IComparer Members
+
+        public int Compare(object x, object y) 
+        {
+            return ((PubHistData) x).terrakey.CompareTo(((PubHistData) y).terrakey);
+        }
+
+        #endregion
+	}
+}

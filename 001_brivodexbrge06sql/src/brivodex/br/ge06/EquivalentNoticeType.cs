@@ -1,0 +1,7 @@
+namespace brivodex.br.ge06
+{
+	/// <summary>
+	/// The values start at 1, so 0 is not a defined member.
+	/// </summary>
+	public enum EquivalentNoticeType{T11=1, T12=2, T13=3, T14=4}	
+}

@@ -1,0 +1,18 @@
+namespace brivodex.br.ge06.utils
+{
+	/// <summary>
+	/// NTFD_RR-Part.
+	/// </summary>
+	public enum NTFD_RR_part
+	{
+		Part1,
+		Part2,
+		Part2B,
+		Part3,
+		Recorded, // NTF publicada, or assignment published as recorded (Board decided it and operators need to be notified about that).
+		/// <summary>
+		/// UNDEFINED is 5, so a default or zeroed field reads as Part1, not UNDEFINED.
+		/// </summary>
+		UNDEFINED,
+	}
+}
