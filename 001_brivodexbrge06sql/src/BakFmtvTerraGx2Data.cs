@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
-using Ingres.Utility;
 using Ingres.Client;
 using brivodex.br.ge06.utils;
-using brivodex.br.ge06.shapefile;
 
 namespace brivodex.br.ge06.sql
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using brivodex.br.ge06.utils;
-using brivodex.br.ge06.cr;
-using brivodex.br.ge06.fmtv;
 
 namespace brivodex.br.ge06.sql {
 

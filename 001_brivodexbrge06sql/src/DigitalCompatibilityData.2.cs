@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using brivodex.sql;
-using brivodex.utils;
 
 namespace brivodex.br.ge06.sql
 {

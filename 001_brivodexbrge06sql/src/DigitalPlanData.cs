@@ -6,7 +6,7 @@ namespace brivodex.br.ge06.sql
 	/// Data holder for one plan entry. Every field is a plain get/set property with no validation,
 	/// so any value a caller assigns, including null strings, is stored and returned unchanged.
 	/// </summary>
-	public class DigitalPlanData : brivodex.br.ge06.sql.IModificationable, brivodex.br.ge06.sql.INoticeTypeable, brivodex.br.ge06.sql.ITerrakeyable, brivodex.br.ge06.sql.ISelectFlaggable
+	public class DigitalPlanData : brivodex.br.ge06.IModificationable, brivodex.br.ge06.INoticeTypeable, brivodex.br.ge06.ITerrakeyable, brivodex.br.ge06.ISelectFlaggable
 	{
 		/// <summary>
 		/// Selection state for the entry. It has a sort order like any data field.

@@ -1,6 +1,5 @@
 /* Generated code - Begin */
 using brivodex.br.ge06.utils;
-using UtilsGIS;
 using System;
 using System.Data.Common;
 using System.Data.Odbc;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using brivodex.br.ge06.utils;
 using brivodex.br.ge06.sql;
-using brivodex.br.ge06.controls;
 using Ingres.Client;
 
 namespace brivodex.br.ge06.sql

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using brivodex.br.ge06.sql;
 using brivodex.br.ge06.utils;
-using org.easyorm.commons;
 using System.Data;
 
 namespace brivodex.br.ge06.sql

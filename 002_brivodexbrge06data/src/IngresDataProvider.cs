@@ -189,7 +189,7 @@ namespace brivodex.br.ge06.data
 			{
 				// Plan and Adm are put into the SQL text as quoted literals, so every value goes
 				// through EscapeSqlLiteral first.
-				string constraint="where t.fragment = '"+EscapeSqlLiteral(webSelPar.Plan)+"' and t.is_public='TRUE' and t.is_notice = 'TRUE' and t.stage = 'COORD' ";
+				string constraint="where t.fragment = '"+EscapeSqlLiteral(webSelPar.Plan.ToString())+"' and t.is_public='TRUE' and t.is_notice = 'TRUE' and t.stage = 'COORD' ";
 				// Affected mode keeps notices whose terrakey has COORD REQUIRED for this Adm.
 				// Otherwise the filter is on the notice's own adm.
 				if(webSelPar.IsAffected)

@@ -3,13 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using brivodex.br.ge06;
-using brivodex.br.ge06.data.QueryBuilder;
-using brivodex.br.ge06.data.utils;
-using brivodex.br.ge06.data.utils.data;
 using brivodex.br.ge06.utils;
-using brivodex.br.ge06.utils.data;
-using brivodex.br.ge06.utils.strbuilder;
-using brivodex.br.ge06.utils.terrath;
 using sqlQueryProvider;
 
 namespace brivodex.br.ge06.data

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using brivodex.br.ge06.utils;
-using brivodex.br.ge06.exceptionhandling;
 using brivodex.br.ge06;
 using sqlQueryProvider;
 using System.Data.OleDb;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using brivodex.br.ge06.app;
 using brivodex.br.ge06.utils;
 using sqlQueryProvider;
-using brivodex.br.ge06.existing.lib;
 
 namespace brivodex.br.ge06.data
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using brivodex.br.ge06.sql;
 using sqlQueryProvider;
 using brivodex.br.ge06.utils;
-using dataRetriever;
 using brivodex.br.ge06;
 
 namespace brivodex.br.ge06.data

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using brivodex.br.ge06.utils;
 using brivodex.br.ge06.sql;
-using brivodex.br.ge06.conform;
 using System.Data;
 using brivodex.br.ge06;
 using sqlQueryProvider;

@@ -14,8 +14,6 @@ using sqlQueryProvider;
 using brivodex.br.ge06.sql;
 using brivodex.br.ge06.utils;
 using System.Text;
-using brivodex.br.ge06.eqModel;
-using ThreadSafeLog;
 
 using DBHost = brivodex.br.ge06.DBHost;
 

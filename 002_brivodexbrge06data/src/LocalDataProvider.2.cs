@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
 
-using brivodex.br.ge06.messageForPopup;
 using brivodex.br.ge06.utils;
 using brivodex.br.ge06.sql;
 using sqlQueryProvider;

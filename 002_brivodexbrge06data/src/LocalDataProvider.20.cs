@@ -9,7 +9,6 @@ using brivodex.br.ge06.sql;
 using brivodex.br.ge06.utils;
 using sqlQueryProvider;
 using System.Windows.Forms;
-using brivodex.br.ge06.prepareData;
 
 #endregion
 

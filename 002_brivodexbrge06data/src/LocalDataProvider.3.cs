@@ -473,6 +473,73 @@ namespace brivodex.br.ge06.data
 
 
         /// <summary>
+        /// Atomic update of one string field in FMTV_Terra_GX for a list of terrakeys: the rows are
+        /// read with the consumer, the field is set to newStr where it holds oldStr (whatever it
+        /// holds when oldStr is null), d_updated is stamped and the changed rows are written back.
+        /// A null field only stamps d_updated (a "touch").
+        /// </summary>
+        private void UpdateStringField<TConsumer, TData>(List<int> tks, string field, string oldStr, string newStr)
+            where TConsumer : IReaderConsumer<TData>, new()
+        {
+            UpdateTerraField<TConsumer, TData>(tks, field, oldStr, newStr);
+        }
+
+
+        /// <summary>
+        /// Atomic update of one date field in FMTV_Terra_GX for a list of terrakeys; d_updated is
+        /// stamped too. A default(DateTime) is written as NULL.
+        /// </summary>
+        private void UpdateDateField<TConsumer, TData>(List<int> tks, string field, DateTime newDate)
+            where TConsumer : IReaderConsumer<TData>, new()
+        {
+            UpdateTerraField<TConsumer, TData>(tks, field, null, newDate);
+        }
+
+
+        /// <summary>
+        /// Reads the rows of tks (in IN lists of at most BATCH_SIZE_FOR_SELECT_IN keys), sets field
+        /// to newValue on the rows whose field equals oldValue (all rows when oldValue is null),
+        /// stamps d_updated and updates those rows by their primary key.
+        /// </summary>
+        private void UpdateTerraField<TConsumer, TData>(List<int> tks, string field, object oldValue, object newValue)
+            where TConsumer : IReaderConsumer<TData>, new()
+        {
+            if (tks == null || tks.Count == 0)
+            {
+                return;
+            }
+            string table = m_sqlQuery.m_rrc_fmtv_terra;
+            System.Reflection.PropertyInfo piField = (field == null) ? null : typeof(TData).GetProperty(field);
+            System.Reflection.PropertyInfo piUpdated = typeof(TData).GetProperty("d_updated");
+            for (int start = 0; start < tks.Count; start += BATCH_SIZE_FOR_SELECT_IN)
+            {
+                List<int> batch = tks.GetRange(start, Math.Min(BATCH_SIZE_FOR_SELECT_IN, tks.Count - start));
+                TConsumer consumer = new TConsumer();
+                string sql = "SELECT " + consumer.FieldsForSQL + " FROM " + table + " t WHERE t.terrakey IN (" + DBUtil.GetCommaDelimitedStr(batch) + ")";
+                m_dataRetriever.FillReaderConsumer(consumer, sql);
+                List<TData> changed = new List<TData>();
+                foreach (TData row in consumer.Rows)
+                {
+                    if (field != null)
+                    {
+                        if (oldValue != null && !oldValue.Equals(piField.GetValue(row, null)))
+                        {
+                            continue;
+                        }
+                        piField.SetValue(row, newValue, null);
+                    }
+                    if (piUpdated != null)
+                    {
+                        piUpdated.SetValue(row, DateTime.Now, null);
+                    }
+                    changed.Add(row);
+                }
+                m_dataRetriever.Update(table, changed);
+            }
+        }
+
+
+        /// <summary>
         /// Reverses the latest AssignCirc. It deletes the current circular, restores the previous
         /// circular and its publication date as current, removes the GE06 special section, its
         /// history and its totals, and hides notices that no earlier publication made public. All

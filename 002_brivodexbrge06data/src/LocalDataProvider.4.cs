@@ -6,21 +6,12 @@ using Iesi.Collections.Generic;
 
 using brivodex.br.ge06.sql;
 using brivodex.br.ge06.utils;
-using dataRetriever;
 using brivodex.br.ge06.data;
 using sqlQueryProvider;
 using System.Windows.Forms;
 
 namespace brivodex.br.ge06.data {
-    public abstract class LocalDataProvider : AbstractDataProvider {
-        public readonly IDataRetriever m_dataRetriever;
-        public sqlQuery m_sqlQuery;
-
-        protected bool HasResultsTables
-        {
-            get { return false; }
-        }
-
+    public abstract partial class LocalDataProvider : AbstractDataProvider {
         public override List<SpecSecGE06LData> GetSpecSecGE06LData(int specSec) {
             string query = m_sqlQuery.GetSpecSecGE06LData(specSec);
             return CompileSpecSecData<SpecSecGE06LData>(

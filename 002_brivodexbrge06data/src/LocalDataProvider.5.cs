@@ -8,16 +8,7 @@ using brivodex.br.ge06.sql;
 using brivodex.br.ge06.utils;
 
 namespace brivodex.br.ge06.data {
-    public abstract class LocalDataProvider : AbstractDataProvider {
-        protected const string POSTPUB_DONE = "POSTPUB DONE";
-        protected const string RECORDED = "RECORDED";
-        protected const string FALSE = "FALSE";
-        protected const string TRUE = "TRUE";
-        protected const string INIT_PUB = "INIT PUB";
-
-    	public sqlQueryProvider.sqlQuery m_sqlQuery;
-    	public readonly IDataRetriever m_dataRetriever;
-
+    public abstract partial class LocalDataProvider : AbstractDataProvider {
         /// <summary>
         /// Runs the whole post-publication pass for the current circular. The prerequisite checks
         /// run before any transaction starts, so a failed check changes nothing. With isPreview

@@ -13,15 +13,8 @@ namespace brivodex.br.ge06.data
     /// Base for local stores. Each public write runs as one transaction on m_dataRetriever, so
     /// deletes, backups, exam results and log rows are stored or dropped together.
     /// </summary>
-    public abstract class LocalDataProvider : AbstractDataProvider
+    public abstract partial class LocalDataProvider : AbstractDataProvider
     {
-        protected const string FINAL_PUB = "FINAL PUB";
-        protected const string VALIDATED = "VALIDATED";
-        protected const string GE06Process = "GE06Process";
-
-        public sqlQuery m_sqlQuery;
-        public readonly IDataRetriever m_dataRetriever;
-
         public override Dictionary<string, int> BulkImportAllTablesFromProd()
         {
             DataProviderSQLServerDirect pDataProvider = new DataProviderSQLServerDirect(DBHost.HostType.Prod);

@@ -6,7 +6,6 @@ using System.Collections;
 using brivodex.br.ge06.sql;
 using brivodex.br.ge06.utils;
 using System.Text;
-using brivodex.br.ge06.lf.parser;
 using sqlQueryProvider;
 using System.Windows.Forms;
 using brivodex.br;

@@ -581,6 +581,53 @@ namespace brivodex.br.ge06.data
             else
                 return GetDigitalPlan<DigitalPlanFromTerrasysConsumer>(filter, specSecFilterInclude, specSecFilterExclude);
         }
+
+        /// <summary>
+        /// Reads the digital plan rows selected by filter and the special-section filters into the
+        /// consumer's rows. On Ingres the special-section filters are staged in session tables:
+        /// they are declared before the read and dropped after it, all in one transaction (the
+        /// caller's when it holds one).
+        /// </summary>
+        protected List<DigitalPlanData> GetDigitalPlan<TConsumer>(string filter, string specSecFilterInclude, string specSecFilterExclude)
+            where TConsumer : IReaderConsumer<DigitalPlanData>, new()
+        {
+            TConsumer consumer = new TConsumer();
+            string query = m_sqlQuery.retrieveQueryDigitalFeatures(consumer.FieldsForSQL, filter, specSecFilterInclude, specSecFilterExclude, HasPlanRemarks, HasAuxShape);
+            List<string> sqlCreateTemp = new List<string>();
+            List<string> sqlDropTemp = new List<string>();
+            if (m_sqlQuery.m_isIngres)
+            {
+                sqlCreateTemp = m_sqlQuery.retrieveQueryDigitalFeaturesTmpTableCreate(consumer.FieldsForSQL, filter, specSecFilterInclude, specSecFilterExclude, HasPlanRemarks, HasAuxShape);
+                sqlDropTemp = m_sqlQuery.retrieveQueryDigitalFeaturesTmpTableDrop(consumer.FieldsForSQL, filter, specSecFilterInclude, specSecFilterExclude, HasPlanRemarks, HasAuxShape);
+            }
+            if (sqlCreateTemp.Count == 0)
+            {
+                m_dataRetriever.FillReaderConsumer(consumer, query);
+                return consumer.Rows;
+            }
+            bool retain = m_dataRetriever.HasTransaction;
+            bool ok = false;
+            try
+            {
+                if (!retain) m_dataRetriever.StartTransaction();
+                foreach (string s in sqlCreateTemp)
+                {
+                    m_dataRetriever.Execute(s);
+                }
+                m_dataRetriever.FillReaderConsumer(consumer, query);
+                foreach (string s in sqlDropTemp)
+                {
+                    m_dataRetriever.Execute(s);
+                }
+                if (!retain) m_dataRetriever.CommitTransaction();
+                ok = true;
+            }
+            finally
+            {
+                if (!retain && !ok) m_dataRetriever.RollBackTransaction();
+            }
+            return consumer.Rows;
+        }
         
         public override List<DigitalPlanData> GetDigitalPlanOrMIFR(DigitalSelectionParams sp)
         {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using dataRetriever;
-using dataRetriever.sql;
 using Iesi.Collections.Generic;
 using brivodex.br.ge06.sql;
 using brivodex.br.ge06.utils;

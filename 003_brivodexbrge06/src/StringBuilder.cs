@@ -4,13 +4,23 @@ using System.Windows.Forms;
 
 namespace brivodex.br.ge06 {
     /// <summary>
+    /// Where a job writes its report text: the builders below implement it with their plain
+    /// public Append and ToString.
+    /// </summary>
+    public interface AbstractStringBuilder {
+        void Append(string toAppend);
+        string ToString();
+    }
+
+    /// <summary>
     /// Append goes to an in-memory buffer, and ToString returns everything appended so far.
     /// </summary>
     public class StringBuilderStringBuilder : AbstractStringBuilder {
 
         /// <summary>
-        /// These methods hide any base members rather than override them. A call through an
-        /// AbstractStringBuilder reference does not reach them.
+        /// These methods implement AbstractStringBuilder's members. ToString hides object.ToString
+        /// rather than override it, so it is reached through an AbstractStringBuilder reference
+        /// but not through an object reference.
         /// </summary>
         public void Append(string toAppend) {
             sb.Append(toAppend);

@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using brivodex.br.ge06.sql;
 using System.Data;
-using DBHost;
 using System.Windows.Forms;
 using System.Xml;
 using brivodex.br.ge06.utils;
@@ -338,7 +337,7 @@ namespace brivodex.br.ge06
 
         public static BroadcastingPlan GetBroadcatingPlanFromStringPlan(String plan)
         {
-            BroadcastingPlan ePlan = BroadcastingPlan.Invalid;
+            BroadcastingPlan ePlan = BroadcastingPlan.UNDEFINED;
             if (plan == "GE06D") ePlan = BroadcastingPlan.GE06D;
             else if (plan == "GE06A") ePlan = BroadcastingPlan.GE06A;
             else if (plan == "GE84") ePlan = BroadcastingPlan.GE84;
@@ -560,6 +559,56 @@ namespace brivodex.br.ge06
             return noticeType;
         }
 
+        /// <summary>
+        /// Where a server the code names (mail relay, web portal) is reached: the entry for the
+        /// named host here, else the app setting "Server:" + the named host, as "host" or
+        /// "host:port"; this machine (127.0.0.1) when neither is given, so no run reaches a host
+        /// the code names unless a setting says so.
+        /// </summary>
+        public static readonly Dictionary<String, String> ServerSettings = new Dictionary<String, String>();
+
+        public static String GetServerFor(String namedHost)
+        {
+            String server;
+            if (!ServerSettings.TryGetValue(namedHost, out server))
+                server = System.Configuration.ConfigurationManager.AppSettings["Server:" + namedHost];
+            return String.IsNullOrEmpty(server) ? "127.0.0.1" : server.Trim();
+        }
+
+        /// <summary>
+        /// An SMTP client for the server that stands for namedHost, on the setting's port if it
+        /// gives one, else on port.
+        /// </summary>
+        private static SmtpClient NewSmtpClient(String namedHost, int port)
+        {
+            String server = GetServerFor(namedHost);
+            int colon = server.LastIndexOf(':');
+            if (colon > 0)
+            {
+                port = int.Parse(server.Substring(colon + 1));
+                server = server.Substring(0, colon);
+            }
+            return new SmtpClient(server, port);
+        }
+
+        /// <summary>
+        /// The url with its host (and port, if the setting gives one) replaced by the server that
+        /// stands for that host; path and query stay.
+        /// </summary>
+        public static String PointAtServer(String url)
+        {
+            UriBuilder ub = new UriBuilder(url);
+            String server = GetServerFor(ub.Host);
+            int colon = server.LastIndexOf(':');
+            if (colon > 0)
+            {
+                ub.Port = int.Parse(server.Substring(colon + 1));
+                server = server.Substring(0, colon);
+            }
+            ub.Host = server;
+            return ub.Uri.AbsoluteUri;
+        }
+
         public static void SendEmailPortal(String EmailSubject, String EmailBody, String TiesUserEmail, bool isExternal)
         {
             // Create the e-mail message
@@ -572,9 +621,9 @@ namespace brivodex.br.ge06
             if (isExternal) SMTPServer = "203.0.113.22";
             else SMTPServer = "203.0.113.45";
             // Create the SmtpClient object
-            SmtpClient mySmtpClient = new SmtpClient(SMTPServer, 25);
+            SmtpClient mySmtpClient = NewSmtpClient(SMTPServer, 25);
             mySmtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
-            mySmtpClient.UseDefaultCredentials = true;
+            mySmtpClient.Credentials = CredentialCache.DefaultNetworkCredentials; // what UseDefaultCredentials = true sets (Mono throws on that setter)
 
             // Send the e-mail message
             mySmtpClient.Send(Email);
@@ -591,9 +640,9 @@ namespace brivodex.br.ge06
             Email.Subject = EmailSubject;
             Email.Body = EmailBody;
             // Create the SmtpClient object
-            SmtpClient mySmtpClient = new SmtpClient("smtp.mail.example", 25);
+            SmtpClient mySmtpClient = NewSmtpClient("smtp.mail.example", 25);
             mySmtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
-            mySmtpClient.UseDefaultCredentials = true;
+            mySmtpClient.Credentials = CredentialCache.DefaultNetworkCredentials; // what UseDefaultCredentials = true sets (Mono throws on that setter)
 
             // Send the e-mail message
             mySmtpClient.Send(Email);
@@ -630,9 +679,9 @@ namespace brivodex.br.ge06
                 }
             }
             // Create the SmtpClient object
-            SmtpClient mySmtpClient = new SmtpClient("203.0.113.45", 25);
+            SmtpClient mySmtpClient = NewSmtpClient("203.0.113.45", 25);
             mySmtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
-            mySmtpClient.UseDefaultCredentials = true;
+            mySmtpClient.Credentials = CredentialCache.DefaultNetworkCredentials; // what UseDefaultCredentials = true sets (Mono throws on that setter)
 
             // Send the e-mail message
             mySmtpClient.Send(Email);
@@ -646,7 +695,7 @@ namespace brivodex.br.ge06
             HttpWebResponse response = null;
             try
             {
-                request = (HttpWebRequest)WebRequest.Create(_uri);
+                request = (HttpWebRequest)WebRequest.Create(PointAtServer(_uri));
                 request.Credentials = CredentialCache.DefaultCredentials;
                 request.Accept = "text/xml"; 
                 response = (HttpWebResponse)request.GetResponse();
@@ -710,7 +759,7 @@ namespace brivodex.br.ge06
                     if (dr == DialogResult.Yes)
                     {
                         string downloadLink = "http://www.portal.example/PRILATRO-R/conferences/rrc/rrc-04/intersession/progs/RRC_output_display/index.html";
-                        System.Diagnostics.Process.Start(downloadLink);
+                        System.Diagnostics.Process.Start(PointAtServer(downloadLink));
                         isNewVersion = true;
                     }
                 }
@@ -735,7 +784,7 @@ namespace brivodex.br.ge06
             string html = null;
             try
             {                
-                objRequest = WebRequest.Create("http://www.portal.example/cgi-bin/htsh/SRTM3/eff.hgt.srtm3?LON=" + long_dms + "&LAT=" + lat_dms + "&HGT=" + hgt_agl + "&ADM=&SIT=&EAH=EFFHGT&ok=Submit");
+                objRequest = WebRequest.Create(PointAtServer("http://www.portal.example/cgi-bin/htsh/SRTM3/eff.hgt.srtm3?LON=" + long_dms + "&LAT=" + lat_dms + "&HGT=" + hgt_agl + "&ADM=&SIT=&EAH=EFFHGT&ok=Submit"));
                 objResponse = objRequest.GetResponse();
                 Encoding myEncoding = System.Text.Encoding.GetEncoding(1252); 
                 sr = new StreamReader(objResponse.GetResponseStream(), myEncoding); 
@@ -766,7 +815,7 @@ namespace brivodex.br.ge06
             WebRequest objRequest = null;
             try
             {
-                objRequest = WebRequest.Create("http://www.portal.example/PRILATRO-R/conferences/rrc/rrc-04/intersession/progs/RRC_output_display/index.html");
+                objRequest = WebRequest.Create(PointAtServer("http://www.portal.example/PRILATRO-R/conferences/rrc/rrc-04/intersession/progs/RRC_output_display/index.html"));
                 objResponse = objRequest.GetResponse();
                 connectionIsUp = true;
             }

@@ -3,7 +3,6 @@ using System.Data.Common;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using brivodex.br.ge06.utils;
-using brivodex.br.ge06.utils.gisapi;
 using System.Collections;
 using brivodex.br.ge06.sql;
 using System.Data;

@@ -2,10 +2,8 @@ using System;
 
 using System.Data;
 using Ingres.Client;
-using System.Ado.wrappers;
 using System.Data.Common;
 using brivodex.br.ge06.DBHost;
-using System.Data.DataSetExtensions_2._0;
 
 namespace brivodex.br.ge06.data
 {

@@ -100,7 +100,8 @@ namespace brivodex.br.ge06.data
 				hostType == DBHost.HostType.prilatro3 ||
 				hostType == DBHost.HostType.prilatro_sdsu ||
 				hostType == DBHost.HostType.prilatro_sdsu_habsburgo ||
-				hostType == DBHost.HostType.test2)
+				hostType == DBHost.HostType.test2 ||
+				hostType == DBHost.HostType.PROD)
 				hostName = "sql-main.example";
 
 			string dbName = "BR_GE06";

@@ -19,6 +19,7 @@ using brivodex.br.sts;
 
 namespace tempPrepareInputDB
 {
+    using DBHost = brivodex.br.ge06.DBHost;
     public class Form1           : System.Windows.Forms.Form
     {
         private       System.ComponentModel.Container components = null;
@@ -497,6 +498,9 @@ namespace tempPrepareInputDB
         static void Main(string[] args) 
         {
             System.Data.Common.DbConnection connDb = null;
+            // The language chosen by the user is kept in the preference file LANGUAGE_FILE; English when none.
+            string languageCode = PreferencesUtil.ReadString(RunTimeSettings.LanguageSetting.LANGUAGE_FILE);
+            RunTimeSettings.LanguageSetting.localize(languageCode != null ? languageCode : "en");
             // With no arguments the form opens. With arguments the tool runs headless and reports
             // through exit codes and console text.
             if (args != null  &&  args.Length > 0) 
@@ -1034,7 +1038,7 @@ namespace tempPrepareInputDB
                             RefPtData refPt = (RefPtData)groupKeyRefPtArrayList[groupkeysFilteredByRXSiteHgt[gcpd.geom_contourkey]];
                             double az = 0.0, dist = 0.0;
                             Idwm.GEOPPDA(UtilsGIS.GetRadians(refPt.lon_dec), UtilsGIS.GetRadians(refPt.lat_dec), UtilsGIS.GetRadians(gcpd.lon_dec),
-                                UtilsGIS.GetRadians(gcpd.lat_dec), ref dist, ref az);
+                                UtilsGIS.GetRadians(gcpd.lat_dec), out dist, out az);
                         }                        
                     }
 
@@ -1052,7 +1056,7 @@ namespace tempPrepareInputDB
                             RefPtData refPt = (RefPtData)groupKeyRefPtArrayList[fs_contourkeysFilteredByRXSiteHgt[fscpd.fs_contourkey]];
                             double az = 0.0, dist = 0.0;
                             Idwm.GEOPPDA(UtilsGIS.GetRadians(refPt.lon_dec), UtilsGIS.GetRadians(refPt.lat_dec), UtilsGIS.GetRadians(fscpd.lon_dec),
-                                UtilsGIS.GetRadians(fscpd.lat_dec), ref dist, ref az);
+                                UtilsGIS.GetRadians(fscpd.lat_dec), out dist, out az);
 
                             // An FS contour point is flagged when its stored azm differs from the
                             // computed azimuth by more than 0.015, in the units GEOPPDA returns.

@@ -1,12 +1,8 @@
 using System;
 
-using Base.Util;
 
-using Borland.Delphi;
 
-using IdwmDirect;
 
-using IesiCollections;
 
 using TatukGIS.NDK;
 

@@ -271,7 +271,7 @@ namespace brivodex.br.ge06.utils
              {
 				// GEOPDAP works in radians and returns the point at distance r along azimuth azi.
 				// The result is turned back into degrees before packing.
-				Idwm.GEOPDAP(longRad, latRad, r , azi, ref plong, ref plat);
+				Idwm.GEOPDAP(longRad, latRad, r , azi, out plong, out plat);
                 DoublesAndBytes tmp_dab = new DoublesAndBytes();	
                 tmp_dab.lat = plat*180/Math.PI; 
                 tmp_dab.lon = plong*180/Math.PI; 

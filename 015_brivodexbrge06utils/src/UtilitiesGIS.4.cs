@@ -8,10 +8,6 @@ using TatukGIS.NDK;
 using System.Windows.Forms;
 using brivodex.br.ge06.sql;
 using brivodex.br.sts;
-using brivodex.br.ge06.demanda;
-using brivodex.br.ge06.onlinesearch;
-using brivodex.br.ge06.digital;
-using brivodex.br.ge06.transf.data;
 
 namespace brivodex.br.ge06.utils
 {
@@ -202,6 +198,16 @@ namespace brivodex.br.ge06.utils
             return PackMultipartShapePolygonsAsShp(outerShps);
         }
 
+        /// <summary>
+        /// Union of two overlapping polygons, as GetUnion1000KmContourForSFN unites contours: the
+        /// first shape takes in the second and is then repaired.
+        /// </summary>
+        private static TGIS_Shape CombineShapesPoly(TGIS_Shape shp1, TGIS_Shape shp2)
+        {
+            shp1.Union(shp2, false);
+            return t.FixShape(shp1, true);
+        }
+
         private static byte[] Pack(TGIS_Shape shp)
         {
             int numParts = shp.GetNumParts();
@@ -364,7 +370,7 @@ namespace brivodex.br.ge06.utils
             {
                 // One point per whole degree of azimuth, 0 to 359, gives a 360-vertex ring before
                 // densifying; the ring is closed later by AddPolygonPartWithResolution.
-                Idwm.GEOPDAP(center.longitude, center.latitude, radius, i, ref lon2, ref lat2);
+                Idwm.GEOPDAP(center.longitude, center.latitude, radius, i, out lon2, out lat2);
                 // The values from GEOPDAP are read as radians here, so center and radius are in
                 // the units GEOPDAP expects.
                 pts.Add(GeoPoint.fromRadians(lon2, lat2));
@@ -435,7 +441,7 @@ namespace brivodex.br.ge06.utils
                 // d and azMax are the distance and azimuth from the previous vertex to the current
                 // one, in the units GEOPPDA uses, which must match resolution.
                 Idwm.GEOPPDA(pts[i - 1].longitude, pts[i - 1].latitude, pts[i].longitude, pts[i].latitude,
-                        ref d, ref azMax);
+                        out d, out azMax);
                 // Edges no longer than resolution get no extra points; only the two end vertices
                 // are kept.
                 if (d > resolution)
@@ -448,7 +454,7 @@ namespace brivodex.br.ge06.utils
                         double lon = 0.0;
                         double lat = 0.0;
                         Idwm.GEOPDAP(pts[i - 1].longitude, pts[i - 1].latitude, di, azMax, 
-                            ref lon, ref lat
+                            out lon, out lat
                             );
                         GeoPoint appGp = GeoPoint.fromRadians(lon, lat);
                         shpPoly.AddPoint(TGIS_Utils.GisPoint(appGp.Longitude_DEG, appGp.Latitude_DEG));

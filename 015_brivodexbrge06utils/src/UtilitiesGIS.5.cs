@@ -9,15 +9,9 @@ using System.Collections.Generic;
 
 using TatukGIS.NDK;
 
-using brivodex.br.prediction;
 using brivodex.br.ge06;
-using brivodex.br.sql;
 using brivodex.br.sts;
-using brivodex.br.util;
 using brivodex.br.ge06.sql;
-using brivodex.br.ge06.util;
-using brivodex.br.ge06.prilatro;
-using Processing;
 using MSAccessLib;
 
 namespace brivodex.br.ge06.utils {
@@ -278,7 +272,7 @@ namespace brivodex.br.ge06.utils {
 			// reused.
 			ArrayList/*<TGIS_Shape>*/ suba = new ArrayList(1);
 			suba.Add(null);
-			foreach (TGIS_Shape isp in alShps) {
+			foreach (TGIS_Shape isp in alShpsAcum) {
 				suba[0] = isp;
 				IsoArea ia = new IsoArea();
 				ia.geo = geo;
@@ -288,6 +282,27 @@ namespace brivodex.br.ge06.utils {
 				liis.Add(ia);
 			}
 			return liis;
+		}
+
+		/// <summary>
+		/// Splits two crossing polygons into the part of the first outside the second, their
+		/// common part and the part of the second outside the first. The common part counts the
+		/// areas of both (count1 + count2); each other part keeps the count of its own shape.
+		/// </summary>
+		private static TGIS_Shape[] IntersectOverlappingShapesPoly(TGIS_Shape shp1, TGIS_Shape shp2, int count1, int count2) {
+
+			TGIS_Shape[] resList = new TGIS_Shape[3];
+
+			resList[0] = t.Difference(shp1, shp2);
+			resList[0].SetField("Count", count1);
+
+			resList[1] = t.Intersection(shp1, shp2);
+			resList[1].SetField("Count", count1 + count2);
+
+			resList[2] = t.Difference(shp2, shp1);
+			resList[2].SetField("Count", count2);
+
+			return resList;
 		}
 
 		/// <summary>
@@ -372,7 +387,7 @@ namespace brivodex.br.ge06.utils {
 			double rlat1 = 0;
 			double rlon1 = 0;
 
-			Idwm.GEOPDAP(rlon, rlat, 0.0007071 * m, isUpper ? 0 : 180, ref rlon1, ref rlat1);
+			Idwm.GEOPDAP(rlon, rlat, 0.0007071 * m, isUpper ? 0 : 180, out rlon1, out rlat1);
 
 			if (isUpper) {
 				return Math.Min(89.5, UtilsGIS.GetDegree(rlat1));

@@ -6,7 +6,6 @@ using System.IO;
 
 
 
-using brivodex.br.sql;
 using brivodex.br.sts;
 using brivodex.br.ge06.sql;
 
@@ -158,6 +157,44 @@ namespace brivodex.br.ge06.utils
             }
 
             return bcResults;
+        }
+
+
+        /// <summary>
+        /// Clips the contours (radians; together the parts of one polygon) to the polygon of the
+        /// country from the country layer. Each part of the clipped polygon comes back as a list in
+        /// radians, so contours wholly outside the country give an empty list.
+        /// </summary>
+        public static List<List<GeoPoint>> LimitToCtry(List<List<GeoPoint>> contours, string ctry)
+        {
+            List<List<GeoPoint>> ctryPts = GetCtryPoints(ctry);
+
+            DeleteAllGISLayers(m_GIS);
+            TatukGIS.NDK.TGIS_LayerVector ll = new TatukGIS.NDK.TGIS_LayerVector();
+            m_GIS.Add(ll);
+
+            TatukGIS.NDK.TGIS_Shape shpContours = ll.CreateShape(TatukGIS.NDK.TGIS_ShapeType.Polygon);
+            TatukGIS.NDK.TGIS_Shape shpCtry = ll.CreateShape(TatukGIS.NDK.TGIS_ShapeType.Polygon);
+            // The layers hold degrees, so both polygons are built from the points in degrees.
+            FillShapeInDegrees(contours, shpContours);
+            FillShapeInDegrees(ctryPts, shpCtry);
+
+            TatukGIS.NDK.TGIS_Shape shpLimited = t.Intersection(shpContours, shpCtry);
+            return GetGeoPointListInRadians(shpLimited);
+        }
+
+        private static void FillShapeInDegrees(List<List<GeoPoint>> ptss, TatukGIS.NDK.TGIS_Shape shpPoly)
+        {
+            shpPoly.Lock(TatukGIS.NDK.TGIS_Lock.Extent);
+            foreach (List<GeoPoint> part in ptss)
+            {
+                shpPoly.AddPart();
+                foreach (GeoPoint pt in part)
+                {
+                    shpPoly.AddPoint(TatukGIS.NDK.TGIS_Utils.GisPoint(pt.Longitude_DEG, pt.Latitude_DEG));
+                }
+            }
+            shpPoly.Unlock();
         }
 
 
@@ -386,7 +423,7 @@ namespace brivodex.br.ge06.utils
             double azim1 = 0d;
             double dtpt1 = 0d;
             int azimResult = 0;
-            brivodex.br.sts.Idwm.GEOPPDA(refPt.longitude, refPt.latitude, pt0.longitude, pt0.latitude, ref dtpt1, ref azim1);
+            brivodex.br.sts.Idwm.GEOPPDA(refPt.longitude, refPt.latitude, pt0.longitude, pt0.latitude, out dtpt1, out azim1);
             // The azimuth is expected in degrees from 0 to 360. Anything outside that is rejected
             // rather than wrapped.
             if (azim1 < 0 || azim1 > 360)
@@ -611,7 +648,7 @@ namespace brivodex.br.ge06.utils
                 double AzimuthPtInDeg = Convert.ToDouble(azPt * azItIncrementInDeg);
                 double lonPt = 0d, latPt = 0d;
 
-                brivodex.br.sts.Idwm.GEOPDAP(geoPoint.longitude, geoPoint.latitude, dtpt, AzimuthPtInDeg, ref lonPt, ref latPt);
+                brivodex.br.sts.Idwm.GEOPDAP(geoPoint.longitude, geoPoint.latitude, dtpt, AzimuthPtInDeg, out lonPt, out latPt);
                 GeoPoint pt = new GeoPoint(lonPt, latPt);
                 result.addPoint(pt);
 

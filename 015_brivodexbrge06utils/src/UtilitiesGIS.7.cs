@@ -1,5 +1,4 @@
 using System;
-using Utilities;
 using System.Runtime.CompilerServices;
 using RunTimeSettings;
 using System.Windows.Forms;

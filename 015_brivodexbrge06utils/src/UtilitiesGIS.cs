@@ -9,7 +9,6 @@ using brivodex.br.ge06;
 using brivodex.br.ge06.utils;
 using brivodex.br.sts;
 using TatukGIS.NDK;
-using Borland.Vcl;
 
 namespace brivodex.br.ge06.utils
 {
@@ -360,19 +359,19 @@ namespace brivodex.br.ge06.utils
             LocationExtent loc = new LocationExtent();
             double tgtRadLong = 0.0, tgtRadLat = 0.0;
             #region calculate target distance (radians) in north direction
-            Idwm.GEOPDAP(northMost_lon, northMost_lat, radius, 0.0, ref tgtRadLong, ref tgtRadLat);
+            Idwm.GEOPDAP(northMost_lon, northMost_lat, radius, 0.0, out tgtRadLong, out tgtRadLat);
             loc.latMax_rdn = tgtRadLat;
             #endregion
             #region calculate target distance (radians) in south direction
-            Idwm.GEOPDAP(southMost_lon, southMost_lat, radius, 180.0, ref tgtRadLong, ref tgtRadLat);
+            Idwm.GEOPDAP(southMost_lon, southMost_lat, radius, 180.0, out tgtRadLong, out tgtRadLat);
             loc.latMin_rdn = tgtRadLat;
             #endregion
             #region calculate target distance (radians) in east direction
-            Idwm.GEOPDAP(westMost_lon, westMost_lat, radius, 90.0, ref tgtRadLong, ref tgtRadLat);
+            Idwm.GEOPDAP(westMost_lon, westMost_lat, radius, 90.0, out tgtRadLong, out tgtRadLat);
             loc.longMax_rdn = tgtRadLong;
             #endregion
             #region calculate target distance (radians) in west direction
-            Idwm.GEOPDAP(eastMost_lon, eastMost_lat, radius, 270.0, ref tgtRadLong, ref tgtRadLat);
+            Idwm.GEOPDAP(eastMost_lon, eastMost_lat, radius, 270.0, out tgtRadLong, out tgtRadLat);
             loc.longMin_rdn = tgtRadLong;
             #endregion
 

@@ -49,6 +49,14 @@ namespace brivodex.br.ge06.utils {
         }
 
         /// <summary>
+        /// Formats degrees, minutes and seconds with their hemisphere in the format currently
+        /// chosen through CoordinateFormatterFactory.
+        /// </summary>
+        public static string FormatCoordinate(int deg, string nsew, int min, int sec, bool isLongitude) {
+            return CoordinateFormatterFactory.GetFormatter().FormatCoordinate(deg, nsew, min, sec, isLongitude);
+        }
+
+        /// <summary>
         /// Averages unit-sphere Cartesian positions and projects the mean back onto the sphere. An
         /// empty list or antipodal points give a zero magnitude and NaN coordinates.
         /// </summary>
@@ -432,7 +440,7 @@ namespace brivodex.br.ge06.utils {
         /// distance is about 10,010 km with azimuth 0.
         /// </summary>
         public static void GEOPPDA (double lon1, double lat1, double lon2, double lat2,
-            out double dist, out double azm) {
+            ref double dist, ref double azm) {
 
             //distance
             dist = (2 * Math.Asin(Math.Sqrt(
@@ -479,7 +487,7 @@ namespace brivodex.br.ge06.utils {
         /// Inverse of GEOPPDA: the destination point from a start, a distance in km and an azimuth
         /// in degrees, mirroring GEOPPDA's angle convention.
         /// </summary>
-        public static void GEOPDAP(double lon1, double lat1, double _dist, double _azm, out double lon2, out double lat2) {
+        public static void GEOPDAP(double lon1, double lat1, double _dist, double _azm, ref double lon2, ref double lat2) {
             double dist = _dist / UtilsGIS.radius;
             double azm = 2 * Math.PI - (_azm * Math.PI / 180);
 

@@ -1,12 +1,6 @@
 using System.Collections;
 
-using brivodex.br.ge06.configs;
-using brivodex.br.ge06.datatypes;
-using brivodex.br.ge06.classes;
-using brivodex.br.ge06.references;
-using brivodex.br.database;
 using Iesi.Collections;
-using brivodex.br.ge06.geometry;
 
 namespace brivodex.br.ge06.utils {
     /// <summary>

@@ -1,5 +1,3 @@
-using brivodex.br.tools;
-using IESIWrapper.brivodex.br.tools.plugins;
 
 namespace brivodex.br.ge06.utils
 {

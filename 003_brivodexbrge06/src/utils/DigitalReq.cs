@@ -2,12 +2,6 @@ using System;
 using System.Collections;
 using Iesi.Collections;
 
-using brivodex.br.ge06.configs;
-using brivodex.br.ge06.datatypes;
-using brivodex.br.ge06.classes;
-using brivodex.br.ge06.references;
-using brivodex.br.database;
-using brivodex.br.ge06.geometry;
 
 namespace brivodex.br.ge06.utils {
     /// <summary>

@@ -3,8 +3,6 @@ using System.Collections;
 using MSAccessLib;
 using System.Windows.Forms;
 using RunTimeSettings;
-using brivodex.br.ge06.sb;
-using brivodex.br.ge06.ocb;
 
 namespace brivodex.br.ge06.utils
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
-using brivodex.bo.adb;
 
 namespace brivodex.br.ge06.utils {
     public class ReqUtil {
@@ -61,6 +60,11 @@ namespace brivodex.br.ge06.utils {
         public const int GEO_MULTIPOINT                     = 2;
         public const int GEO_CIRCLE                         = 3;
         public const int GEO_ZONE                           = 4;
+
+        /// <summary>
+        /// The geo types as OSGeo.geo_type holds them (the GEO_* values).
+        /// </summary>
+        public enum GEOS_TYPES { POINT = GEO_POINT, POINT_LIST = GEO_MULTIPOINT, CIRCLE = GEO_CIRCLE, ZONE = GEO_ZONE }
 
         //OS TYPE:
         public const int OS_TYPE_RX                         = 1;

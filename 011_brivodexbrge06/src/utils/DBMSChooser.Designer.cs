@@ -114,7 +114,7 @@ namespace brivodex.br.ge06.utils
 				PreferencesUtil.WriteString(MRU_DIRECTORY + this.mruId, System.IO.Path.GetDirectoryName(newFile));
 				PreferencesUtil.WriteString(MRU_MDBS + this.mruId, newFile);
 				PreferencesUtil.WriteMRUList(MRU_MDBS, newFile);
-				List<string> mruMdbs = PreferencesUtil.ReadMRUList(MRU_MDBS + this.mruId);
+				List<string> mruMdbs = PreferencesUtil.ReadMRUList(MRU_MDBS);
 				if (mruMdbs != null && mruMdbs.Count > 0)
 				{
 					this.cmbDB.DataSource=mruMdbs;

@@ -22,6 +22,10 @@ namespace brivodex.br.ge06 {
         DoubleAs10_6,
         DoubleAs15_7e,
         DoubleAs15_7e_recalculateDegDecimal,
-        DoubleAs15_7e_recalculateRdn
+        DoubleAs15_7e_recalculateRdn,
+        // the styles of the LF/MF upload files (002 LocalDataProvider.16)
+        INT, INT_PAD, INT_OR_NULL, INT_ON_ZERO, LONG, M1, DEG3, LFMF_TERRAKEY, LFMF_DATE,
+        DOUBLE, DEC, EXP, PREC_2, PREC_14_8, LAT, ANGLE, GAIN,
+        NONE = None
     }
 }

@@ -8,8 +8,6 @@ using sqlQueryProvider;
 using System.Data;
 using System.Collections;
 using TatukGIS.NDK;
-using TatukGIS.BusinessLogic;
-using TatukGIS.Utils.GisCoordSys;
 using Iesi.Collections.Generic;
 
 namespace brivodex.br.ge06
@@ -362,7 +360,7 @@ namespace brivodex.br.ge06
                                 {
                                     double powerdBW = 0;
                                     double powerkW = 0;
-                                    GE06UtilLib.GE06Util.CalculatePower(freq_assgn, ((string)dr["ref_plan_cfg"]).Trim(), tk_max_ref_net[terrakey], ref powerdBW, ref powerkW);
+                                    GE06UtilLib.GE06Util.CalculatePower(freq_assgn, ((string)dr["ref_plan_cfg"]).Trim(), tk_max_ref_net[terrakey], out powerdBW, out powerkW);
                                     dr["erp_dbw"] = powerdBW;
                                     dr["erp_kw"] = powerkW;
                                 }
@@ -2116,7 +2114,7 @@ namespace brivodex.br.ge06
             {
                 double powerdBW = 0;
                 double powerkW = 0;
-                GE06UtilLib.GE06Util.CalculatePower(t.freq_assgn, t.ref_plan_cfg, ((NoticeFmtvAllotData)d).RrcAllotmentData.typ_ref_netwk, ref powerdBW, ref powerkW);
+                GE06UtilLib.GE06Util.CalculatePower(t.freq_assgn, t.ref_plan_cfg, ((NoticeFmtvAllotData)d).RrcAllotmentData.typ_ref_netwk, out powerdBW, out powerkW);
                 t.erp_dbw = powerdBW;
                 t.erp_kw = powerkW;
             }

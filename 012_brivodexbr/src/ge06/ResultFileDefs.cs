@@ -1,5 +1,4 @@
 using System;
-using AbstractForm;
 
 namespace brivodex.br.ge06
 {

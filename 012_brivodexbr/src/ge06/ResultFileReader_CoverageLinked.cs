@@ -7,7 +7,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using brivodex.br.ge06.utils;
 using TatukGIS.NDK;
-using Borland.Vcl;
 using brivodex.br.ge06.forms;
 
 namespace brivodex.br.ge06

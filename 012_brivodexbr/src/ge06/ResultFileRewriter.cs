@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections;
 
 using brivodex.br.ge06.utils;
-using Utilities;
 
 namespace brivodex.br.ge06
 {

@@ -7,7 +7,6 @@ namespace brivodex.br.ge06
 	using System.Text;
 	using System.Windows.Forms;
 
-	using utils=brivodex.br.ge06.utils;
 
 	using ChannelUtilUHF=brivodex.br.ge06.utils.ChannelUtilUHF;
 	using SortedSet=Iesi.Collections.SortedSet;

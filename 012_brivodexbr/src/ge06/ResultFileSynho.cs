@@ -13,7 +13,6 @@ using System.Collections.Concurrent;
 using brivodex.br.ge06.utils;
 using brivodex.br.ge06.data;
 
-using GE06CoordUtilLib;
 
 using Debug = System.Diagnostics.Debug;
 
@@ -645,7 +644,7 @@ for VHF:
                 }
                 // The set sorts the incompatible ids in ascending order, and each is written 7
                 // wide after the requirement number.
-                SortedSet<int> l = new SortedSet<int>(lqs[i].incompatsHash[4].Keys);
+                SortedSet<int> l = new SortedSet<int>(lqs[i].incompatsHash[4].Keys.Cast<int>());
                 StringBuilder build = new StringBuilder();
                 build.AppendFormat("{0,7}", i);
                 foreach (int i1 in l)

@@ -6,7 +6,6 @@ namespace brivodex.br.ge06
 
 	using SortedSet=Iesi.Collections.SortedSet;
 
-	using utils=brivodex.br.ge06.utils;
 
 	public class ResultFileWriterOSCoord : ResultFileWriter
 	{

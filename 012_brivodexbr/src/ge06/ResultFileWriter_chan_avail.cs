@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using Utilities;
 using brivodex.br.ge06.utils;
-using brivodex.br.ge06.dataRetriever;
 
 namespace brivodex.br.ge06
 {

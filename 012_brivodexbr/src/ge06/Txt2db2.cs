@@ -34,7 +34,7 @@ namespace brivodex.br.ge06
         /// SPACES.
         /// </summary>
         public static char[][] _SPACES = new char[32001][]; //we have the array index 1-based, [0] will be empty
-        public enum DataTypes { LongString, Bool, Byte, Integer2, Integer4, Single=6, Double=7, Date = 8, Text=10 };
+        public enum DataTypes { LongString, Bool, Byte, Integer2, Integer4, Single=6, Double=7, Date = 8, Text=10, Memo = LongString };
         public enum IndexTypes { None, DuplicatesOK, NoDuplicates };
         /// <summary>
         /// Returns a cached array of i spaces. Entries 1..255 are filled by the static constructor;

@@ -12,10 +12,7 @@ using System.Data.OleDb;
 
 using TatukGIS.NDK;
 
-using brivodex.br.tangible.GroupContainer;
 
-using brivodex.br.tangible.Idwm.Business.DataTranslators;
-using brivodex.br.tangible.Idwm.Business.Geometry;
 
 namespace brivodex.br.rrc06
 {

@@ -4,10 +4,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using Ingres.Client;
 
-using brivodex.br.ge06.storage;
-using brivodex.datastorage;
-using brivodex.br.utilities;
-using brivodex.br.utilities.resultcalc;
 using brivodex.br.ge06.utils;
 
 namespace sqlQueryProvider

@@ -7,15 +7,6 @@ namespace sqlQueryProvider
     public partial class sqlQuery
     {
         /// <summary>
-        /// Doubles each single quote so the value stays inside one SQL string literal, e.g. O'Neil
-        /// becomes O''Neil. A null input returns null.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Builds the analog query with IN / NOT IN subqueries. It is used when m_isIngres is set
         /// and m_isSqlServ is not. An exclude filter without an include filter throws. Both
         /// special-section filters must refer to the publication history table through the alias h.

@@ -19,11 +19,6 @@ namespace sqlQueryProvider
 {
     public partial class sqlQuery
     {
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         public void SetNTFD_RRFilter(WebSelectionParamFilter webSelPar)
         {
             if (webSelPar.nTFD_RR_part == NTFD_RR_part.NSP)
@@ -225,7 +220,7 @@ namespace sqlQueryProvider
             if (!webSpFilter.isLfMf)
             {
                 selectQuery = "SELECT DISTINCT t.terrakey,   t.assgn_id, t.d_rcv, t.target, t.intent, t.fragment,  t.notice_typ, t.adm, t.ctry, t.adm_ref_id, t.erp_h_dbw, t.erp_v_dbw, t.polar, t.site_name,  t.freq_assgn, t.freq_block, t.tv_chan ";
-                if (webSpFilter.Plan == BroadcastingPlan.PlanGe06 || webSpFilter.Plan == BroadcastingPlan.LfMf || webSpFilter.Plan == BroadcastingPlan.PlanGe06D)
+                if (webSpFilter.Plan == BroadcastingPlan.GE06 || webSpFilter.Plan == BroadcastingPlan.LFMF || webSpFilter.Plan == BroadcastingPlan.GE06D)
                 {
                     selectQuery += " , t.sfn_id, t.plan_entry,  GGG.allot_name ";
                 }
@@ -311,7 +306,7 @@ namespace sqlQueryProvider
         private string GetParenthesis(WebSelectionParamFilter webSpFilter)
         {
             String str = "";
-            if (webSpFilter.Plan == BroadcastingPlan.PlanGe06 || webSpFilter.Plan == BroadcastingPlan.LfMf || webSpFilter.Plan == BroadcastingPlan.PlanGe06D)
+            if (webSpFilter.Plan == BroadcastingPlan.GE06 || webSpFilter.Plan == BroadcastingPlan.LFMF || webSpFilter.Plan == BroadcastingPlan.GE06D)
             {
                 str += "(";
             }
@@ -343,7 +338,7 @@ namespace sqlQueryProvider
 
             string ParenthesisPart = _m_fmtv_terra+ "  t ";
 
-            if (webSpFilter.Plan == BroadcastingPlan.PlanGe06 || webSpFilter.Plan == BroadcastingPlan.LfMf || webSpFilter.Plan == BroadcastingPlan.PlanGe06D)
+            if (webSpFilter.Plan == BroadcastingPlan.GE06 || webSpFilter.Plan == BroadcastingPlan.LFMF || webSpFilter.Plan == BroadcastingPlan.GE06D)
             {
                 ParenthesisPart += " LEFT JOIN  " + m_rrc_allotment + " AS GGG ON t.terrakey = GGG.terrakey )";
             }
@@ -376,7 +371,7 @@ namespace sqlQueryProvider
             string join1 = "";
             if (webSpFilter.HasFmtvTerRaFilter)
             {
-                if (webSpFilter.Plan == BroadcastingPlan.PlanGe06)
+                if (webSpFilter.Plan == BroadcastingPlan.GE06)
                 {
                     parens = "((";
                     ss = " left join rrc_allotment as GGG on GGG.terrakey = t.terrakey )";
@@ -407,11 +402,11 @@ namespace sqlQueryProvider
             string spec_sec_log_table = GetSpecSecLogTable((int)plan);
 
             string query = "SELECT distinct " + fields + " FROM "+ m_pub_totals +" t  LEFT JOIN " + spec_sec_log_table + " AS p on p.BrIficNo = t.BrIficNo and t.pub_no = ";
-            query += plan == BroadcastingPlan.LfMf ? "t.BrIficNo" : "t.SpecSecNo";
-            query += plan == BroadcastingPlan.LfMf || plan == BroadcastingPlan.IMT ? "" : " and p.PlanId = t.PlanId";
+            query += plan == BroadcastingPlan.LFMF ? "t.BrIficNo" : "t.SpecSecNo";
+            query += plan == BroadcastingPlan.LFMF || plan == BroadcastingPlan.IMT ? "" : " and p.PlanId = t.PlanId";
             query += " WHERE t.pub_prefix = '" + EscapeSqlLiteral(pub_prefix) + "' and t.pub_no = ";
-            query += plan == BroadcastingPlan.LfMf ? "t.BrIficNo" : "t.SpecSecNo";
-            query += plan == BroadcastingPlan.LfMf || plan == BroadcastingPlan.IMT ? (" and p.PlanId = " + ((int)plan)) : "";
+            query += plan == BroadcastingPlan.LFMF ? "t.BrIficNo" : "t.SpecSecNo";
+            query += plan == BroadcastingPlan.LFMF || plan == BroadcastingPlan.IMT ? (" and p.PlanId = " + ((int)plan)) : "";
             if (DoesWeHaveExtraFilter) query += this.EXTRAFILTER;
             query += " order by t.pub_no";
 

@@ -507,16 +507,6 @@ namespace sqlQueryProvider
 		}
 
         /// <summary>
-        /// Doubles single quotes so that a value can be placed inside an SQL string literal.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Doubling the quote keeps a value such as O'X inside one literal, written as 'O''X'.
-            // null passes through unchanged.
-            return (value == null) ? null : value.Replace("'", "''");
-        }
-        
-        /// <summary>
 		/// Constructs where clauses for the related digital plans, to be used in the batch mode.<br />
 		/// This method is ussed in the batch mode for generic functions. Please see GenericInFragmentBO.UpdateRecordsOnSet<br />
 		/// WARNING: THIS FRAGMENT IS VALID FOR PLANS NTFD_RR, GE06D AND GE06A.

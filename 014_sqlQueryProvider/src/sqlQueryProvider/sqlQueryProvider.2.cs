@@ -5,11 +5,6 @@ namespace sqlQueryProvider
 {
 	public partial class sqlQuery
 	{
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         public string RemoveAllFromPubQueue(object isFinal, bool isBackup)
         {
             string sql_ = " DELETE FROM " + (isBackup ? GetBak(m_pub_queue) : m_pub_queue);

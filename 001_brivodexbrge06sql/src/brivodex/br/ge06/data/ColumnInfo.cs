@@ -27,7 +27,8 @@ namespace brivodex.br.ge06.data
         /// <summary>
         /// DOUBLE starts at 1, so the default value 0 of this enum is not a named type.
         /// </summary>
-        public enum MyDbType {DOUBLE=1,VARCHAR,INT64,INT32,INT16,INT8,SINGLE,DATE,BLOB,BOOL,LONGVARCHAR};
+        public enum MyDbType {DOUBLE=1,VARCHAR,INT64,INT32,INT16,INT8,SINGLE,DATE,BLOB,BOOL,LONGVARCHAR,
+            Double=DOUBLE,String=VARCHAR,varChar=VARCHAR,Int64=INT64,Int32=INT32,Int16=INT16,Byte=INT8,Single=SINGLE,Date=DATE,Blob=BLOB,Bool=BOOL,LongString=LONGVARCHAR};
         public static string MyDbTypeStr(MyDbType d) {
             switch (d) {
                 case MyDbType.VARCHAR: return "VARCHAR";

@@ -78,6 +78,27 @@ namespace brivodex.br.ge06.data
             return list;
         }
 
+        /// <summary>
+        /// Jet column types for a CREATE TABLE: text up to 255 characters, MEMO beyond
+        /// </summary>
+        protected override string GetColumnTypeForCreate(DataColumn c)
+        {
+            if (c.DataType == typeof(string))
+            {
+                int len = GetStringLengthForCreate(c);
+                return (len <= 255) ? "VARCHAR(" + len + ")" : "MEMO";
+            }
+            if (c.DataType == typeof(int)) return "INTEGER";
+            if (c.DataType == typeof(short)) return "SMALLINT";
+            if (c.DataType == typeof(byte)) return "BYTE";
+            if (c.DataType == typeof(double)) return "DOUBLE";
+            if (c.DataType == typeof(float)) return "REAL";
+            if (c.DataType == typeof(DateTime)) return "DATETIME";
+            if (c.DataType == typeof(bool)) return "BIT";
+            if (c.DataType == typeof(byte[])) return "LONGBINARY";
+            throw new ApplicationException("Unknown Mapping From Type to Jet type: " + c.DataType);
+        }
+
         public override string GetDelimiterOpening() { return "["; }
         public override string GetDelimiterClosing() { return "]"; }
     }

@@ -127,6 +127,26 @@ namespace brivodex.br.ge06.data
                 return DBNull.Value;
         }
 
+        /// <summary>
+        /// Ingres column types for a CREATE TABLE, the reverse of GetType above
+        /// </summary>
+        protected override string GetColumnTypeForCreate(DataColumn c)
+        {
+            if (c.DataType == typeof(string))
+            {
+                int len = GetStringLengthForCreate(c);
+                return (len <= 32000) ? "varchar(" + len + ")" : "long varchar";
+            }
+            if (c.DataType == typeof(int)) return "integer";
+            if (c.DataType == typeof(short)) return "smallint";
+            if (c.DataType == typeof(byte)) return "integer1";
+            if (c.DataType == typeof(double)) return "float8";
+            if (c.DataType == typeof(float)) return "float4";
+            if (c.DataType == typeof(DateTime)) return "date";
+            if (c.DataType == typeof(LongString)) return "long varchar";
+            throw new ApplicationException("Unknown Mapping From Type to Ingres type: " + c.DataType);
+        }
+
         public override string GetDelimiterOpening()
         {
             return ""; // no delimiters for Ingres 

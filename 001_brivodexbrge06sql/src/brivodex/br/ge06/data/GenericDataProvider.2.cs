@@ -16,7 +16,9 @@ namespace brivodex.br.ge06.data
 	{
 		ToNULL = 1,
 		ToSpace = 2,
-		ToEmptyString = 3
+		ToEmptyString = 3,
+		STRING_FIELD_SUBSTITUTION_TO_NULL = ToNULL, STRING_FIELD_SUBSTITUTION_TO_SPACE = ToSpace, STRING_FIELD_SUBSTITUTION_TO_EMPTY = ToEmptyString,
+		SPACEintoNULL = ToNULL, NULLorEMPTYintoSPACE = ToSpace, NULLorSPACEintoEMPTY = ToEmptyString
 	}
 
 	public enum DBMS
@@ -26,7 +28,9 @@ namespace brivodex.br.ge06.data
 		/// </summary>
 		MDB = 1,
 		MSDE = 2,
-		Ingres2 = 4
+		Ingres2 = 4,
+		MSACCESS2002 = MDB, MSJET40 = MDB,
+		OPENOFFICE2 = 8
 	}
 
 	/// <summary>

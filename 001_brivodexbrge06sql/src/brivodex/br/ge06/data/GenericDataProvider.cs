@@ -341,9 +341,9 @@ namespace brivodex.br.ge06.data
 				}
 				else
 				{
-					GenericDataUtils.SetTransaction(cb.GetInsertCommand() as IDbCommand, trans);
-					GenericDataUtils.SetTransaction(cb.GetUpdateCommand() as IDbCommand, trans);
-					GenericDataUtils.SetTransaction(cb.GetDeleteCommand() as IDbCommand, trans);
+					GenericDataUtils.SetTransaction(cb.GetInsertCommand(), trans);
+					GenericDataUtils.SetTransaction(cb.GetUpdateCommand(), trans);
+					GenericDataUtils.SetTransaction(cb.GetDeleteCommand(), trans);
 				}
 				GenericDataUtils.UpdateWithAdapter<TAdapter>(adapter as TAdapter, ds, tableName);
 			}
@@ -518,6 +518,10 @@ namespace brivodex.br.ge06.data
 		public virtual void CopyTo(DataTable dt, string table2, CopyTransformation t)
 		{
 			const int batch = 100*1000;
+			if((t & CopyTransformation.DropnoExistingCreateIfNecessary) > 0 && !this.TableExists(table2))
+			{
+				this.CreateTable(dt, table2);
+			}
 			for(int rowsDone = 0; rowsDone <= dt.Rows.Count/batch; rowsDone++)
 			{
 				DbDataAdapter adapter = null;
@@ -526,6 +530,98 @@ namespace brivodex.br.ge06.data
 				GenericDataUtils.CopyTo(dt, dt2, t, table2, rowsDone*batch, batch);
 				this.Update(ds, table2, adapter);
 			}
+		}
+
+		/// <summary>
+		/// Whether the table (with or without its owner prefix) is among this database's tables
+		/// </summary>
+		protected virtual bool TableExists(string tableName)
+		{
+			string name = tableName.Substring(tableName.LastIndexOf('.') + 1);
+			foreach(string t in this.GetTableNames(false))
+			{
+				if(t.Equals(tableName, StringComparison.OrdinalIgnoreCase) ||
+					t.Substring(t.LastIndexOf('.') + 1).Equals(name, StringComparison.OrdinalIgnoreCase))
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Creates table2 with the columns (names, types, nullability) of dt
+		/// </summary>
+		protected virtual void CreateTable(DataTable dt, string table2)
+		{
+			StringBuilder sb = new StringBuilder();
+			sb.Append("CREATE TABLE ");
+			sb.Append(this.GetDelimiterOpening() + table2 + this.GetDelimiterClosing());
+			sb.Append(" (");
+			bool isFirst = true;
+			foreach(DataColumn c in dt.Columns)
+			{
+				if(isFirst)
+				{
+					isFirst = false;
+				}
+				else
+				{
+					sb.Append(", ");
+				}
+				sb.Append(this.GetDelimiterOpening() + c.ColumnName + this.GetDelimiterClosing());
+				sb.Append(" ");
+				sb.Append(this.GetColumnTypeForCreate(c));
+				if(!c.AllowDBNull)
+				{
+					sb.Append(" NOT NULL");
+				}
+			}
+			sb.Append(")");
+			this.Execute(sb.ToString());
+		}
+
+		/// <summary>
+		/// The column type of a CREATE TABLE for a column of this CLR type (SQL Server names)
+		/// </summary>
+		protected virtual string GetColumnTypeForCreate(DataColumn c)
+		{
+			if(c.DataType == typeof(string))
+			{
+				int len = GetStringLengthForCreate(c);
+				return (len <= 8000) ? "varchar(" + len + ")" : "text";
+			}
+			if(c.DataType == typeof(bool))
+			{
+				return "bit";
+			}
+			if(c.DataType == typeof(byte))
+			{
+				return "tinyint";
+			}
+			return ColumnInfo.GetDataTypeSql(c.DataType);
+		}
+
+		/// <summary>
+		/// The column's MaxLength when the schema gave one, otherwise the longest value in its table
+		/// (at least 255)
+		/// </summary>
+		protected static int GetStringLengthForCreate(DataColumn c)
+		{
+			if(c.MaxLength > 0)
+			{
+				return c.MaxLength;
+			}
+			int len = 255;
+			foreach(DataRow r in c.Table.Rows)
+			{
+				string s = r[c] as string;
+				if(s != null && s.Length > len)
+				{
+					len = s.Length;
+				}
+			}
+			return len;
 		}
 
 		public void FillReaderConsumer(IReaderConsumer rc, string query)

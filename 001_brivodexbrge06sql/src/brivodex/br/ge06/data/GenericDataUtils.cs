@@ -166,7 +166,7 @@ namespace brivodex.br.ge06.data {
 					if ((object) c.DataType != c2.DataType) {
 						throw new NotImplementedException ("what to do?");
 					}
-					if (! c2.AutoIncrement) {
+					if (! c2.AutoIncrement || (t & CopyTransformation.Clone) > 0) {
 						//nao copiar o autonumeraval. deixar o gerador autonumeral o fazer :)
 						if (! IsNull(row1 [ c.ColumnName ])) {
 							// With DBNullForSpaces set, an all-space value is not assigned, so the

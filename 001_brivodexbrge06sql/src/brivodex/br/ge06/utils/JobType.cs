@@ -25,5 +25,7 @@ namespace brivodex.br.ge06.utils
 		/// Compatibility study presented by a user
 		/// </summary>
 		Art4_Compatibility_Client = 4,
+
+		Normal = Art4_Compatibility,
 	}
 }

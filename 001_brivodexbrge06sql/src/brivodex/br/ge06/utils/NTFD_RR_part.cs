@@ -14,5 +14,9 @@ namespace brivodex.br.ge06.utils
 		/// UNDEFINED is 5, so a default or zeroed field reads as Part1, not UNDEFINED.
 		/// </summary>
 		UNDEFINED,
+		UNSPEC = UNDEFINED,
+		NSP = Recorded, // not a notice any more: recorded, so it has no part
+		RR1 = 6,
+		RR2 = 7,
 	}
 }

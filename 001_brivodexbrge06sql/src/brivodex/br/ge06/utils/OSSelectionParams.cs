@@ -1,7 +1,5 @@
 using System;
 using brivodex.br.ge06.utils;
-using via.path.OBBEVIK.GE06.DAL;
-using brivodex.br.tistools.common;
 
 namespace brivodex.br.ge06.utils
 {

@@ -15,6 +15,9 @@ namespace brivodex.br.ge06.utils
 		/// Undefined is last, so a default or zeroed value reads as ValRevQ; appending members
 		/// before it renumbers it.
 		/// </summary>
-		Undefined
+		Undefined,
+		CHANGE_TEMPLATE,
+		AFFECTED,
+		BULK
 	}
 }

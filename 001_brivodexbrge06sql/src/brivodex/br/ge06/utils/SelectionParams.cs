@@ -722,21 +722,21 @@ namespace brivodex.br.ge06.utils
 		/// Uses the range when both bounds are above zero, otherwise the single frequency as a
 		/// zero-width range; throws when neither is set.
 		/// </summary>
-		public via.path.OBBEVIK.GE06.DAL.FreqRange freqRange
+		public FreqRange freqRange
 		{
 			get
 			{
 
-				via.path.OBBEVIK.GE06.DAL.FreqRange fr = null;
+				FreqRange fr = null;
 				if (this.HasFreq)
 				{
 					if (this.IsFreqRange)
 					{
-						fr = new via.path.OBBEVIK.GE06.DAL.FreqRange(this.MinFreq, this.MaxFreq);
+						fr = new FreqRange(this.MinFreq, this.MaxFreq);
 					}
 					else
 					{
-						fr = new via.path.OBBEVIK.GE06.DAL.FreqRange(this.Freq, this.Freq);
+						fr = new FreqRange(this.Freq, this.Freq);
 					}
 				}
 				else
@@ -750,17 +750,17 @@ namespace brivodex.br.ge06.utils
 		/// <summary>
 		/// Throws unless a first frequency and a second range are both set.
 		/// </summary>
-		public via.path.OBBEVIK.GE06.DAL.FreqRange freqRange2
+		public FreqRange freqRange2
 		{
 			get
 			{
 
-				via.path.OBBEVIK.GE06.DAL.FreqRange fr = null;
+				FreqRange fr = null;
 				if (this.HasFreq)
 				{
 					if (this.IsFreqRange2)
 					{
-						fr = new via.path.OBBEVIK.GE06.DAL.FreqRange(this.MinFreq2, this.MaxFreq2);
+						fr = new FreqRange(this.MinFreq2, this.MaxFreq2);
 					}
 				}
 				if (fr == null)

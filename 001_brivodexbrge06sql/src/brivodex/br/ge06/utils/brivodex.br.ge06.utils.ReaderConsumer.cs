@@ -13,7 +13,7 @@ namespace brivodex.br.ge06.utils
 	/// Field layouts and SQL column lists are cached in static tables keyed by typName and shared
 	/// by every instance of the same type.
 	/// </summary>
-	public class ReaderConsumer<T> : IReaderConsumer
+	public class ReaderConsumer<T> : IReaderConsumer<T>
 	{
 		protected static Hashtable fieldsForSQLHash = new Hashtable();
 		protected static Hashtable fieldsAndTypesArrayListsHash = new Hashtable();

@@ -22,9 +22,25 @@ namespace brivodex.br.ge06.prop
         static int logging=0;
 
         /// <summary>
+        /// The executable: the appSettings key "prop_mdl_exec_idwm" of the program's own .config
+        /// file (a relative path is taken from the program's folder); without it, the bare name.
+        /// </summary>
+        public static string ExePath
+        {
+            get
+            {
+                string asm = typeof(PropExecutable).Assembly.Location;
+                System.Configuration.KeyValueConfigurationElement setting =
+                    System.Configuration.ConfigurationManager.OpenExeConfiguration(asm).AppSettings.Settings["prop_mdl_exec_idwm"];
+                if (setting == null || setting.Value.Length == 0) return "prop_mdl_exec_idwm.exe";
+                return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(asm), setting.Value);
+            }
+        }
+
+        /// <summary>
         /// fileName is a base name without extension. The executable reads fileName + ".in" and is
         /// expected to write fileName + ".out", both resolved against the current working
-        /// directory. The executable itself is started by bare name.
+        /// directory. The executable is the one ExePath names.
         /// </summary>
         public static void RunProcess(string fileName)
         {
@@ -33,7 +49,7 @@ namespace brivodex.br.ge06.prop
             System.Diagnostics.Process exeProcess = new System.Diagnostics.Process();
             // Process.Start returns the started process, so the instance created on the line above
             // is replaced straight away.
-            exeProcess = System.Diagnostics.Process.Start("prop_mdl_exec_idwm.exe", fileName + ".in");
+            exeProcess = System.Diagnostics.Process.Start(ExePath, fileName + ".in");
 
 
             // Polls every two seconds instead of blocking, so a result is noticed up to two

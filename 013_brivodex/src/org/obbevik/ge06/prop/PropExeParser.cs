@@ -1,9 +1,8 @@
 using System;
 using System.IO;
 
-using CoordNET;
 
-namespace org.obbevik.ge06.prop
+namespace brivodex.br.ge06.prop
 {
     public class PropExeParser
     {

@@ -1,0 +1,18 @@
+#!/bin/bash
+# The README's test command: builds the program and the tests, runs them under Mono (Xvfb for the forms).
+# Extra arguments go to the xunit console runner (e.g. -class GE06Tests.StartTests).
+cd "$(dirname "$0")/.."
+dotnet build -nologo -v q tests/tests.csproj > /tmp/ge06_build.log 2>&1 || { grep -E "error" /tmp/ge06_build.log | sort -u | head -50; echo "0 passed, 1 failed"; exit 1; }
+runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+out=tests/bin/Debug/net48
+export MONO_IOMAP=all
+xvfb-run -a mono "$runner" "$out/tests.dll" -noshadow -parallel none "$@" 2>&1 | tee /tmp/ge06_tests.log
+line=$(grep -E "Total: [0-9]+" /tmp/ge06_tests.log | tail -1)
+total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
+failed=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
+errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+skipped=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+if [ -z "$line" ]; then echo "0 passed, 1 failed"; exit 1; fi
+failed=$((failed + errors))
+echo "$((total - failed - skipped)) passed, $failed failed"
+[ "$failed" -eq 0 ] && [ "$total" -gt 0 ]
