@@ -25,7 +25,8 @@ namespace GE06Tests
 			string dir = TestUtil.NewTempDir();
 			File.WriteAllText(Path.Combine(dir, "lfmf_pub_hist.txt"),
 				"         12\t  7        \tGE75    \t2008.05.03\r\n" +
-				"          5\t]^NULL^[   \tGE75    \t2011.12.31\r\n");
+				"          5\t]^NULL^[   \tGE75    \t2011.12.31\r\n" +
+				"        300\t 10        \tGE75    \t      1.25\r\n");
 			var styles = new Dictionary<string, ColumnReformatStyle[]>();
 			styles.Add("lfmf_pub_hist.txt", new ColumnReformatStyle[] {
 				ColumnReformatStyle.LFMF_TERRAKEY, ColumnReformatStyle.M1, ColumnReformatStyle.NONE, ColumnReformatStyle.LFMF_DATE });
@@ -34,7 +35,8 @@ namespace GE06Tests
 
 			Assert.Equal(
 				"         5\t-1\tGE75    \t31.12.2011\n" +
-				"        12\t7\tGE75    \t03.05.2008\n",
+				"        12\t7\tGE75    \t03.05.2008\n" +
+				"       300\t10\tGE75    \t      1.25\n",
 				File.ReadAllText(Path.Combine(dir, "lfmf_pub_hist.txt")));
 		}
 
@@ -176,6 +178,340 @@ namespace GE06Tests
 				Assert.Same(forms, opener.Forms);
 				Assert.Contains(frm, forms.ToArray());
 			}
+		}
+
+		/// <summary>The notices, allotments and antenna tables the planning-exercise export reads: an assignment (10) and an allotment (20) with one contour.</summary>
+		private const string PE_SCHEMA =
+			"CREATE TABLE fmtv_terra (terrakey INTEGER PRIMARY KEY, intent VARCHAR(8), fragment VARCHAR(8), assgn_id VARCHAR(9), adm_ref_id VARCHAR(20), notice_typ VARCHAR(3), adm VARCHAR(3), ctry VARCHAR(3), d_adm_ntc DATETIME, stn_cls VARCHAR(2), hgt_agl DOUBLE, eff_hgtmax INTEGER, erp_h_dbw DOUBLE, erp_v_dbw DOUBLE, polar VARCHAR(1), ant_dir VARCHAR(1), site_name VARCHAR(30), long_deg INTEGER, long_ew VARCHAR(1), long_min INTEGER, long_sec INTEGER, lat_deg INTEGER, lat_ns VARCHAR(1), lat_min INTEGER, lat_sec INTEGER, site_alt INTEGER, d_updated DATETIME, src_update VARCHAR(20), tran_sys VARCHAR(2), rx_mode VARCHAR(10), ref_plan_cfg VARCHAR(4), sfn_id VARCHAR(30), assoc_allot_id VARCHAR(20), spect_mask VARCHAR(1), freq_block VARCHAR(3), tv_chan VARCHAR(4));" +
+			"CREATE TABLE rrc_allotment (allotkey INTEGER, terrakey INTEGER, typ_ref_netwk VARCHAR(3), allot_name VARCHAR(30), geo_area VARCHAR(3), nb_sub_areas INTEGER);" +
+			"CREATE TABLE rrc_sub_area (allotkey INTEGER, contourkey INTEGER);" +
+			"CREATE TABLE rrc_contour_pt (contourkey INTEGER, test_pt INTEGER, long_deg INTEGER, long_min INTEGER, long_sec INTEGER, long_ew VARCHAR(1), lat_deg INTEGER, lat_min INTEGER, lat_sec INTEGER, lat_ns VARCHAR(1));" +
+			"CREATE TABLE fmtv_ant_diag (terrakey INTEGER, azm DOUBLE, polar VARCHAR(1), attn DOUBLE);" +
+			"CREATE TABLE fmtv_ant_hgt (terrakey INTEGER, azm DOUBLE, eff_hgt INTEGER);" +
+			"INSERT INTO fmtv_terra (terrakey, intent, fragment, assgn_id, notice_typ, adm, ctry, site_name, long_deg, long_ew, long_min, long_sec, lat_deg, lat_ns, lat_min, lat_sec, tv_chan)" +
+			" VALUES (10, 'ADD', 'GE06D', 'A1', 'GT1', 'F', 'F', 'PARIS', 2, 'E', 20, 0, 48, 'N', 51, 0, '21');" +
+			"INSERT INTO fmtv_terra (terrakey, intent, fragment, notice_typ, adm, ctry, long_deg, long_ew, long_min, long_sec, lat_deg, lat_ns, lat_min, lat_sec, tv_chan)" +
+			" VALUES (20, 'ADD', 'GE06D', 'DT2', 'F', 'F', 3, 'E', 0, 0, 47, 'N', 0, 0, '22');" +
+			"INSERT INTO rrc_allotment VALUES (5, 20, 'RN1', 'ALLOT A', 'F', 1); INSERT INTO rrc_sub_area VALUES (5, 7);" +
+			"INSERT INTO rrc_contour_pt VALUES (7, 1, 3,0,0,'E', 47,0,0,'N'); INSERT INTO rrc_contour_pt VALUES (7, 2, 4,0,0,'E', 48,0,0,'N');" +
+			"INSERT INTO fmtv_ant_diag VALUES (10, 0.0, 'H', 0.0); INSERT INTO fmtv_ant_diag VALUES (10, 10.0, 'H', 1.5);" +
+			"INSERT INTO fmtv_ant_hgt VALUES (10, 0.0, 300);";
+
+		/// <summary>Other-service tables of the OS export: one GE06L fixed station.</summary>
+		private const string PE_OS_SCHEMA =
+			"CREATE TABLE fxm_terra (terrakey INTEGER PRIMARY KEY, adm VARCHAR(3), assgn_id VARCHAR(9), bdwdth DOUBLE, bdwdth_cde VARCHAR(4), d_inuse DATETIME, d_recog DATETIME, emi_cls VARCHAR(9), freq_assgn DOUBLE, geo_key INTEGER, intent VARCHAR(10), notice_typ VARCHAR(3), stn_cls VARCHAR(2), stn_type VARCHAR(2), fragment VARCHAR(8), target INTEGER);" +
+			"CREATE TABLE fxm_ant (terrakey INTEGER, ant_key INTEGER, ant_dir VARCHAR(1), azm_max_e DOUBLE, bmwdth DOUBLE, elev DOUBLE, gain_max DOUBLE, hgt_agl DOUBLE, polar VARCHAR(2), pwr_ant DOUBLE, pwr_dbw DOUBLE, pwr_eiv VARCHAR(1), tx_rx VARCHAR(2));" +
+			"CREATE TABLE fxm_geo (geo_key INTEGER, ctry VARCHAR(3), geo_type VARCHAR(12), radius DOUBLE, site_name VARCHAR(30), zone_id VARCHAR(20));" +
+			"CREATE TABLE fxm_geo_pt (geo_key INTEGER, geo_pt INTEGER, lat_deg INTEGER, lat_min INTEGER, lat_ns VARCHAR(1), lat_sec INTEGER, long_deg INTEGER, long_ew VARCHAR(1), long_min INTEGER, long_sec INTEGER, site_alt INTEGER);" +
+			"CREATE TABLE fxm_rot (terrakey INTEGER, ant_key INTEGER, azm_fr DOUBLE, azm_to DOUBLE); CREATE TABLE fxm_rx (terrakey INTEGER, ant_key INTEGER, geo_key INTEGER);" +
+			"CREATE TABLE fxm_tx (terrakey INTEGER, ant_key INTEGER, geo_key INTEGER); CREATE TABLE fxm_system_type (terrakey INTEGER, system_type VARCHAR(3));" +
+			"INSERT INTO fxm_terra VALUES (500, 'F', 'OS500', 25.0, 'K', NULL, NULL, 'F3E', 480.0, 1, 'ADD', 'T11', 'FB', 'FX', 'GE06L', NULL);" +
+			"INSERT INTO fxm_ant VALUES (500, 1, 'D', 90.0, 30.0, 0.0, 6.0, 20.0, 'V', NULL, 10.0, 'E', 'TX');" +
+			"INSERT INTO fxm_geo VALUES (1, 'F', 'POINT', NULL, 'LYON', NULL); INSERT INTO fxm_geo_pt VALUES (1, 1, 45, 45, 'N', 0, 4, 'E', 50, 0, 200);" +
+			"INSERT INTO fxm_system_type VALUES (500, 'NB7');";
+
+		/// <summary>Issue 13: the fixed-width input files of the planning software and its work tables, from an MDB.</summary>
+		[Fact]
+		public void ExportPlanningExerciseFileDigital_WritesReqFiles()
+		{
+			string dir = TestUtil.NewTempDir();
+			string mdb = Sqlite(Path.Combine(dir, "pe.mdb"), PE_SCHEMA);
+
+			new PlanningExerciseLib.ExportToAscii(mdb, dir).ExportPlanningExerciseFileDigital(new List<int> { 10 }, new List<int> { 20 });
+
+			string[] req = File.ReadAllLines(Path.Combine(dir, "tReq_data_rrc.txt"));
+			Assert.Equal(2, req.Length);
+			Assert.StartsWith("10         ADD     GE06D   A1       " + new string(' ', 20) + "DT1F  F  ", req[0]);
+			Assert.StartsWith("20         ADD     GE06D   ", req[1]);
+			Assert.Contains("5          ALLOT A                       F  1          7          ", req[1]);
+			Assert.Equal(new[] {
+				"7          1          3          E0          0          47         N0          0          ",
+				"7          2          4          E0          0          48         N0          0          " },
+				File.ReadAllLines(Path.Combine(dir, "tReq_contourpts_rrc.txt")));
+			Assert.Equal(2, File.ReadAllLines(Path.Combine(dir, "tReq_ant_diag_rrc.txt")).Length);
+			Assert.Equal(new[] { "10         0.00                  300        " }, File.ReadAllLines(Path.Combine(dir, "tReq_ant_hgt_rrc.txt")));
+			Assert.Equal(new[] { "10         F   SELF" }, File.ReadAllLines(Path.Combine(dir, "tReq_Coord_status_rrc.txt")));
+			var planned = new List<string>();
+			foreach (DataRow r in new msAccessDataRetriever(mdb).GetDataTable("SELECT terrakey FROM tks_for_planning ORDER BY terrakey").Rows) planned.Add(r[0].ToString());
+			Assert.Equal(new[] { "10", "20" }, planned);
+		}
+
+		/// <summary>Issue 11: GetAssignIdsForFootnote returns the footnote's OS assignments located in an acceptable adm/country (tx rows checked for the same pair).</summary>
+		[Fact]
+		public void GetAssignIdsForFootnote_ReturnsAcceptableAssignIds()
+		{
+			string dir = TestUtil.NewTempDir();
+			string mdb = Sqlite(Path.Combine(dir, "os.mdb"),
+				"CREATE TABLE fxm_terra (terrakey INTEGER PRIMARY KEY, assgn_id VARCHAR(9), geo_key INTEGER, adm VARCHAR(3), notice_typ VARCHAR(3), fragment VARCHAR(8));" +
+				"CREATE TABLE fxm_geo (geo_key INTEGER, geo_type VARCHAR(12), ctry VARCHAR(3), zone_id VARCHAR(20), site_name VARCHAR(30), radius DOUBLE);" +
+				"CREATE TABLE fxm_geo_pt (geo_key INTEGER, geo_pt INTEGER, long_rdn DOUBLE, lat_rdn DOUBLE);" +
+				"CREATE TABLE fxm_tx (terrakey INTEGER, ant_key INTEGER, geo_key INTEGER);" +
+				"INSERT INTO fxm_terra VALUES (1, 'OS1', 11, 'F', 'T11', 'GE06L'); INSERT INTO fxm_terra VALUES (2, 'OS2', 12, 'F', 'G11', 'GE06L');" +
+				"INSERT INTO fxm_terra VALUES (3, 'OS3', 11, 'F', 'T11', 'GE06D');" +
+				"INSERT INTO fxm_geo VALUES (11, 'ZONE', 'F', NULL, NULL, NULL); INSERT INTO fxm_geo VALUES (12, 'COUNTRY', 'MCO', NULL, NULL, NULL);" +
+				"INSERT INTO fxm_geo VALUES (13, 'ZONE', 'F', NULL, NULL, NULL); INSERT INTO fxm_tx VALUES (1, 5, 13);");
+			var acceptable = new Dictionary<AdmGeoPair, int>();
+			acceptable.Add(new AdmGeoPair("F", "F"), 0);
+
+			Dictionary<string, int> ids = ResultFileReader.GetAssignIdsForFootnote(new msAccessDataRetriever(mdb), "fxm_terra.adm = 'F'", acceptable, false);
+
+			Assert.Equal(new[] { "OS1" }, new List<string>(ids.Keys).ToArray());
+			Assert.Equal(1, ids["OS1"]);
+		}
+
+		/// <summary>Issue 12: rrc06.Txt2db creates the rrc_result_* tables by their specs and loads a fixed-width file row by row over OLE DB.</summary>
+		[Fact]
+		public void Rrc06ImportFiles_LoadsFixedWidthRows()
+		{
+			string dir = TestUtil.NewTempDir();
+			string db = Sqlite(Path.Combine(dir, "res.mdb"), "CREATE TABLE other (x INTEGER);");
+			string file = Path.Combine(dir, "ll.txt");
+			File.WriteAllText(file, "     101       1\r\n     102       1\r\n     205       2\r\n");
+			var map = new Hashtable();
+			map.Add("rrc_result_linked_lookup_u", file);
+
+			bool ok = brivodex.br.rrc06.Txt2db.ImportFiles(db, "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db, map, null, false, true,
+				new StringBuilderStringBuilder(), null, new ArrayList(), false);
+
+			Assert.True(ok);
+			Assert.False(File.Exists(file));
+			var rows = new List<string>();
+			foreach (DataRow r in new msAccessDataRetriever(db).GetDataTable("SELECT terrakey, linked_idx FROM rrc_result_linked_lookup_u ORDER BY terrakey").Rows) rows.Add(r[0] + "|" + r[1]);
+			Assert.Equal(new[] { "101|1", "102|1", "205|2" }, rows);
+		}
+
+		/// <summary>Issue 12: AppendToShadow copies the notice tables into the shadow and merges the publication totals.</summary>
+		[Fact]
+		public void AppendToShadow_CopiesRowsAndMergesPubTotals()
+		{
+			string dir = TestUtil.NewTempDir();
+			string ddl = "CREATE TABLE fmtv_terra (terrakey INTEGER PRIMARY KEY, adm VARCHAR(3));" +
+				"CREATE TABLE pub_totals (pub_no INTEGER, pub_prefix VARCHAR(10), pub_part VARCHAR(10), no_publish INTEGER, corrigendum VARCHAR(10), addendum VARCHAR(10), PRIMARY KEY (pub_no, pub_prefix, pub_part));";
+			string src = Sqlite(Path.Combine(dir, "src.mdb"), ddl + "INSERT INTO fmtv_terra VALUES (3,'F'); INSERT INTO fmtv_terra VALUES (4,'D');" +
+				"INSERT INTO pub_totals VALUES (2650,'GE06D','A',2,NULL,NULL); INSERT INTO pub_totals VALUES (2651,'GE06D','A',1,NULL,NULL);");
+			string shadow = Sqlite(Path.Combine(dir, "shadow.mdb"), ddl + "INSERT INTO fmtv_terra VALUES (1,'I'); INSERT INTO pub_totals VALUES (2650,'GE06D','A',5,NULL,NULL);");
+			var q = new sqlQueryProvider.sqlQuery(false, false, "");
+
+			int n = PrepareDataUtil.AppendToShadow(null, q, new msAccessDataRetriever(src), null, q, new msAccessDataRetriever(shadow), CopyTransformation.None);
+
+			Assert.Equal(4, n);
+			var rows = new List<string>();
+			var r2 = new msAccessDataRetriever(shadow);
+			foreach (DataRow r in r2.GetDataTable("SELECT terrakey, adm FROM fmtv_terra ORDER BY terrakey").Rows) rows.Add(r[0] + "|" + r[1]);
+			foreach (DataRow r in r2.GetDataTable("SELECT pub_no, no_publish FROM pub_totals ORDER BY pub_no").Rows) rows.Add(r[0] + "|" + r[1]);
+			Assert.Equal(new[] { "1|I", "3|F", "4|D", "2650|7", "2651|1" }, rows);
+		}
+
+		/// <summary>Issue 11: a digital coverage file (header + coordinate lines) into rrc_result_cov_digital_u (transmitter point and service-area polygon).</summary>
+		[Fact]
+		public void CoverageDigital_LoadsServiceAreaPolygons()
+		{
+			string dir = TestUtil.NewTempDir();
+			string cov = Path.Combine(dir, "cov.txt");
+			File.WriteAllText(cov,
+				"F           101 21  A                  1      3\r\n" +
+				"            2.0000  48.0000\r\n" +
+				"            2.5000  48.5000\r\n" +
+				"            3.0000  48.0000\r\n");
+			string mdb = Sqlite(Path.Combine(dir, "res.mdb"), "CREATE TABLE fmtv_terra (terrakey INTEGER PRIMARY KEY, notice_typ VARCHAR(3), long_rdn DOUBLE, lat_rdn DOUBLE);" +
+				"INSERT INTO fmtv_terra VALUES (101, 'DT1', 0.0349, 0.8378);");
+			var lookup = new Dictionary<int, DigitalReq>();
+			lookup.Add(101, new DigitalReq(101, "REF", 0, 0, "F", 0, "F", 1, 0, "21", 474.0, null, 0UL, null, 0UL, 30, 30, 2.0, 48.0, 0, 0, null, null, false));
+
+			new ResultFileReader_CoverageDigital(mdb, false, true, MdbConnection(mdb), lookup).Txt2db(new[] { cov });
+
+			DataTable dt = new msAccessDataRetriever(mdb).GetDataTable("SELECT terrakey, tx_pt_obj, rx_shps_obj FROM rrc_result_cov_digital_u");
+			Assert.Equal(1, dt.Rows.Count);
+			Assert.Equal(101, Convert.ToInt32(dt.Rows[0][0]));
+			byte[] tx = (byte[])dt.Rows[0][1], rx = (byte[])dt.Rows[0][2];
+			Assert.Equal(0.0349 * 180 / Math.PI, BitConverter.ToDouble(tx, 0), 9);
+			Assert.Equal(48, rx.Length);
+			Assert.Equal(new[] { 2.0, 48.0, 2.5, 48.5, 3.0, 48.0 }, new[] { BitConverter.ToDouble(rx, 0), BitConverter.ToDouble(rx, 8), BitConverter.ToDouble(rx, 16), BitConverter.ToDouble(rx, 24), BitConverter.ToDouble(rx, 32), BitConverter.ToDouble(rx, 40) });
+		}
+
+		/// <summary>Issue 11: ImportResults reads UHF read74 and read84 files (linked sets numbered by the synthesis index) against the requirements and other services of the MDB, writes the auxiliary text files and loads them (row by row).</summary>
+		[Fact]
+		public void ImportResults_Read74AndRead84IntoDatabase()
+		{
+			string dir = TestUtil.NewTempDir();
+			string mdb = Sqlite(Path.Combine(dir, "pe.mdb"),
+				"CREATE TABLE fmtv_terra (terrakey INTEGER PRIMARY KEY, adm_ref_id VARCHAR(20), notice_typ VARCHAR(3), ctry VARCHAR(3), freq_assgn DOUBLE, adm VARCHAR(3), erp_h_dbw DOUBLE, erp_v_dbw DOUBLE, ref_plan_cfg VARCHAR(5), sfn_id VARCHAR(30), assoc_allot_id VARCHAR(20), long_rdn DOUBLE, lat_rdn DOUBLE, long_deg INTEGER, long_min INTEGER, long_sec INTEGER, long_ew VARCHAR(1), lat_deg INTEGER, lat_min INTEGER, lat_sec INTEGER, lat_ns VARCHAR(1), rx_mode VARCHAR(10), freq_block VARCHAR(3), tv_chan VARCHAR(4), intent VARCHAR(10));" +
+				"CREATE TABLE tks_for_planning (terrakey INTEGER); CREATE TABLE rrc_allotment (allotkey INTEGER, terrakey INTEGER, typ_ref_netwk VARCHAR(3));" +
+				"INSERT INTO fmtv_terra VALUES (1, 'FR1', 'DT1', 'F', 474.0, 'F', 30.0, NULL, 'RPC1', NULL, NULL, 0.0349, 0.8378, 2,0,0,'E', 48,0,0,'N', 'FX', NULL, '21', 'ADD');" +
+				"INSERT INTO fmtv_terra VALUES (2, 'DE1', 'DT1', 'D', 474.0, 'D', 30.0, NULL, 'RPC1', NULL, NULL, 0.1396, 0.8727, 8,0,0,'E', 50,0,0,'N', 'FX', NULL, '21', 'ADD');" +
+				"INSERT INTO tks_for_planning VALUES (1); INSERT INTO tks_for_planning VALUES (2);" +
+				PE_OS_SCHEMA.Replace("fragment VARCHAR(8), target INTEGER)", "fragment VARCHAR(8), target INTEGER, freq_min DOUBLE, freq_max DOUBLE)")
+					.Replace("'GE06L', NULL)", "'GE06L', NULL, 479.9875, 480.0125)")
+					.Replace("geo_pt INTEGER, lat_deg", "geo_pt INTEGER, long_rdn DOUBLE, lat_rdn DOUBLE, lat_deg").Replace("VALUES (1, 1, 45", "VALUES (1, 1, 0.0843, 0.7985, 45"));
+			// one read74 line: F FR1 on channel 21 incompatible with D DE1 on channel 21, margins -12.5/-10.0/3.25
+			char[] l = new string(' ', 177).ToCharArray();
+			Action<int, string> put = (pos, v) => v.CopyTo(0, l, pos, v.Length);
+			put(0, "F  "); put(37, "   21"); put(43, "FR1"); put(64, "D  "); put(101, "   21"); put(107, "DE1");
+			put(129, "D"); put(132, "  -12.5"); put(139, " -10.0"); put(145, "  3.25");
+			File.WriteAllText(Path.Combine(dir, "peuhf_read74.UHF"), new string(l) + "\r\n");
+			// one read84 line (no read64): FR1 on channel 21 against the OS station OS500 at 480 MHz
+			l = new string(' ', 177).ToCharArray();
+			put(0, "F  "); put(37, "   21"); put(43, "FR1"); put(64, "F  "); put(99, "480.000"); put(107, "OS500");
+			put(129, "D"); put(132, "  -12.5"); put(139, " -10.0"); put(145, "  3.25"); put(152, "NB");
+			File.WriteAllText(Path.Combine(dir, "peuhf_read84.UHF"), new string(l) + "\r\n");
+			// the synthesis index numbers the linked sets the other way round: terrakey 1 -> 2, terrakey 2 -> 1
+			Func<int, int, string> synth = (tk, linked) => (tk.ToString().PadLeft(7) + new string(' ', 57) + tk.ToString().PadLeft(8) + new string(' ', 9) + linked.ToString().PadLeft(7));
+			File.WriteAllText(Path.Combine(dir, "peuhf_synth_index1.UHF"), "START\r\n" + synth(1, 2) + "\r\n" + synth(2, 1) + "\r\n");
+			var sb = new StringBuilderStringBuilder();
+
+			bool ok = ResultFileReader.ImportResults(dir, mdb, false, false, false, false, false, false, false, false, true, true, false, false, false,
+				false, false, false, false, false, false, false, false, sb, ResultFileDefs.OptionsAD.NoAction, true, null, false, false, 0, false, false, false, false);
+
+			Assert.True(ok, sb.ToString());
+			Assert.Contains("Importing read84", sb.ToString());
+			Assert.True(File.Exists(Path.Combine(dir, "digital_incompat_UHF.txt")));
+			var r = new msAccessDataRetriever(mdb);
+			DataRow inc = r.GetDataTable("SELECT terrakey_dig, ch_dig, terrakey_dig2, ch_dig2, dist, nfs, margin, linked_idx, linked_idx2 FROM rrc_result_dig_incompat_UHF").Rows[0];
+			Assert.Equal("1|21|2|21|-12.5|-10|3.25|2|1", string.Join("|", Array.ConvertAll(inc.ItemArray, o => Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture))));
+			Assert.Equal(2, Convert.ToInt32(r.GetScalar("SELECT count(*) FROM rrc_result_linked_lookup_u")));
+			DataRow os = r.GetDataTable("SELECT terrakey_dig, incompat_dir, ch_dig, terrakey_os, freq_os, stc_used FROM rrc_result_os_incompat_UHF").Rows[0];
+			Assert.Equal("1|84|21|500|480|NB", string.Join("|", Array.ConvertAll(os.ItemArray, o => Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture))));
+		}
+
+		private class Server : PlanningExerciseLib.ReplanningExerciseServer
+		{
+			// no SQL Server here: the schedule's provider is null, so scheduling fails the way the code reports it (-1)
+			public Server(string mdb, string baseFolder, int id, string config) : base(mdb, baseFolder, id, null) { ConfigFilesForPE = config; }
+		}
+
+		private class Client : PlanningExerciseLib.ReplanningExerciseClient
+		{
+			public Client(string baseFolder, int id, string command) : base(baseFolder, id, null) { ClientCommand = command; }
+		}
+
+		/// <summary>Issue 13: the replanning server exports the inputs and runs its batch (stand-in), the client runs the tool (stand-in) on a bin and collects its results.</summary>
+		[Fact]
+		public void ReplanningExercise_ServerThenClient()
+		{
+			string dir = TestUtil.NewTempDir();
+			string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/planning"));
+			string mdb = Sqlite(Path.Combine(dir, "pe.mdb"), PE_SCHEMA + PE_OS_SCHEMA);
+			string baseFolder = dir + "\\svc\\";
+			Directory.CreateDirectory(Path.Combine(dir, "svc/PE"));
+			Directory.CreateDirectory(Path.Combine(dir, "svc/PEClient"));
+			string cwd = Directory.GetCurrentDirectory();
+			try
+			{
+				int rs = new Server(mdb, baseFolder, 7, Path.Combine(stubs, "config")).RunServer(new List<int> { 10 }, new List<int> { 20 });
+
+				Assert.Equal(-1, rs);
+				string pe = Path.Combine(dir, "svc/PE");
+				Assert.Single(File.ReadAllLines(Path.Combine(pe, "tOS_rrc.txt")));
+				Assert.StartsWith("500        F  F  T11FBFXOS500", File.ReadAllLines(Path.Combine(pe, "tOS_rrc.txt"))[0]);
+				Assert.Equal(new[] { "tOS_rrc.txt", "tReq_Coord_status_rrc.txt", "tReq_ant_diag_rrc.txt", "tReq_ant_hgt_rrc.txt", "tReq_contourpts_rrc.txt", "tReq_data_rrc.txt" },
+					File.ReadAllLines(Path.Combine(pe, "input.dat")));
+
+				// what the server copies into the job folder once its bins are scheduled
+				Directory.CreateDirectory(Path.Combine(dir, "Compatibility_7"));
+				File.Copy(Path.Combine(pe, "input.dat"), Path.Combine(dir, "Compatibility_7/input.dat"));
+				int rc = new Client(baseFolder, 7, Path.Combine(stubs, "d2duhf") + " < input.dat").RunClient(1, 2, (int)ExeType.d2dUHF);
+
+				Assert.Equal(-1, rc);
+				string client = Path.Combine(dir, "svc/PEClient");
+				Assert.Equal(6, File.ReadAllLines(Path.Combine(client, "peuhf_read73.UHF_7_1_2")).Length);
+				Assert.True(File.Exists(Path.Combine(client, "peuhf_read74.UHF_7_1_2")));
+			}
+			finally
+			{
+				Directory.SetCurrentDirectory(cwd);
+			}
+		}
+
+		/// <summary>Issue 12: remarks dumped in the old fixed-width layout, long texts cut into 80-character lines numbered per terrakey and type.</summary>
+		[Fact]
+		public void DumpFmtvRmksForBackwardCompatible_NumbersAndSplitsRemarks()
+		{
+			string dir = TestUtil.NewTempDir();
+			string mdb = Sqlite(Path.Combine(dir, "r.mdb"), "CREATE TABLE fmtv_rmks (terrakey INTEGER, rmk_type VARCHAR(12), rmk_code VARCHAR(12), rmk_text VARCHAR(255));" +
+				"INSERT INTO fmtv_rmks VALUES (7, 'A', 'X', '" + new string('a', 80) + "bc'); INSERT INTO fmtv_rmks VALUES (7, 'B', NULL, 'short');");
+			string file = Path.Combine(dir, "rmks.txt");
+
+			PrepareDataUtil.DumpFmtvRmksForBackwardCompatible(new msAccessDataRetriever(mdb), "SELECT * FROM fmtv_rmks ORDER BY terrakey, rmk_type", file);
+
+			Assert.Equal(new[] {
+				"          7A                     1X           " + new string('a', 80),
+				"          7A                     2X           " + "bc".PadRight(80),
+				"          7B                     1            " + "short".PadRight(80) },
+				File.ReadAllLines(file));
+		}
+
+		/// <summary>Issue 11: the acceptable channels of a read73 file (x3) checked against the requirements' own.</summary>
+		[Fact]
+		public void AcceptableChannels_X3_ValidatedAgainstRequirements()
+		{
+			string dir = TestUtil.NewTempDir();
+			Func<string, string> read73 = bitmap => "F  " + new string(' ', 32) + "FR1".PadRight(20) + new string(' ', 24) + bitmap.PadRight(49) + "\r\n";
+			var fromDb = new Dictionary<string, DigitalReq>();
+			fromDb.Add("F  FR1", new DigitalReq(1, "F  FR1", 0, 0, "F", 0, "F", 1, 20, "21", 474.0, null, ChannelUtilUHF.GetCompressedBitmapFromFreq(474.0), null, 0UL, 30, 30, 2.0, 48.0, 0, 0, null, null, false));
+
+			File.WriteAllText(Path.Combine(dir, "peuhf_read73.UHF"), read73("1"));
+			var lookup = ResultFileReader_x3.PrepareAcceptableChLookup(dir, "*uhf_read?3.UHF", true);
+			Assert.Equal(1UL, ((DigitalReq)lookup["F  FR1"]).bitmapAcceptableUHF);
+			ResultFileReader_x3.ValidateAcceptableCh(fromDb, lookup, true);
+
+			File.WriteAllText(Path.Combine(dir, "peuhf_read73.UHF"), read73("01"));
+			var ex = Assert.Throws<Exception>(() => ResultFileReader_x3.ValidateAcceptableCh(fromDb, ResultFileReader_x3.PrepareAcceptableChLookup(dir, "*uhf_read?3.UHF", true), true));
+			Assert.Contains("Acceptable channels mismatch", ex.Message);
+		}
+
+		/// <summary>Issue 12: SimpleImportFiles writes the import specs (MSysIMEX*.txt) and creates the target table, then stops at
+		/// the JRO compaction, which Mono cannot activate (the lead's decision: the COM code stays as written).</summary>
+		[Fact]
+		public void SimpleImportFiles_WritesSpecsUpToTheCompaction()
+		{
+			string dir = TestUtil.NewTempDir();
+			string mdb = Sqlite(Path.Combine(dir, "target.mdb"), "CREATE TABLE MSysIMEXSpecs (SpecID INTEGER, SpecName VARCHAR(64)); INSERT INTO MSysIMEXSpecs VALUES (1, 'MSysIMEXSpecs'); INSERT INTO MSysIMEXSpecs VALUES (2, 'MSysIMEXColumns');");
+			var spec = new Txt2dbSpec2("t_in", new Txt2dbColumn2[] { new Txt2dbInteger4Column2("id", false), new Txt2dbStringColumn2("name", true, true, 5) });
+
+			var ex = Assert.Throws<NotImplementedException>(() =>
+				Txt2db2.SimpleImportFiles(mdb, new List<ITxt2dbSpec2> { spec }, new StringBuilderStringBuilder(), false, true, true));
+
+			Assert.Contains("Unmanaged activation", ex.Message);
+			string[] specs = File.ReadAllLines(Path.Combine(dir, "MSysIMEXSpecs.txt"));
+			Assert.Single(specs);
+			Assert.Contains("t_in.txt ", specs[0]);
+			// one row per column: data type, name, spec id 3 (after the two system specs), start, width
+			Assert.Equal(new[] {
+				"0                   4         id" + new string(' ', 62) + "003                   1         11        ",
+				"0                   10        name" + new string(' ', 60) + "003                   12        5         " },
+				File.ReadAllLines(Path.Combine(dir, "MSysIMEXColumns.txt")));
+			Assert.True(File.Exists(Path.Combine(dir, "t_in.txt")));
+			Assert.Empty(new msAccessDataRetriever(mdb).GetDataTable("SELECT * FROM t_in").Rows);
+		}
+
+		/// <summary>Issue 11: the linked coverage reader groups the service areas by linked set (a single assignment here) into rrc_result_cov_linked_u with its extent.</summary>
+		[Fact]
+		public void CoverageLinked_LoadsLinkedServiceAreas()
+		{
+			string dir = TestUtil.NewTempDir();
+			string cov = Path.Combine(dir, "cov.txt");
+			File.WriteAllText(cov, "F           101 21  A                  1      4\r\n" +
+				"            2.0000  48.0000\r\n            3.0000  48.0000\r\n            3.0000  49.0000\r\n            2.0000  49.0000\r\n");
+			string mdb = Sqlite(Path.Combine(dir, "res.mdb"), "CREATE TABLE fmtv_terra (terrakey INTEGER PRIMARY KEY, notice_typ VARCHAR(3), long_rdn DOUBLE, lat_rdn DOUBLE);" +
+				"INSERT INTO fmtv_terra VALUES (101, 'DT1', 0.0436, 0.8465);");
+			var req = new DigitalReq(101, "REF", 0, 0, "F", 0, "F", 1, 0, "21", 474.0, null, 0UL, null, 0UL, 30, 30, 2.5, 48.5, 0, 0, null, null, false);
+			req.linkedType = RadiolinkAssignments.TERRESTRIAL_TRANSMITTER_RECEIVER_BC;
+			req.linkedIdx = 1;
+			var lookup = new Dictionary<int, DigitalReq>();
+			lookup.Add(101, req);
+
+			new ResultFileReader_CoverageLinked(mdb, false, true, MdbConnection(mdb), lookup).Txt2db(new[] { cov });
+
+			DataTable dt = new msAccessDataRetriever(mdb).GetDataTable("SELECT idx, long_min_rdn, long_max_rdn, lat_min_rdn, lat_max_rdn, tx_pts_obj, rx_shps_obj FROM rrc_result_cov_linked_u");
+			Assert.Equal(1, dt.Rows.Count);
+			DataRow row = dt.Rows[0];
+			Assert.Equal(1, Convert.ToInt32(row["idx"]));
+			Assert.Equal(2.0 * Math.PI / 180, Convert.ToDouble(row["long_min_rdn"]), 9);
+			Assert.Equal(3.0 * Math.PI / 180, Convert.ToDouble(row["long_max_rdn"]), 9);
+			Assert.Equal(48.0 * Math.PI / 180, Convert.ToDouble(row["lat_min_rdn"]), 9);
+			Assert.Equal(49.0 * Math.PI / 180, Convert.ToDouble(row["lat_max_rdn"]), 9);
+			Assert.Equal(16, ((byte[])row["tx_pts_obj"]).Length);
+			Assert.Equal(64, ((byte[])row["rx_shps_obj"]).Length);
 		}
 
 		/// <summary>A new SQLite file (the MDB stand-in's format) made by the SQL given.</summary>

@@ -3,10 +3,12 @@
 # Extra arguments go to the xunit console runner (e.g. -class GE06Tests.StartTests).
 cd "$(dirname "$0")/.."
 dotnet build -nologo -v q tests/tests.csproj > /tmp/ge06_build.log 2>&1 || { grep -E "error" /tmp/ge06_build.log | sort -u | head -50; echo "0 passed, 1 failed"; exit 1; }
-runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48"
 out=tests/bin/Debug/net48
+# the runner runs from the test folder, so that Application.StartupPath is the program's folder (templateDB, .config)
+cp "$runner"/xunit.console.exe* "$runner"/xunit.runner.*.dll "$out"/
 export MONO_IOMAP=all
-xvfb-run -a mono "$runner" "$out/tests.dll" -noshadow -parallel none "$@" 2>&1 | tee /tmp/ge06_tests.log
+xvfb-run -a mono "$out/xunit.console.exe" "$out/tests.dll" -noshadow -parallel none "$@" 2>&1 | tee /tmp/ge06_tests.log
 line=$(grep -E "Total: [0-9]+" /tmp/ge06_tests.log | tail -1)
 total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
 failed=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/')

@@ -1,7 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using Xunit;
 using TatukGIS.NDK;
@@ -77,6 +80,67 @@ namespace GE06Tests
 			Assert.Throws<NullReferenceException>(() => UtilitiesGIS.GetExtentForGeoArea("XXX"));
 		}
 
+		/// <summary>Issue 14 (015): extents stretched by a share or by a distance, and the extent of a contour or of a point with a radius.</summary>
+		[Fact]
+		public void UtilitiesGIS_Extents()
+		{
+			TGIS_Extent e = UtilitiesGIS.StretchExtent(TGIS_Utils.GisExtent(0, 40, 100, 50));
+			Assert.Equal(new[] { -1.0, 39.9, 101.0, 50.1 }, new[] { e.XMin, Math.Round(e.YMin, 6), e.XMax, Math.Round(e.YMax, 6) });
+
+			// one degree of latitude is 6373 * pi / 180 km
+			double oneDegree = UtilsGIS.radius * Math.PI / 180;
+			TGIS_Extent w = UtilitiesGIS.StretchExtent(TGIS_Utils.GisExtent(10, 40, 12, 42), oneDegree);
+			Assert.Equal(39.0, w.YMin, 3);
+			Assert.Equal(43.0, w.YMax, 3);
+			Assert.True(w.XMin < 10 && w.XMax > 12);
+
+			LocationExtent circle = UtilitiesGIS.GetLocationExtent(UtilitiesGIS.GetPerfectCircleAsShp(10, 45, oneDegree));
+			Assert.Equal(44.0, circle.latMin_deg, 3);
+			Assert.Equal(46.0, circle.latMax_deg, 3);
+			LocationExtent around = UtilitiesGIS.GetLocationExtent(10, 45, oneDegree);
+			Assert.Equal(44.0, around.latMin_deg, 6);
+			Assert.Equal(46.0, around.latMax_deg, 6);
+			Assert.Equal(UtilsGIS.GetRadians(46.0), around.latMax_rdn, 9);
+		}
+
+		/// <summary>Issue 14 (015): a layer made and styled for analog contours, a contour drawn into it with its fields, then found and flashed by its terrakey.</summary>
+		[Fact]
+		public void UtilitiesGIS_LayerDrawnAndFlashedByTerrakey()
+		{
+			TGIS_ViewerBmp viewer = new TGIS_ViewerBmp(200, 200);
+			TGIS_LayerVector ll = new TGIS_LayerVector();
+			ll.Name = "analog";
+			UtilitiesGIS.FormatLayerAnalogRx(ll);
+			viewer.Add(ll);
+			UtilitiesGIS.DrawShapesAnalog(UtilitiesGIS.GetPerfectCircleAsShp(10, 45, 50), ll, 4711, 21);
+			UtilitiesGIS.DrawShapesAnalog(UtilitiesGIS.GetPerfectCircleAsShp(20, 45, 50), ll, 4712, 22);
+
+			TGIS_Shape found = ll.FindFirst(UtilitiesGIS.WHOLE_WORLD, "( Terrakey = 4712 )", null, "", true);
+			Assert.Equal(22, Convert.ToInt32(found.GetField("Channel")));
+			Assert.True(UtilitiesGIS.FlashShapeFromTerrakey(viewer, UtilitiesGIS.WHOLE_WORLD, ll, 4711));
+			// the view is moved so that the flashed contour is inside it
+			TGIS_Extent flashed = ll.FindFirst(UtilitiesGIS.WHOLE_WORLD, "( Terrakey = 4711 )", null, "", true).Extent, view = viewer.VisibleExtent;
+			Assert.True(view.XMin <= flashed.XMin && view.XMax >= flashed.XMax && view.YMin <= flashed.YMin && view.YMax >= flashed.YMax);
+			Assert.False(UtilitiesGIS.FlashShapeFromTerrakey(viewer, UtilitiesGIS.WHOLE_WORLD, ll, 4713));
+
+			// hide all but one, show all
+			TGIS_Extent only = UtilitiesGIS.HideAllShapesExceptAndGetVisibleExtent(ll, "Terrakey = 4712");
+			Assert.True(only.XMin > 19 && only.XMax < 21);
+			Assert.Equal(only.XMin, UtilitiesGIS.GetVisibleExtent(ll).XMin);
+			UtilitiesGIS.ShowAllShapes(ll);
+			Assert.True(UtilitiesGIS.GetVisibleExtent(ll).XMin < 10);
+
+			// zoom in by two around a screen point, which stays on the same map point
+			viewer.VisibleExtent = TGIS_Utils.GisExtent(0, 40, 30, 50);
+			double zoom = viewer.Zoom;
+			TGIS_Point before = viewer.ScreenToMap(new Point(50, 60));
+			UtilitiesGIS.Zoom(viewer, false, 50, 60);
+			TGIS_Point after = viewer.ScreenToMap(new Point(50, 60));
+			Assert.Equal(2 * zoom, viewer.Zoom, 9);
+			Assert.Equal(before.X, after.X, 9);
+			Assert.Equal(before.Y, after.Y, 9);
+		}
+
 		/// <summary>Issue 14 (015): overlapping contours combined into one polygon (CombineShapesPoly).</summary>
 		[Fact]
 		public void UtilitiesGIS_CombineShps_UnitesOverlappingContours()
@@ -150,6 +214,62 @@ namespace GE06Tests
 				minLat = Math.Min(minLat, p.Latitude_DEG); maxLat = Math.Max(maxLat, p.Latitude_DEG);
 			}
 			Assert.Equal(new[] { 5.0, 10.0, 45.0, 50.0 }, new[] { Math.Round(minLon, 6), Math.Round(maxLon, 6), Math.Round(minLat, 6), Math.Round(maxLat, 6) });
+		}
+
+		/// <summary>Issue 14 (015): the map's toolbar and menu on a viewer: zoom and pan modes, and measuring opens FormMeasure with the two points' distance and bearings.</summary>
+		[Fact]
+		public void ContextMenuGIS_ModesAndMeasure()
+		{
+			if (RunTimeSettings.LanguageSetting.resources == null)
+				RunTimeSettings.LanguageSetting.localize("en");
+			Form frm = new Form();
+			TGIS_ViewerWnd gis = new TGIS_ViewerWnd();
+			gis.Size = new Size(400, 400);
+			RadioButton zoom = new RadioButton(), pan = new RadioButton(), measure = new RadioButton();
+			frm.Controls.AddRange(new Control[] { gis, zoom, pan, measure });
+			ContextMenu menu = new ContextMenu();
+			TGIS_Extent ext = TGIS_Utils.GisExtent(0, 40, 20, 60);
+			new ContextMenuGIS(frm, gis, null, null, zoom, pan, new Button(), menu, new CheckBox(), new ToolTip(), ext, true, null, measure, new Button());
+			gis.VisibleExtent = ext;
+
+			pan.Checked = true;
+			Assert.Equal(TGIS_ViewerMode.Drag, gis.Mode);
+			List<string> items = new List<string>();
+			foreach (MenuItem m in menu.MenuItems) items.Add(m.Text);
+			Assert.Contains("Zoom mode", items);
+			Assert.DoesNotContain("Pan mode", items);
+			zoom.Checked = true;
+			Assert.Equal(TGIS_ViewerMode.Zoom, gis.Mode);
+			measure.Checked = true;
+			Assert.Equal(TGIS_ViewerMode.Select, gis.Mode);
+
+			TGIS_Point a = gis.ScreenToMap(new Point(100, 200)), b = gis.ScreenToMap(new Point(300, 250));
+			double dist = 0, bearingAB = 0, bearingBA = 0;
+			UtilsGIS.GEOPPDA(UtilsGIS.GetRadians(a.X), UtilsGIS.GetRadians(a.Y), UtilsGIS.GetRadians(b.X), UtilsGIS.GetRadians(b.Y), ref dist, ref bearingAB);
+			UtilsGIS.GEOPPDA(UtilsGIS.GetRadians(b.X), UtilsGIS.GetRadians(b.Y), UtilsGIS.GetRadians(a.X), UtilsGIS.GetRadians(a.Y), ref dist, ref bearingBA);
+			List<string> shown = new List<string>();
+			Timer timer = new Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+					if (f is FormMeasure)
+					{
+						timer.Stop();
+						foreach (Control c in f.Controls) shown.Add(c.Text);
+						f.Close();
+						break;
+					}
+			};
+			timer.Start();
+			MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+			onMouseDown.Invoke(gis, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 100, 200, 0) });
+			onMouseDown.Invoke(gis, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 300, 250, 0) });
+
+			Assert.Contains("Distance:  " + dist.ToString("f2") + " km", shown);
+			Assert.Contains("Bearing A -> B:  " + bearingAB.ToString("f2") + "°", shown);
+			Assert.Contains("Bearing B -> A:  " + bearingBA.ToString("f2") + "°", shown);
+			Assert.Contains("Point A:  " + CoordinateFormatterFactory.GetFormatter().FormatCoordinate(a.X, true) + "  " + CoordinateFormatterFactory.GetFormatter().FormatCoordinate(a.Y, false), shown);
 		}
 
 		/// <summary>Issue 15 (013): the field strength of a transmitter/receiver pair through PropDirect (the propagation DLL's stand-in).</summary>

@@ -895,6 +895,10 @@ namespace tempPrepareInputDB
         private void btnDistToRefPt_Click(object sender, System.EventArgs e)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder(); 
+            // The report of FillInDistToRefPt (azimuths of the FS contour points against their
+            // reference point) is what the confirmation shows; the MDB is the chooser's.
+            this.conn = this.dbmsChooser1.GetConnection();
+            FillInDistToRefPt(this.conn.DataSource, sb);
             if(MessageBox.Show(sb.ToString(), "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK)
             {                
                 StartTimer();

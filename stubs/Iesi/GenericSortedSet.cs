@@ -8,12 +8,10 @@ using System.Collections.Generic;
 namespace Iesi.Collections.Generic
 {
 	/// <summary>
-	/// A collection without duplicates.
+	/// A collection without duplicates (what Intersect gives back).
 	/// </summary>
 	public interface ISet<T> : ICollection<T>
 	{
-		bool AddAll(IEnumerable<T> c);
-		ISet<T> Intersect(ISet<T> a);
 	}
 
 	/// <summary>

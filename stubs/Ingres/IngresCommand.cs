@@ -30,11 +30,6 @@ namespace Ingres.Client
 		{
 		}
 
-		public IngresCommand(string commandText)
-		{
-			m_commandText = commandText;
-		}
-
 		public IngresCommand(string commandText, IngresConnection connection)
 		{
 			m_commandText = commandText;
@@ -111,14 +106,9 @@ namespace Ingres.Client
 
 		protected override DbParameterCollection DbParameterCollection { get { return m_parameters; } }
 
-		public new IngresParameter CreateParameter()
-		{
-			return new IngresParameter();
-		}
-
 		protected override DbParameter CreateDbParameter()
 		{
-			return CreateParameter();
+			return new IngresParameter();
 		}
 
 		public override void Cancel()
@@ -182,7 +172,7 @@ namespace Ingres.Client
 
 		public override object ExecuteScalar()
 		{
-			using (IngresDataReader reader = ExecuteReader())
+			using (IngresDataReader reader = Execute(CommandBehavior.Default))
 			{
 				if (reader.Read() && reader.FieldCount > 0)
 					return reader.GetValue(0);
@@ -190,12 +180,7 @@ namespace Ingres.Client
 			}
 		}
 
-		public new IngresDataReader ExecuteReader()
-		{
-			return ExecuteReader(CommandBehavior.Default);
-		}
-
-		public new IngresDataReader ExecuteReader(CommandBehavior behavior)
+		private IngresDataReader Execute(CommandBehavior behavior)
 		{
 			SqliteCommand cmd = BuildInner();
 			return new IngresDataReader(cmd.ExecuteReader(behavior), cmd);
@@ -203,7 +188,7 @@ namespace Ingres.Client
 
 		protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
 		{
-			return ExecuteReader(behavior);
+			return Execute(behavior);
 		}
 	}
 
@@ -225,12 +210,6 @@ namespace Ingres.Client
 
 		public IngresParameter()
 		{
-		}
-
-		public IngresParameter(string parameterName, object value)
-		{
-			m_parameterName = parameterName ?? "";
-			m_value = value;
 		}
 
 		public override DbType DbType
@@ -309,12 +288,6 @@ namespace Ingres.Client
 		public override int Count { get { return m_list.Count; } }
 
 		public override object SyncRoot { get { return m_syncRoot; } }
-
-		public IngresParameter Add(IngresParameter value)
-		{
-			m_list.Add(value);
-			return value;
-		}
 
 		public override int Add(object value)
 		{

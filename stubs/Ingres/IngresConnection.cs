@@ -30,10 +30,6 @@ namespace Ingres.Client
 		private IngresTransaction m_transaction;
 		private List<string> m_owners = new List<string>();
 
-		public IngresConnection()
-		{
-		}
-
 		public IngresConnection(string connectionString)
 		{
 			ConnectionString = connectionString;
@@ -145,6 +141,9 @@ namespace Ingres.Client
 			m_owners.Add(user);
 			m_inner = new SqliteConnection("Data Source=" + Path.Combine(folder, user + ".sqlite") + ";Version=3");
 			m_inner.Open();
+			// Ingres's LIKE tells upper from lower case
+			using (SqliteCommand pragma = new SqliteCommand("pragma case_sensitive_like = on", m_inner))
+				pragma.ExecuteNonQuery();
 			string[] files = Directory.GetFiles(folder, "*.sqlite");
 			Array.Sort(files, StringComparer.Ordinal);
 			foreach (string file in files)
@@ -186,11 +185,6 @@ namespace Ingres.Client
 				Open();
 		}
 
-		public new IngresTransaction BeginTransaction()
-		{
-			return BeginTransaction(IsolationLevel.ReadCommitted);
-		}
-
 		public new IngresTransaction BeginTransaction(IsolationLevel isolationLevel)
 		{
 			if (State != ConnectionState.Open)
@@ -207,17 +201,12 @@ namespace Ingres.Client
 			return BeginTransaction(isolationLevel);
 		}
 
-		public new IngresCommand CreateCommand()
+		protected override DbCommand CreateDbCommand()
 		{
 			IngresCommand cmd = new IngresCommand();
 			cmd.Connection = this;
 			cmd.Transaction = m_transaction;
 			return cmd;
-		}
-
-		protected override DbCommand CreateDbCommand()
-		{
-			return CreateCommand();
 		}
 
 		public override DataTable GetSchema(string collectionName)

@@ -35,24 +35,6 @@ namespace Ingres.Client
 			set { base.SelectCommand = value; }
 		}
 
-		public new IngresCommand InsertCommand
-		{
-			get { return (IngresCommand)base.InsertCommand; }
-			set { base.InsertCommand = value; }
-		}
-
-		public new IngresCommand UpdateCommand
-		{
-			get { return (IngresCommand)base.UpdateCommand; }
-			set { base.UpdateCommand = value; }
-		}
-
-		public new IngresCommand DeleteCommand
-		{
-			get { return (IngresCommand)base.DeleteCommand; }
-			set { base.DeleteCommand = value; }
-		}
-
 		protected override void OnRowUpdating(RowUpdatingEventArgs value)
 		{
 			EventHandler<RowUpdatingEventArgs> handler = RowUpdating;
@@ -75,16 +57,6 @@ namespace Ingres.Client
 		{
 			DataAdapter = adapter;
 		}
-
-		public new IngresDataAdapter DataAdapter
-		{
-			get { return (IngresDataAdapter)base.DataAdapter; }
-			set { base.DataAdapter = value; }
-		}
-
-		public new IngresCommand GetInsertCommand() { return (IngresCommand)base.GetInsertCommand(); }
-		public new IngresCommand GetUpdateCommand() { return (IngresCommand)base.GetUpdateCommand(); }
-		public new IngresCommand GetDeleteCommand() { return (IngresCommand)base.GetDeleteCommand(); }
 
 		protected override void ApplyParameterInfo(DbParameter parameter, DataRow row, StatementType statementType, bool whereClause)
 		{

@@ -25,8 +25,6 @@ namespace Ingres.Client
 
 		internal SqliteTransaction Inner { get { return m_inner; } }
 
-		public new IngresConnection Connection { get { return m_connection; } }
-
 		protected override DbConnection DbConnection { get { return m_connection; } }
 
 		public override IsolationLevel IsolationLevel { get { return m_isolationLevel; } }

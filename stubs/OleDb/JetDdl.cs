@@ -3,8 +3,6 @@
 // SQLite statements:
 //  - SELECT ... INTO t FROM ...          -> CREATE TABLE t (columns typed as the source's) + INSERT ... SELECT
 //  - ALTER TABLE t ADD CONSTRAINT n PRIMARY KEY (cols) -> the table is rebuilt with the key
-//  - ALTER TABLE t ADD CONSTRAINT n UNIQUE (cols)      -> CREATE UNIQUE INDEX n
-//  - ALTER TABLE t DROP CONSTRAINT n (the primary key)  -> the table is rebuilt without it
 //  - CREATE TABLE with a counter (autonumber) column     -> INTEGER column + trigger numbering new rows
 using System;
 using System.Collections.Generic;
@@ -57,24 +55,6 @@ namespace System.Data.OleDb
 						AddPrimaryKey(conn, trans, table, name, ColumnList(words, k + 2));
 						return true;
 					}
-					if (words.Count > k && words[k].Is("UNIQUE"))
-					{
-						Run(conn, trans, "CREATE UNIQUE INDEX [" + name + "] ON [" + table + "] (" + Brackets(ColumnList(words, k + 1)) + ")");
-						return true;
-					}
-				}
-				if (words[3].Is("DROP") && words[4].Is("CONSTRAINT"))
-				{
-					string name = words[5].Name;
-					if (PrimaryKeyName(conn, trans, table) != null && string.Equals(PrimaryKeyName(conn, trans, table), name, StringComparison.OrdinalIgnoreCase))
-					{
-						Rebuild(conn, trans, table, null, null);
-					}
-					else
-					{
-						Run(conn, trans, "DROP INDEX [" + name + "]");
-					}
-					return true;
 				}
 			}
 			return false;
@@ -156,12 +136,24 @@ namespace System.Data.OleDb
 			{
 				throw new OleDbException("Table '" + BareName(target) + "' already exists.", null);
 			}
+			List<string[]> items = SelectItems(tokens, into);
 			StringBuilder create = new StringBuilder("CREATE TABLE " + target + " (");
 			using (SqliteCommand cmd = new SqliteCommand(selectSql, conn))
 			{
 				cmd.Transaction = trans;
 				using (SqliteDataReader r = cmd.ExecuteReader())
 				{
+					List<string> names = new List<string>();
+					for (int i = 0; i < r.FieldCount; i++)
+						names.Add(r.GetName(i));
+					// Jet names a column that the list has twice after its table too: fxm_geo.ctry -> fxm_geo_ctry
+					List<string> given = new List<string>(names);
+					for (int i = 0; items != null && items.Count == names.Count && i < names.Count; i++)
+					{
+						string name = given[i];
+						if (items[i] != null && given.FindAll(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)).Count > 1)
+							names[i] = items[i][0] + "_" + items[i][1];
+					}
 					for (int i = 0; i < r.FieldCount; i++)
 					{
 						string decl = r.GetDataTypeName(i);
@@ -170,13 +162,47 @@ namespace System.Data.OleDb
 							Type t = r.GetFieldType(i);
 							decl = t == typeof(long) ? "int" : t == typeof(double) ? "double" : t == typeof(byte[]) ? "longbinary" : "text";
 						}
-						create.Append(i > 0 ? ", " : "").Append('[').Append(r.GetName(i)).Append("] ").Append(decl);
+						create.Append(i > 0 ? ", " : "").Append('[').Append(names[i]).Append("] ").Append(decl);
 					}
 				}
 			}
 			create.Append(")");
 			Run(conn, trans, create.ToString());
 			return Run(conn, trans, "INSERT INTO " + target + " " + selectSql);
+		}
+
+		/// <summary>
+		/// The items of the select list before INTO: {table, column} for a plain table.column,
+		/// null for other items; null when the list has a * (its columns can't be told from it).
+		/// </summary>
+		private static List<string[]> SelectItems(List<JetToken> tokens, int into)
+		{
+			List<string[]> items = new List<string[]>();
+			List<JetToken> item = new List<JetToken>();
+			int depth = 0;
+			int start = 0;
+			while (start < into && !tokens[start].Is("SELECT")) start++;
+			for (int i = start + 1; i <= into; i++)
+			{
+				JetToken t = tokens[i];
+				if (t.Is("(")) depth++;
+				else if (t.Is(")")) depth--;
+				if (i == into || (depth == 0 && t.Is(",")))
+				{
+					if (item.Count == 1 && item[0].Is("*"))
+						return null;
+					bool plain = item.Count == 3 && item[1].Is(".") && item[0].Kind != JetToken.Kinds.Symbol && item[2].Kind != JetToken.Kinds.Symbol;
+					if (item.Count == 3 && item[2].Is("*"))
+						return null;
+					items.Add(plain ? new string[] { item[0].Name, item[2].Name } : null);
+					item = new List<JetToken>();
+				}
+				else if (t.Kind != JetToken.Kinds.Space && !(item.Count == 0 && (t.Is("DISTINCT") || t.Is("ALL"))))
+				{
+					item.Add(t);
+				}
+			}
+			return items;
 		}
 
 		/// <summary>"alias." of alias.[t], or "" for a table of the main file.</summary>
@@ -200,7 +226,7 @@ namespace System.Data.OleDb
 		/// </summary>
 		private static bool CreateTableWithCounter(SqliteConnection conn, SqliteTransaction trans, string sql, string table)
 		{
-			Regex counter = new Regex(@"(\[[^\]]+\]|\w+)\s+(counter|autoincrement)\b(\s*\(\s*\d+\s*,\s*\d+\s*\))?", RegexOptions.IgnoreCase);
+			Regex counter = new Regex(@"(\[[^\]]+\]|\w+)\s+(counter)\b(\s*\(\s*\d+\s*,\s*\d+\s*\))?", RegexOptions.IgnoreCase);
 			List<string> cols = new List<string>();
 			string created = counter.Replace(sql, delegate (Match m)
 			{
@@ -262,8 +288,7 @@ namespace System.Data.OleDb
 		}
 
 		/// <summary>
-		/// Makes table again from its CREATE statement: with the key (name, cols) added, or, when
-		/// cols is null, with its primary key removed.
+		/// Makes table again from its CREATE statement with the key (name, cols) added.
 		/// </summary>
 		private static void Rebuild(SqliteConnection conn, SqliteTransaction trans, string table, string name, List<string> cols)
 		{
@@ -271,15 +296,7 @@ namespace System.Data.OleDb
 			int open = sql.IndexOf('(');
 			int close = sql.LastIndexOf(')');
 			string body = sql.Substring(open + 1, close - open - 1);
-			if (cols != null)
-			{
-				body += ", CONSTRAINT [" + name + "] PRIMARY KEY (" + Brackets(cols) + ")";
-			}
-			else
-			{
-				body = Regex.Replace(body, @",\s*CONSTRAINT\s+(\[[^\]]+\]|""[^""]+""|\w+)\s+PRIMARY\s+KEY\s*\([^)]*\)", "", RegexOptions.IgnoreCase);
-				body = Regex.Replace(body, @"\s+PRIMARY\s+KEY\b", "", RegexOptions.IgnoreCase);
-			}
+			body += ", CONSTRAINT [" + name + "] PRIMARY KEY (" + Brackets(cols) + ")";
 			List<string> others = new List<string>();
 			using (SqliteCommand cmd = new SqliteCommand("SELECT sql FROM sqlite_master WHERE type IN ('index', 'trigger') AND tbl_name = ? COLLATE NOCASE AND sql IS NOT NULL", conn))
 			{

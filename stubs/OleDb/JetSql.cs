@@ -1,9 +1,8 @@
 // Part of the stand-in for System.Data.OleDb over the Jet engine (Microsoft.Jet.OLEDB.4.0), which
 // Mono lacks: translates the Jet SQL idioms the project sends into SQLite SQL. Only these:
-// TOP n, #date# literals, "double-quoted" strings, DISTINCTROW, & (concatenation),
-// iif/len/left/right/mid/ucase/lcase/nz/isnull/now/date/cstr/cint/clng/cdbl, Mod, DELETE * FROM,
-// DROP INDEX i ON t, external tables (t IN 'file.mdb', [MS Access;DATABASE=file;].[t]),
-// the "WITH COMPRESSION" column option and the counter column type.
+// TOP n, #date# literals, iif/len/left, tables of other files (t IN 'file.mdb',
+// [MS Access;DATABASE=file;].[t]), the "WITH COMPRESSION" column option, and c = '' (Jet
+// compares text without trailing blanks).
 // Statements SQLite cannot run at all (SELECT ... INTO, ALTER TABLE ... ADD CONSTRAINT) are
 // carried out in JetDdl.cs.
 using System;
@@ -80,8 +79,7 @@ namespace System.Data.OleDb
 						i++;
 					}
 					i = Math.Min(i + 1, sql.Length);
-					string body = sql.Substring(start + 1, Math.Max(0, i - start - 2)).Replace(new string(c, 2), c.ToString());
-					tokens.Add(new JetToken(JetToken.Kinds.String, Quote(body)));
+					tokens.Add(new JetToken(JetToken.Kinds.String, sql.Substring(start, i - start)));
 				}
 				else if (c == '[')
 				{
@@ -182,14 +180,27 @@ namespace System.Data.OleDb
 				{
 					int prev = PrevNonSpace(tokens, i);
 					int next = NextNonSpace(tokens, i);
-					if (prev >= 0 && next >= 0 && tokens[next].Kind == JetToken.Kinds.String
-						&& (tokens[prev].Kind == JetToken.Kinds.Word || tokens[prev].Kind == JetToken.Kinds.Bracket))
+					if (prev < 0 || next < 0 || tokens[next].Kind != JetToken.Kinds.String)
+						continue;
+					// INSERT INTO t (columns) IN 'file': the table is before the column list
+					int table = prev;
+					if (tokens[prev].Is(")"))
+					{
+						int depth = 0;
+						for (table = prev; table >= 0; table--)
+						{
+							if (tokens[table].Is(")")) depth++;
+							else if (tokens[table].Is("(") && --depth == 0) break;
+						}
+						table = PrevNonSpace(tokens, table);
+					}
+					if (table >= 0 && (tokens[table].Kind == JetToken.Kinds.Word || tokens[table].Kind == JetToken.Kinds.Bracket))
 					{
 						string file = Unquote(tokens[next].Text);
 						if (file.Length == 0)
 							continue;
 						string alias = Alias(file, attach);
-						tokens[prev] = new JetToken(JetToken.Kinds.Word, alias + ".[" + tokens[prev].Name + "]");
+						tokens[table] = new JetToken(JetToken.Kinds.Word, alias + ".[" + tokens[table].Name + "]");
 						tokens.RemoveRange(prev + 1, next - prev);
 						i = prev;
 					}
@@ -259,6 +270,7 @@ namespace System.Data.OleDb
 		{
 			List<JetToken> result = new List<JetToken>();
 			string limit = null;
+			bool inSet = false;
 			for (int i = 0; i < tokens.Count; i++)
 			{
 				JetToken t = tokens[i];
@@ -286,28 +298,32 @@ namespace System.Data.OleDb
 					limit = tokens[next].Text;
 					i = next;
 				}
-				else if (t.Is("DISTINCTROW"))
-				{
-					result.Add(new JetToken(JetToken.Kinds.Word, "DISTINCT"));
-				}
 				else if (t.Kind == JetToken.Kinds.Date)
 				{
 					DateTime d;
 					TryParseJetDate(t.Text.Substring(1, t.Text.Length - 2), out d);
 					result.Add(new JetToken(JetToken.Kinds.String, Quote(DateText(d))));
 				}
-				else if (t.Is("&"))
+				else if (t.Kind == JetToken.Kinds.String && t.Text == "''" && !inSet && CompareOperandStart(result) >= 0)
 				{
-					result.Add(new JetToken(JetToken.Kinds.Symbol, "||"));
+					// Jet compares text without its trailing blanks (' ' = ''): c = '' -> rtrim(c) = ''
+					int start = CompareOperandStart(result);
+					result.Insert(start, new JetToken(JetToken.Kinds.Word, "rtrim"));
+					result.Insert(start + 1, new JetToken(JetToken.Kinds.Symbol, "("));
+					int op = PrevNonSpace(result, result.Count);
+					int end = PrevNonSpace(result, op);
+					result.Insert(end + 1, new JetToken(JetToken.Kinds.Symbol, ")"));
+					result.Add(t);
 				}
-				else if (t.Is("Mod"))
+				else if (t.Is("SET"))
 				{
-					result.Add(new JetToken(JetToken.Kinds.Symbol, "%"));
+					inSet = true;
+					result.Add(t);
 				}
-				else if (t.Is("*") && PrevWordIs(result, "DELETE"))
+				else if (t.Is("WHERE"))
 				{
-					// DELETE * FROM t: SQLite has no column list here
-					i = next - 1;
+					inSet = false;
+					result.Add(t);
 				}
 				else
 				{
@@ -326,9 +342,31 @@ namespace System.Data.OleDb
 			return result;
 		}
 
+		/// <summary>
+		/// Where result ends with "column =" or "column &lt;&gt;" (column: name or table.name),
+		/// the index of the column's first token; else -1.
+		/// </summary>
+		private static int CompareOperandStart(List<JetToken> result)
+		{
+			int op = PrevNonSpace(result, result.Count);
+			if (op < 0 || !(result[op].Is("=") || result[op].Is("<>")))
+				return -1;
+			int name = PrevNonSpace(result, op);
+			if (name < 0 || (result[name].Kind != JetToken.Kinds.Word && result[name].Kind != JetToken.Kinds.Bracket) || IsKeyword(result[name]))
+				return -1;
+			if (name >= 2 && result[name - 1].Is(".") && (result[name - 2].Kind == JetToken.Kinds.Word || result[name - 2].Kind == JetToken.Kinds.Bracket))
+				return name - 2;
+			return name;
+		}
+
+		private static bool IsKeyword(JetToken t)
+		{
+			return t.Is("AND") || t.Is("OR") || t.Is("NOT") || t.Is("WHERE") || t.Is("ON") || t.Is("SELECT") || t.Is("CASE") || t.Is("WHEN");
+		}
+
 		private static bool PrevWordIsSelect(List<JetToken> result)
 		{
-			return PrevWordIs(result, "SELECT") || PrevWordIs(result, "DISTINCT") || PrevWordIs(result, "DISTINCTROW");
+			return PrevWordIs(result, "SELECT") || PrevWordIs(result, "DISTINCT");
 		}
 
 		private static bool PrevWordIs(List<JetToken> result, string word)
@@ -362,8 +400,7 @@ namespace System.Data.OleDb
 			return args;
 		}
 
-		private static readonly string[] JET_FUNCTIONS = {
-			"iif", "len", "left", "right", "mid", "ucase", "lcase", "nz", "isnull", "now", "date", "cstr", "cint", "clng", "cdbl", "csng", "instr" };
+		private static readonly string[] JET_FUNCTIONS = { "iif", "len", "left" };
 
 		private static bool IsJetFunction(string name)
 		{
@@ -384,42 +421,12 @@ namespace System.Data.OleDb
 					return "length(" + a[0] + ")";
 				case "left":
 					return "substr(" + a[0] + ", 1, " + a[1] + ")";
-				case "right":
-					return "substr(" + a[0] + ", -(" + a[1] + "))";
-				case "mid":
-					return a.Count > 2 ? "substr(" + a[0] + ", " + a[1] + ", " + a[2] + ")" : "substr(" + a[0] + ", " + a[1] + ")";
-				case "ucase":
-					return "upper(" + a[0] + ")";
-				case "lcase":
-					return "lower(" + a[0] + ")";
-				case "nz":
-					return "ifnull(" + a[0] + ", " + (a.Count > 1 ? a[1] : "''") + ")";
-				case "isnull":
-					return "(" + a[0] + " IS NULL)";
-				case "now":
-					return "strftime('%Y-%m-%d %H:%M:%S', 'now', 'localtime')";
-				case "date":
-					if (a.Count == 0 || a[0].Length == 0)
-						return "strftime('%Y-%m-%d 00:00:00', 'now', 'localtime')";
-					return "date(" + string.Join(", ", a.ToArray()) + ")";
-				case "cstr":
-					return "CAST(" + a[0] + " AS TEXT)";
-				case "cint":
-				case "clng":
-					return "CAST(round(" + a[0] + ") AS INTEGER)";
-				case "cdbl":
-				case "csng":
-					return "CAST(" + a[0] + " AS REAL)";
-				case "instr":
-					return a.Count > 2 ? "(instr(substr(" + a[1] + ", " + a[0] + "), " + a[2] + ") + (CASE WHEN instr(substr(" + a[1] + ", " + a[0] + "), " + a[2] + ") > 0 THEN " + a[0] + " - 1 ELSE 0 END))"
-						: "instr(" + a[0] + ", " + a[1] + ")";
 			}
 			return name + "(" + string.Join(", ", a.ToArray()) + ")";
 		}
 
 		/// <summary>
-		/// CREATE TABLE / ALTER TABLE ADD: drops Jet's WITH COMPRESSION option;
-		/// DROP INDEX i ON t: SQLite's index names are global.
+		/// CREATE TABLE / ALTER TABLE ADD: drops Jet's WITH COMPRESSION column option.
 		/// </summary>
 		private static void RewriteDdl(List<JetToken> tokens)
 		{
@@ -431,25 +438,10 @@ namespace System.Data.OleDb
 				for (int i = 0; i < tokens.Count; i++)
 				{
 					int next = NextNonSpace(tokens, i);
-					if (tokens[i].Is("WITH") && next >= 0 && (tokens[next].Is("COMPRESSION") || tokens[next].Is("COMP")))
+					if (tokens[i].Is("WITH") && next >= 0 && tokens[next].Is("COMPRESSION"))
 					{
 						tokens.RemoveRange(i, next - i + 1);
 						i--;
-					}
-				}
-			}
-			else if (tokens[first].Is("DROP"))
-			{
-				int kind = NextNonSpace(tokens, first);
-				if (kind >= 0 && tokens[kind].Is("INDEX"))
-				{
-					for (int i = kind; i < tokens.Count; i++)
-					{
-						if (tokens[i].Is("ON"))
-						{
-							tokens.RemoveRange(i, tokens.Count - i);
-							break;
-						}
 					}
 				}
 			}

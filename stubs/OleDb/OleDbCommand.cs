@@ -12,7 +12,7 @@ namespace System.Data.OleDb
 	/// <summary>
 	/// A Jet SQL statement on an .mdb connection.
 	/// </summary>
-	public sealed class OleDbCommand : DbCommand, ICloneable
+	public sealed class OleDbCommand : DbCommand
 	{
 		private string m_commandText = "";
 		private OleDbConnection m_connection;
@@ -25,11 +25,6 @@ namespace System.Data.OleDb
 
 		public OleDbCommand()
 		{
-		}
-
-		public OleDbCommand(string cmdText)
-		{
-			CommandText = cmdText;
 		}
 
 		public OleDbCommand(string cmdText, OleDbConnection connection)
@@ -119,17 +114,6 @@ namespace System.Data.OleDb
 			return CreateParameter();
 		}
 
-		public object Clone()
-		{
-			OleDbCommand c = new OleDbCommand(m_commandText, m_connection, m_transaction);
-			c.m_commandTimeout = m_commandTimeout;
-			c.m_commandType = m_commandType;
-			c.m_updatedRowSource = m_updatedRowSource;
-			foreach (OleDbParameter p in m_parameters)
-				c.m_parameters.Add(((ICloneable)p).Clone());
-			return c;
-		}
-
 		/// <summary>SQLite has nothing to stop mid-statement here; a running statement ends by itself.</summary>
 		public override void Cancel()
 		{
@@ -148,10 +132,7 @@ namespace System.Data.OleDb
 				throw new InvalidOperationException("ExecuteReader: Connection property has not been initialized.");
 			if (m_connection.State != ConnectionState.Open)
 				throw new InvalidOperationException("ExecuteReader requires an open and available Connection. The connection's current state is closed.");
-			string text = m_commandText;
-			if (m_commandType == CommandType.TableDirect)
-				text = "SELECT * FROM [" + text + "]";
-			string sql = JetSql.Translate(text, m_connection.Aliases);
+			string sql = JetSql.Translate(m_commandText, m_connection.Aliases);
 			try
 			{
 				m_connection.AttachAliases();
@@ -220,14 +201,20 @@ namespace System.Data.OleDb
 		public new OleDbDataReader ExecuteReader(CommandBehavior behavior)
 		{
 			string sql = Translated();
-			SqliteCommand cmd = Inner(sql);
+			SqliteCommand cmd = null;
 			try
 			{
+				// a make-table (SELECT ... INTO) run as a query: done, no result set
+				int rows;
+				if (m_parameters.Count == 0 && JetDdl.TryExecute(m_connection.Inner, InnerTransaction, sql, out rows))
+					return new OleDbDataReader(rows, behavior, m_connection);
+				cmd = Inner(sql);
 				return new OleDbDataReader(cmd, cmd.ExecuteReader(behavior & ~CommandBehavior.CloseConnection), behavior, m_connection);
 			}
 			catch (SqliteException e)
 			{
-				cmd.Dispose();
+				if (cmd != null)
+					cmd.Dispose();
 				throw new OleDbException(e.Message, e);
 			}
 		}
@@ -267,7 +254,7 @@ namespace System.Data.OleDb
 	/// <summary>
 	/// A positional parameter ("?") of a command.
 	/// </summary>
-	public sealed class OleDbParameter : DbParameter, ICloneable
+	public sealed class OleDbParameter : DbParameter
 	{
 		private string m_name = "";
 		private string m_sourceColumn = "";
@@ -279,18 +266,6 @@ namespace System.Data.OleDb
 
 		public OleDbParameter()
 		{
-		}
-
-		public OleDbParameter(string name, object value)
-		{
-			m_name = name ?? "";
-			Value = value;
-		}
-
-		public OleDbParameter(string name, OleDbType dataType)
-		{
-			m_name = name ?? "";
-			OleDbType = dataType;
 		}
 
 		public override DbType DbType
@@ -347,12 +322,6 @@ namespace System.Data.OleDb
 			set { m_value = value; }
 		}
 
-		object ICloneable.Clone()
-		{
-			OleDbParameter p = (OleDbParameter)MemberwiseClone();
-			return p;
-		}
-
 		public override string ToString()
 		{
 			return m_name;
@@ -398,16 +367,6 @@ namespace System.Data.OleDb
 		{
 			m_list.Add(value);
 			return value;
-		}
-
-		public OleDbParameter Add(string name, OleDbType type)
-		{
-			return Add(new OleDbParameter(name, type));
-		}
-
-		public OleDbParameter AddWithValue(string name, object value)
-		{
-			return Add(new OleDbParameter(name, value));
 		}
 
 		public override void AddRange(Array values)

@@ -22,10 +22,6 @@ namespace System.Data.OleDb
 		private Dictionary<string, string> m_aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 		private HashSet<string> m_attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
-		public OleDbConnection()
-		{
-		}
-
 		public OleDbConnection(string connectionString)
 		{
 			ConnectionString = connectionString;
@@ -64,11 +60,6 @@ namespace System.Data.OleDb
 			get { return ""; }
 		}
 
-		public string Provider
-		{
-			get { return Setting("Provider"); }
-		}
-
 		public override string ServerVersion
 		{
 			get { return "04.00.0000"; }
@@ -105,8 +96,7 @@ namespace System.Data.OleDb
 			string file = LocalPath(DataSource);
 			if (file.Length == 0 || !File.Exists(file))
 				throw new OleDbException("Could not find file '" + DataSource + "'.", null);
-			bool readOnly = Setting("Mode").IndexOf("Share Deny Write", StringComparison.OrdinalIgnoreCase) >= 0
-				|| string.Equals(Setting("Mode"), "Read", StringComparison.OrdinalIgnoreCase);
+			bool readOnly = Setting("Mode").IndexOf("Share Deny Write", StringComparison.OrdinalIgnoreCase) >= 0;
 			SqliteConnection inner = new SqliteConnection("Data Source=" + file + ";Default Timeout=30" + (readOnly ? ";Read Only=True" : ""));
 			try
 			{

@@ -9,19 +9,9 @@ namespace System.Data.OleDb
 {
 	public delegate void OleDbRowUpdatingEventHandler(object sender, OleDbRowUpdatingEventArgs e);
 
-	public delegate void OleDbRowUpdatedEventHandler(object sender, OleDbRowUpdatedEventArgs e);
-
 	public sealed class OleDbRowUpdatingEventArgs : RowUpdatingEventArgs
 	{
 		public OleDbRowUpdatingEventArgs(DataRow dataRow, IDbCommand command, StatementType statementType, DataTableMapping tableMapping)
-			: base(dataRow, command, statementType, tableMapping)
-		{
-		}
-	}
-
-	public sealed class OleDbRowUpdatedEventArgs : RowUpdatedEventArgs
-	{
-		public OleDbRowUpdatedEventArgs(DataRow dataRow, IDbCommand command, StatementType statementType, DataTableMapping tableMapping)
 			: base(dataRow, command, statementType, tableMapping)
 		{
 		}
@@ -33,8 +23,6 @@ namespace System.Data.OleDb
 	public sealed class OleDbDataAdapter : DbDataAdapter
 	{
 		public event OleDbRowUpdatingEventHandler RowUpdating;
-
-		public event OleDbRowUpdatedEventHandler RowUpdated;
 
 		public OleDbDataAdapter()
 		{
@@ -50,33 +38,10 @@ namespace System.Data.OleDb
 			SelectCommand = new OleDbCommand(selectCommandText, selectConnection);
 		}
 
-		public OleDbDataAdapter(string selectCommandText, string selectConnectionString)
-		{
-			SelectCommand = new OleDbCommand(selectCommandText, new OleDbConnection(selectConnectionString));
-		}
-
 		public new OleDbCommand SelectCommand
 		{
 			get { return (OleDbCommand)base.SelectCommand; }
 			set { base.SelectCommand = value; }
-		}
-
-		public new OleDbCommand InsertCommand
-		{
-			get { return (OleDbCommand)base.InsertCommand; }
-			set { base.InsertCommand = value; }
-		}
-
-		public new OleDbCommand UpdateCommand
-		{
-			get { return (OleDbCommand)base.UpdateCommand; }
-			set { base.UpdateCommand = value; }
-		}
-
-		public new OleDbCommand DeleteCommand
-		{
-			get { return (OleDbCommand)base.DeleteCommand; }
-			set { base.DeleteCommand = value; }
 		}
 
 		protected override RowUpdatingEventArgs CreateRowUpdatingEvent(DataRow dataRow, IDbCommand command, StatementType statementType, DataTableMapping tableMapping)
@@ -84,23 +49,11 @@ namespace System.Data.OleDb
 			return new OleDbRowUpdatingEventArgs(dataRow, command, statementType, tableMapping);
 		}
 
-		protected override RowUpdatedEventArgs CreateRowUpdatedEvent(DataRow dataRow, IDbCommand command, StatementType statementType, DataTableMapping tableMapping)
-		{
-			return new OleDbRowUpdatedEventArgs(dataRow, command, statementType, tableMapping);
-		}
-
 		protected override void OnRowUpdating(RowUpdatingEventArgs value)
 		{
 			OleDbRowUpdatingEventHandler handler = RowUpdating;
 			if (handler != null)
 				handler(this, (OleDbRowUpdatingEventArgs)value);
-		}
-
-		protected override void OnRowUpdated(RowUpdatedEventArgs value)
-		{
-			OleDbRowUpdatedEventHandler handler = RowUpdated;
-			if (handler != null)
-				handler(this, (OleDbRowUpdatedEventArgs)value);
 		}
 	}
 

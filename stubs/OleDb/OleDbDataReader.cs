@@ -18,6 +18,8 @@ namespace System.Data.OleDb
 		private CommandBehavior m_behavior;
 		private OleDbConnection m_connection;
 		private Type[] m_types;
+		private int m_rows = -1;
+		private bool m_closed;
 
 		internal OleDbDataReader(SqliteCommand command, SqliteDataReader inner, CommandBehavior behavior, OleDbConnection connection)
 		{
@@ -26,6 +28,15 @@ namespace System.Data.OleDb
 			m_behavior = behavior;
 			m_connection = connection;
 			Describe();
+		}
+
+		/// <summary>The reader of a statement without a result set (rows: the rows it changed).</summary>
+		internal OleDbDataReader(int rows, CommandBehavior behavior, OleDbConnection connection)
+		{
+			m_behavior = behavior;
+			m_connection = connection;
+			m_rows = rows;
+			m_types = new Type[0];
 		}
 
 		/// <summary>The Jet type of each column of the current result.</summary>
@@ -54,22 +65,22 @@ namespace System.Data.OleDb
 
 		public override int FieldCount
 		{
-			get { return m_inner.FieldCount; }
+			get { return m_types.Length; }
 		}
 
 		public override bool HasRows
 		{
-			get { return m_inner.HasRows; }
+			get { return m_inner != null && m_inner.HasRows; }
 		}
 
 		public override bool IsClosed
 		{
-			get { return m_inner == null || m_inner.IsClosed; }
+			get { return m_closed; }
 		}
 
 		public override int RecordsAffected
 		{
-			get { return m_inner.RecordsAffected; }
+			get { return m_inner == null ? m_rows : m_inner.RecordsAffected; }
 		}
 
 		public override object this[int ordinal]
@@ -84,11 +95,14 @@ namespace System.Data.OleDb
 
 		public override void Close()
 		{
-			if (m_inner == null)
+			if (m_closed)
 				return;
-			m_inner.Close();
-			m_command.Dispose();
-			m_inner = null;
+			m_closed = true;
+			if (m_inner != null)
+			{
+				m_inner.Close();
+				m_command.Dispose();
+			}
 			if ((m_behavior & CommandBehavior.CloseConnection) != 0)
 				m_connection.Close();
 		}
@@ -102,6 +116,8 @@ namespace System.Data.OleDb
 
 		public override bool Read()
 		{
+			if (m_inner == null)
+				return false;
 			try
 			{
 				return m_inner.Read();
@@ -114,7 +130,7 @@ namespace System.Data.OleDb
 
 		public override bool NextResult()
 		{
-			bool more = m_inner.NextResult();
+			bool more = m_inner != null && m_inner.NextResult();
 			if (more)
 				Describe();
 			return more;
@@ -253,7 +269,7 @@ namespace System.Data.OleDb
 		/// </summary>
 		public override DataTable GetSchemaTable()
 		{
-			DataTable schema = m_inner.GetSchemaTable();
+			DataTable schema = m_inner == null ? null : m_inner.GetSchemaTable();
 			if (schema == null)
 				return null;
 			foreach (DataRow row in schema.Rows)

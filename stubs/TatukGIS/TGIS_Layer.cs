@@ -148,12 +148,6 @@ namespace TatukGIS.NDK
 				case TGIS_FieldType.Float:
 					clr = typeof(double);
 					break;
-				case TGIS_FieldType.Boolean:
-					clr = typeof(bool);
-					break;
-				case TGIS_FieldType.Date:
-					clr = typeof(DateTime);
-					break;
 				default:
 					clr = typeof(string);
 					break;
@@ -331,9 +325,6 @@ namespace TatukGIS.NDK
 		}
 
 		#endregion
-
-		/// <summary>Adds shapes read from elsewhere (used by layers that load them).</summary>
-		internal DataTable Table { get { return m_table; } }
 	}
 
 	/// <summary>
@@ -352,7 +343,7 @@ namespace TatukGIS.NDK
 			SetLoader(Load);
 		}
 
-		public string get_SQLParameter(string name)
+		private string get_SQLParameter(string name)
 		{
 			string v;
 			return m_sqlParameters.TryGetValue(name, out v) ? v : "";
@@ -471,7 +462,6 @@ namespace TatukGIS.NDK
 		public TGIS_PenStyle Style = TGIS_PenStyle.Solid;
 		public int Width = 1;
 		public TGIS_BrushStyle Pattern = TGIS_BrushStyle.Solid;
-		public Color OutlineColor = Color.Black;
 		public TGIS_PenStyle OutlineStyle = TGIS_PenStyle.Solid;
 		public int OutlineWidth = 0;
 		public TGIS_BrushStyle OutlinePattern = TGIS_BrushStyle.Solid;
@@ -482,9 +472,8 @@ namespace TatukGIS.NDK
 		public Color Color = Color.Black;
 		public int Size = 5;
 		public TGIS_SymbolAbstract Symbol;
-		public TGIS_MarkerStyle Style = TGIS_MarkerStyle.Box;
+		public TGIS_MarkerStyle Style = TGIS_MarkerStyle.DiagCross;
 		public TGIS_BrushStyle Pattern = TGIS_BrushStyle.Solid;
-		public Color OutlineColor = Color.Black;
 		public TGIS_PenStyle OutlineStyle = TGIS_PenStyle.Solid;
 		public int OutlineWidth = 1;
 		public TGIS_BrushStyle OutlinePattern = TGIS_BrushStyle.Solid;

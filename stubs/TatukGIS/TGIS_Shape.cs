@@ -185,18 +185,10 @@ namespace TatukGIS.NDK
 			}
 		}
 
-		/// <summary>Whether the shape lies in the extent (Skeleton: its outline lies in it; Full: its extent does).</summary>
+		/// <summary>Whether the shape lies in the extent (Skeleton: its outline lies in it).</summary>
 		public bool IsInsideExtent(TGIS_Extent extent, TGIS_InsideType type)
 		{
-			TGIS_Extent e = Extent;
-			if (type == TGIS_InsideType.Centroid)
-			{
-				double cx = (e.XMin + e.XMax) / 2, cy = (e.YMin + e.YMax) / 2;
-				return cx >= extent.XMin && cx <= extent.XMax && cy >= extent.YMin && cy <= extent.YMax;
-			}
-			if (type == TGIS_InsideType.Skeleton)
-				return ExtentGeometry(extent).Covers(ToGeometry());
-			return e.XMin >= extent.XMin && e.XMax <= extent.XMax && e.YMin >= extent.YMin && e.YMax <= extent.YMax;
+			return ExtentGeometry(extent).Covers(ToGeometry());
 		}
 
 		/// <summary>Whether the DE-9IM matrix of this shape and the other matches the pattern.</summary>
@@ -297,7 +289,6 @@ namespace TatukGIS.NDK
 			switch (m_type)
 			{
 				case TGIS_ShapeType.Point:
-				case TGIS_ShapeType.MultiPoint:
 					List<Point> points = new List<Point>();
 					foreach (List<TGIS_Point> part in m_parts)
 						foreach (TGIS_Point p in part)
@@ -373,6 +364,19 @@ namespace TatukGIS.NDK
 		}
 
 		private static bool RingInside(LinearRing ring, Polygon outer)
+		{
+			try
+			{
+				return PointsInside(ring, outer);
+			}
+			catch (TopologyException)
+			{
+				// a self-crossing outer ring: its bounding box decides
+				return outer.EnvelopeInternal.Covers(ring.EnvelopeInternal);
+			}
+		}
+
+		private static bool PointsInside(LinearRing ring, Polygon outer)
 		{
 			foreach (Coordinate c in ring.Coordinates)
 			{

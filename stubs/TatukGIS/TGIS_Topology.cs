@@ -49,11 +49,6 @@ namespace TatukGIS.NDK
 		{
 			return NewShape(shape1, shape1.Topology(delegate(Geometry a, Geometry b) { return a.Difference(b); }, shape2));
 		}
-
-		public TGIS_Shape Union(TGIS_Shape shape1, TGIS_Shape shape2)
-		{
-			return NewShape(shape1, shape1.Topology(delegate(Geometry a, Geometry b) { return a.Union(b); }, shape2));
-		}
 	}
 
 	/// <summary>A map projection: geographic coordinates (radians) to map units and back.</summary>

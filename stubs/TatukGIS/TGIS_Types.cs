@@ -58,15 +58,16 @@ namespace TatukGIS.NDK
 		public double Latitude;
 	}
 
-	public enum TGIS_BrushStyle { Solid, Clear, Horizontal, Vertical, FDiagonal, BDiagonal, Cross, DiagCross }
-	public enum TGIS_PenStyle { Solid, Dash, Dot, DashDot, DashDotDot, Clear }
-	public enum TGIS_MarkerStyle { Box, Circle, Cross, DiagCross, TriangleUp, TriangleDown, TriangleLeft, TriangleRight }
-	public enum TGIS_FieldType { String, Number, Float, Boolean, Date }
-	public enum TGIS_ShapeType { Unknown, Point, MultiPoint, Arc, Polygon }
-	public enum TGIS_InsideType { Full, Centroid, Skeleton }
-	public enum TGIS_Lock { None, Extent, Projection }
+	public enum TGIS_BrushStyle { Solid, Clear }
+	public enum TGIS_PenStyle { Solid, Dash, Dot, Clear }
+	public enum TGIS_MarkerStyle { DiagCross }
+	public enum TGIS_FieldType { String, Number, Float }
+	public enum TGIS_ShapeType { Unknown, Point, Arc, Polygon }
+	public enum TGIS_InsideType { Skeleton }
+	public enum TGIS_Lock { Extent }
+	/// <summary>Degrees is a layer's unit until a caller sets another.</summary>
 	public enum TGIS_UnitsType { Degrees, Meters }
-	public enum TGIS_ViewerMode { Select, Drag, Zoom, Edit, UserDefined }
+	public enum TGIS_ViewerMode { Select, Drag, Zoom }
 	public enum TGIS_Device { GDI }
 
 	/// <summary>Helper functions of the kernel that the program calls.</summary>
@@ -115,17 +116,15 @@ namespace TatukGIS.NDK
 		}
 	}
 
-	/// <summary>A marker symbol made from a picture file.</summary>
+	/// <summary>A marker symbol made from a picture file (kept by its file name; nothing is drawn).</summary>
 	public class TGIS_SymbolAbstract
 	{
-		private readonly string m_path;
+		internal readonly string Path;
 
 		internal TGIS_SymbolAbstract(string path)
 		{
-			m_path = path;
+			Path = path;
 		}
-
-		public string Name { get { return m_path; } }
 	}
 
 	/// <summary>Makes marker symbols from picture files (nothing is drawn by this stand-in).</summary>

@@ -67,11 +67,6 @@ namespace TatukGIS.NDK
 
 		internal void Add(TGIS_LayerAbstract layer)
 		{
-			foreach (TGIS_LayerAbstract l in m_items.List)
-			{
-				if (layer.Name.Length > 0 && string.Equals(l.Name, layer.Name, StringComparison.OrdinalIgnoreCase))
-					throw new ArgumentException("a layer named " + layer.Name + " is already in the viewer");
-			}
 			m_items.List.Add(layer);
 			layer.SetViewer(m_owner);
 			if (m_items.List.Count == 1)
@@ -231,12 +226,12 @@ namespace TatukGIS.NDK
 			return m_core.ScreenToMap(pt);
 		}
 
-		public new void Lock()
+		public void Lock()
 		{
 			m_core.Lock();
 		}
 
-		public new void Unlock()
+		public void Unlock()
 		{
 			if (m_core.Unlock())
 				Invalidate();
@@ -335,15 +330,13 @@ namespace TatukGIS.NDK
 	public class TGIS_ViewerBmp : TGIS_Viewer
 	{
 		private readonly TGIS_ViewCore m_core;
-		private readonly Bitmap m_bitmap;
+		private readonly Bitmap m_bitmap; // the picture, blank
 
 		public TGIS_ViewerBmp(int width, int height)
 		{
 			m_bitmap = new Bitmap(Math.Max(1, width), Math.Max(1, height));
 			m_core = new TGIS_ViewCore(this, delegate { return m_bitmap.Size; });
 		}
-
-		public Bitmap Bitmap { get { return m_bitmap; } }
 
 		public TGIS_LayerList Items { get { return m_core.Items; } }
 		public void Add(TGIS_LayerAbstract layer) { m_core.Add(layer); }

@@ -8,10 +8,11 @@ namespace brivodex.br.ge06.utils
 	/// <summary>
 	/// The GE06 VHF (Band III) channels of the digital plan, in one index space shared by all
 	/// systems so that a requirement's channels fit one BitArray:
-	/// indexes 1 to 38 are the T-DAB blocks 5A to 13F (1.536 MHz, system SYS_T_DAB = 14),
-	/// 39 to 46 the DVB-T 7 MHz channels 5 to 12 (174-230 MHz, centre 177.5 + 7(n-5),
-	/// system SYS_DVB_T_7MHz = 7) and 47 to 53 the DVB-T 8 MHz channels 4 to 10
-	/// (174-230 MHz, centre 178 + 8(n-4), system SYS_DVB_T_8MHz = 8). Index 0 is not a channel.
+	/// indexes 2 to 39 are the T-DAB blocks 5A to 13F (1.536 MHz, system SYS_T_DAB = 14),
+	/// 40 to 47 the DVB-T 7 MHz channels 5 to 12 (174-230 MHz, centre 177.5 + 7(n-5),
+	/// system SYS_DVB_T_7MHz = 7) and 48 to 54 the DVB-T 8 MHz channels 4 to 10
+	/// (174-230 MHz, centre 178 + 8(n-4), system SYS_DVB_T_8MHz = 8). Indexes 0 and 1 are not
+	/// channels (the result tables have per-channel columns multi_ac2 to multi_ac70 only).
 	/// A bitmap string holds BITMAP_LENGTH (70, the width of the result files) characters,
 	/// character j for index j + 1, '1' for a set channel; indexes past the table stay '0'.
 	/// The DVB-T system of a geographic area is the 7 MHz raster for the areas of
@@ -70,13 +71,13 @@ namespace brivodex.br.ge06.utils
 		private static AdmGeo admGeo = null;
 
 		/// <summary>
-		/// Per index: name, system, centre and width of the channel; index 0 stays empty.
+		/// Per index: name, system, centre and width of the channel; indexes 0 and 1 stay empty.
 		/// </summary>
 		private static readonly string[] names = new string[BITMAP_LENGTH + 1];
 		private static readonly int[] systems = new int[BITMAP_LENGTH + 1];
 		private static readonly double[] centres = new double[BITMAP_LENGTH + 1];
 		private static readonly FreqRange[] ranges = new FreqRange[BITMAP_LENGTH + 1];
-		private static int lastIdx = 0;
+		private static int lastIdx = 1;
 
 		static ChannelUtilVHF_DP()
 		{
@@ -106,7 +107,7 @@ namespace brivodex.br.ge06.utils
 		protected static int GetClosestChIdx(double freq, int sys)
 		{
 			int best = -1;
-			for (int chIdx = 1; chIdx <= lastIdx; chIdx++)
+			for (int chIdx = 2; chIdx <= lastIdx; chIdx++)
 			{
 				if (sys != SYS_NONE && systems[chIdx] != sys)
 					continue;
@@ -145,11 +146,11 @@ namespace brivodex.br.ge06.utils
 		public static BitArray GetOverlapBitArray(BitArray ba)
 		{
 			BitArray overlap = EmptyBitArray();
-			for (int i = 1; i <= lastIdx && i < ba.Length; i++)
+			for (int i = 2; i <= lastIdx && i < ba.Length; i++)
 			{
 				if (!ba[i])
 					continue;
-				for (int j = 1; j <= lastIdx; j++)
+				for (int j = 2; j <= lastIdx; j++)
 				{
 					if (checkIfRequirementMustBeStored(new FreqRange[] { ranges[j] }, ranges[i].FreqMin, ranges[i].FreqMax))
 						overlap.Set(j, true);
@@ -260,7 +261,7 @@ namespace brivodex.br.ge06.utils
 		{
 			BitArray ba = GetBitArrayFromBitmapStr(bitmapStr);
 			StringBuilder sb = new StringBuilder();
-			for (int chIdx = 1; chIdx <= lastIdx; chIdx++)
+			for (int chIdx = 2; chIdx <= lastIdx; chIdx++)
 			{
 				if (ba[chIdx] && systems[chIdx] == sys)
 				{
@@ -273,13 +274,13 @@ namespace brivodex.br.ge06.utils
 		}
 
 		/// <summary>
-		/// The index of the channel called channelName in system sys, e.g. (14, "12D") gives 32;
+		/// The index of the channel called channelName in system sys, e.g. (14, "12D") gives 33;
 		/// an unknown name throws.
 		/// </summary>
 		public static int GetChannelIndex(int sys, string channelName)
 		{
 			string name = channelName.Trim();
-			for (int chIdx = 1; chIdx <= lastIdx; chIdx++)
+			for (int chIdx = 2; chIdx <= lastIdx; chIdx++)
 			{
 				if (systems[chIdx] == sys && names[chIdx] == name)
 					return chIdx;
@@ -303,7 +304,7 @@ namespace brivodex.br.ge06.utils
 		public static ArrayList GetChIdxsList(double freqMin, double freqMax, bool onlyContained)
 		{
 			ArrayList chIdxs = new ArrayList();
-			for (int chIdx = 1; chIdx <= lastIdx; chIdx++)
+			for (int chIdx = 2; chIdx <= lastIdx; chIdx++)
 			{
 				FreqRange[] ch = new FreqRange[] { ranges[chIdx] };
 				bool isIn;

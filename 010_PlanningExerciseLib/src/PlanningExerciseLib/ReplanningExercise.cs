@@ -66,6 +66,21 @@ namespace PlanningExerciseLib
         }
 
         /// <summary>
+        /// A path or command of the planning tools, from the program's settings (appSettings key;
+        /// a relative one is taken from the program's folder), or the given default when the key
+        /// is not set.
+        /// </summary>
+        protected static string GetToolSetting(string key, string defaultValue)
+        {
+            string value = System.Configuration.ConfigurationManager.AppSettings[key];
+            if (string.IsNullOrEmpty(value))
+            {
+                return defaultValue;
+            }
+            return Path.IsPathRooted(value) ? value : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, value);
+        }
+
+        /// <summary>
         /// Run a process from command line and get the return output. 
         /// 
         /// Command line is visible so that we can check the progress. 
@@ -74,14 +89,29 @@ namespace PlanningExerciseLib
         {
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.FileName = @exename;
+            // "tool < file" gives the file as the tool's standard input, which a shell-executed
+            // start cannot redirect, so such a tool is started directly.
+            string inputFile = null;
+            int redirectAt = exename.IndexOf('<');
+            if (redirectAt > 0)
+            {
+                startInfo.FileName = exename.Substring(0, redirectAt).Trim();
+                inputFile = exename.Substring(redirectAt + 1).Trim();
+            }
             // Shell execute is needed for the console window to be shown. WaitForExit blocks until
             // the tool ends.
-            startInfo.UseShellExecute = true;
+            startInfo.UseShellExecute = (inputFile == null);
+            startInfo.RedirectStandardInput = (inputFile != null);
             startInfo.CreateNoWindow = false;
 
             Process process = new Process();
             process.StartInfo = startInfo;
             process.Start();
+            if (inputFile != null)
+            {
+                process.StandardInput.Write(File.ReadAllText(inputFile));
+                process.StandardInput.Close();
+            }
 
             process.WaitForExit();
 
@@ -112,7 +142,7 @@ namespace PlanningExerciseLib
             string[] dirFilesSrc = Directory.GetFiles(srcDir);
             foreach (string myFile in dirFilesSrc)
             {
-                string[] parts = myFile.Split('\\');
+                string[] parts = myFile.Split('\\', '/');
                 string lastPartFileName = parts[parts.Length - 1];
                 // Only top-level files are copied, and existing target files are overwritten.
                 File.Copy(srcDir + @"\" + lastPartFileName, trgDir + @"\" + lastPartFileName, true);
@@ -185,6 +215,12 @@ namespace PlanningExerciseLib
     {
         Dictionary<string, ClientJobFiles> myDictFiles = new Dictionary<string, ClientJobFiles>();
 
+        /// <summary>
+        /// The planning tool a client runs in its folder, with its input (setting
+        /// PlanningExercise.ClientCommand).
+        /// </summary>
+        protected string ClientCommand = GetToolSetting("PlanningExercise.ClientCommand", @"..\..\d2duhf.exe < input.dat");
+
         public ReplanningExerciseClient(
             string FolderNameIn_,
             int TestPackageID_,
@@ -200,7 +236,7 @@ namespace PlanningExerciseLib
             string postManipulation = GetCompatibilityJobFolder();
             if (Directory.Exists(postManipulation))
             {
-                CopyFiles(postManipulation, postManipulation); 
+                CopyFiles(postManipulation, m_runningDir);
             }
             else
                 throw new ApplicationException();
@@ -220,7 +256,7 @@ namespace PlanningExerciseLib
             // The tool path and the copied file names are relative, so the working directory must
             // be set first.
             Directory.SetCurrentDirectory(m_runningDir);
-            RunProcess(@"..\..\d2duhf.exe < input.dat");
+            RunProcess(ClientCommand);
 
             // File.Copy without overwrite throws if the same bin has already been copied here.
             File.Copy(cjf.File3, outputFileRead3);
@@ -241,7 +277,7 @@ namespace PlanningExerciseLib
 	
         private DataProviderAccess dpExport;
 
-        protected string ConfigFilesForPE = @"C:\Temp\GE06Examinator\config";
+        protected string ConfigFilesForPE = GetToolSetting("PlanningExercise.ConfigFolder", @"C:\Temp\GE06Examinator\config");
 
         public ReplanningExerciseServer(
             string myFullPathDBname_, 

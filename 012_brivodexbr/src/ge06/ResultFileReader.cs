@@ -774,12 +774,11 @@ namespace brivodex.br.ge06 {
                     return false;
                 }
 
-                // The name includes a space before the backslash, so the empty placeholder created
-                // here lives under that exact path.
-                if ((!isLinked) && (!(File.Exists(dirName + " " +
+                // An empty placeholder is created in the result folder when the file is missing.
+                if ((!isLinked) && (!(File.Exists(dirName +
                      "\\" + ResultFileDefs.fileNamesIn[17][0])))) {
                     StreamWriter sw = 
-			File.CreateText(dirName + " " + "\\" + ResultFileDefs.fileNamesIn[17][0]);
+			File.CreateText(dirName + "\\" + ResultFileDefs.fileNamesIn[17][0]);
 		    sw.Close();
                 }
 
@@ -943,6 +942,8 @@ namespace brivodex.br.ge06 {
 				osInfo.freqLookup, importStats, bsmodOffset, ignoreMissingTk, availableIdLookups, assignedIdLookups, 
                                 OSFootnoteAdms)
                             );
+			    synth_index_filename = dirName + "\\" + 
+			        ResultFileDefs.fileNamesNew[3][bandSetUHF];
 			    bsmodOffset = rf.ReadAndRewriteResultFile(
 		                dirName, 
 				ResultFileDefs.fileNamesIn[10][bandSetUHF], 
@@ -1482,11 +1483,12 @@ namespace brivodex.br.ge06 {
                     {
                         terrakeyToAssignIdMap.Add(terrakey, assignId);
                         ctrys.Add(assignId, new AdmGeoPair(adm, ctry));
+                        if (acceptableAdmGeo.ContainsKey(ctrys[assignId])) ret.Add(assignId, terrakey);
                     }
                     else
                     {
                         AdmGeoPair pair = new AdmGeoPair(adm, ctry);
-                        if (pair != ctrys[terrakeyToAssignIdMap[terrakey]])
+                        if (!pair.Equals(ctrys[terrakeyToAssignIdMap[terrakey]]))
                         {
                             throw new ApplicationException("inconsistent adm/ctry");
                         }
@@ -1495,7 +1497,7 @@ namespace brivodex.br.ge06 {
                 else
                 {
                     AdmGeoPair pair = new AdmGeoPair(adm, ctry);
-                    if (pair != ctrys[terrakeyToAssignIdMap[terrakey]])
+                    if (!pair.Equals(ctrys[terrakeyToAssignIdMap[terrakey]]))
                     {
                         throw new ApplicationException("inconsistent adm/ctry");
                     }

@@ -122,6 +122,7 @@ namespace brivodex.br.ge06
         /// styles write the trimmed value in their format (invariant culture, '.' decimals) and keep
         /// the marker for NULL, except M1 (NULL as -1) and INT_ON_ZERO (NULL as 0); INT and the
         /// fixed-width styles do not accept NULL.
+        /// LFMF_DATE leaves a value that is not a date as it is.
         /// </summary>
         private static void ReformatColumn(String fileName, StreamWriter sw, String part, ColumnReformatStyle style)
         {
@@ -217,8 +218,16 @@ namespace brivodex.br.ge06
                     s = double.Parse(trimmed, ci).ToString("0.00000000", ci).PadLeft(14);
                     break;
                 case ColumnReformatStyle.LFMF_DATE:
-                    // the upload writes yyyy.MM.dd; the LF/MF files take dd.MM.yyyy
-                    s = DateTime.ParseExact(trimmed, "yyyy.MM.dd", ci).ToString("dd.MM.yyyy", ci);
+                    // the upload writes yyyy.MM.dd; the LF/MF files take dd.MM.yyyy. The callers
+                    // also put this style on a column that holds no date (lfmf_terra's 18th,
+                    // freq_assgn): such a value is written as it is.
+                    DateTime d;
+                    if (!DateTime.TryParseExact(trimmed, "yyyy.MM.dd", ci, DateTimeStyles.None, out d))
+                    {
+                        sw.Write(part);
+                        return;
+                    }
+                    s = d.ToString("dd.MM.yyyy", ci);
                     break;
                 case ColumnReformatStyle.Int32As1: s = FitRight(fileName, style, int.Parse(trimmed, ci).ToString(ci), 1); break;
                 case ColumnReformatStyle.Int32As5: s = FitRight(fileName, style, int.Parse(trimmed, ci).ToString(ci), 5); break;
