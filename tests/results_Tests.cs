@@ -329,20 +329,28 @@ namespace GE06Tests
 			Assert.Equal(new[] { 2.0, 48.0, 2.5, 48.5, 3.0, 48.0 }, new[] { BitConverter.ToDouble(rx, 0), BitConverter.ToDouble(rx, 8), BitConverter.ToDouble(rx, 16), BitConverter.ToDouble(rx, 24), BitConverter.ToDouble(rx, 32), BitConverter.ToDouble(rx, 40) });
 		}
 
+		/// <summary>Two digital requirements (F FR1 and D DE1, both on UHF channel 21) to be planned, for the result imports.</summary>
+		private const string RESULTS_REQS =
+				"CREATE TABLE fmtv_terra (terrakey INTEGER PRIMARY KEY, adm_ref_id VARCHAR(20), notice_typ VARCHAR(3), ctry VARCHAR(3), freq_assgn DOUBLE, adm VARCHAR(3), erp_h_dbw DOUBLE, erp_v_dbw DOUBLE, ref_plan_cfg VARCHAR(5), sfn_id VARCHAR(30), assoc_allot_id VARCHAR(20), long_rdn DOUBLE, lat_rdn DOUBLE, long_deg INTEGER, long_min INTEGER, long_sec INTEGER, long_ew VARCHAR(1), lat_deg INTEGER, lat_min INTEGER, lat_sec INTEGER, lat_ns VARCHAR(1), rx_mode VARCHAR(10), freq_block VARCHAR(3), tv_chan VARCHAR(4), intent VARCHAR(10));" +
+				"CREATE TABLE tks_for_planning (terrakey INTEGER); CREATE TABLE rrc_allotment (allotkey INTEGER, terrakey INTEGER, typ_ref_netwk VARCHAR(3));" +
+				"INSERT INTO fmtv_terra VALUES (1, 'FR1', 'DT1', 'F', 474.0, 'F', 30.0, NULL, 'RPC1', NULL, NULL, 0.0349, 0.8378, 2,0,0,'E', 48,0,0,'N', 'FX', NULL, '21', 'ADD');" +
+				"INSERT INTO fmtv_terra VALUES (2, 'DE1', 'DT1', 'D', 474.0, 'D', 30.0, NULL, 'RPC1', NULL, NULL, 0.1396, 0.8727, 8,0,0,'E', 50,0,0,'N', 'FX', NULL, '21', 'ADD');" +
+				"INSERT INTO tks_for_planning VALUES (1); INSERT INTO tks_for_planning VALUES (2);";
+
+		/// <summary>The OS station of PE_OS_SCHEMA with the frequency range and radian coordinates the result imports read.</summary>
+		private static string ResultsOsSchema()
+		{
+			return PE_OS_SCHEMA.Replace("fragment VARCHAR(8), target INTEGER)", "fragment VARCHAR(8), target INTEGER, freq_min DOUBLE, freq_max DOUBLE)")
+					.Replace("'GE06L', NULL)", "'GE06L', NULL, 479.9875, 480.0125)")
+					.Replace("geo_pt INTEGER, lat_deg", "geo_pt INTEGER, long_rdn DOUBLE, lat_rdn DOUBLE, lat_deg").Replace("VALUES (1, 1, 45", "VALUES (1, 1, 0.0843, 0.7985, 45");
+		}
+
 		/// <summary>Issue 11: ImportResults reads UHF read74 and read84 files (linked sets numbered by the synthesis index) against the requirements and other services of the MDB, writes the auxiliary text files and loads them (row by row).</summary>
 		[Fact]
 		public void ImportResults_Read74AndRead84IntoDatabase()
 		{
 			string dir = TestUtil.NewTempDir();
-			string mdb = Sqlite(Path.Combine(dir, "pe.mdb"),
-				"CREATE TABLE fmtv_terra (terrakey INTEGER PRIMARY KEY, adm_ref_id VARCHAR(20), notice_typ VARCHAR(3), ctry VARCHAR(3), freq_assgn DOUBLE, adm VARCHAR(3), erp_h_dbw DOUBLE, erp_v_dbw DOUBLE, ref_plan_cfg VARCHAR(5), sfn_id VARCHAR(30), assoc_allot_id VARCHAR(20), long_rdn DOUBLE, lat_rdn DOUBLE, long_deg INTEGER, long_min INTEGER, long_sec INTEGER, long_ew VARCHAR(1), lat_deg INTEGER, lat_min INTEGER, lat_sec INTEGER, lat_ns VARCHAR(1), rx_mode VARCHAR(10), freq_block VARCHAR(3), tv_chan VARCHAR(4), intent VARCHAR(10));" +
-				"CREATE TABLE tks_for_planning (terrakey INTEGER); CREATE TABLE rrc_allotment (allotkey INTEGER, terrakey INTEGER, typ_ref_netwk VARCHAR(3));" +
-				"INSERT INTO fmtv_terra VALUES (1, 'FR1', 'DT1', 'F', 474.0, 'F', 30.0, NULL, 'RPC1', NULL, NULL, 0.0349, 0.8378, 2,0,0,'E', 48,0,0,'N', 'FX', NULL, '21', 'ADD');" +
-				"INSERT INTO fmtv_terra VALUES (2, 'DE1', 'DT1', 'D', 474.0, 'D', 30.0, NULL, 'RPC1', NULL, NULL, 0.1396, 0.8727, 8,0,0,'E', 50,0,0,'N', 'FX', NULL, '21', 'ADD');" +
-				"INSERT INTO tks_for_planning VALUES (1); INSERT INTO tks_for_planning VALUES (2);" +
-				PE_OS_SCHEMA.Replace("fragment VARCHAR(8), target INTEGER)", "fragment VARCHAR(8), target INTEGER, freq_min DOUBLE, freq_max DOUBLE)")
-					.Replace("'GE06L', NULL)", "'GE06L', NULL, 479.9875, 480.0125)")
-					.Replace("geo_pt INTEGER, lat_deg", "geo_pt INTEGER, long_rdn DOUBLE, lat_rdn DOUBLE, lat_deg").Replace("VALUES (1, 1, 45", "VALUES (1, 1, 0.0843, 0.7985, 45"));
+			string mdb = Sqlite(Path.Combine(dir, "pe.mdb"), RESULTS_REQS + ResultsOsSchema());
 			// one read74 line: F FR1 on channel 21 incompatible with D DE1 on channel 21, margins -12.5/-10.0/3.25
 			char[] l = new string(' ', 177).ToCharArray();
 			Action<int, string> put = (pos, v) => v.CopyTo(0, l, pos, v.Length);
@@ -512,6 +520,302 @@ namespace GE06Tests
 			Assert.Equal(49.0 * Math.PI / 180, Convert.ToDouble(row["lat_max_rdn"]), 9);
 			Assert.Equal(16, ((byte[])row["tx_pts_obj"]).Length);
 			Assert.Equal(64, ((byte[])row["rx_shps_obj"]).Length);
+		}
+
+		/// <summary>Issue 12: tables of two provider types with a text key are dumped to sorted fixed-width files and diffed by key
+		/// (DumpTable, DiffWithPK, headers and RTF report); SynchTable then applies the diff files to the second database.</summary>
+		[Fact]
+		public void AreSame_FileCompareThenSynchTable()
+		{
+			string dir = TestUtil.NewTempDir();
+			string ddl = "CREATE TABLE t (code VARCHAR(5) NOT NULL PRIMARY KEY, name VARCHAR(10), val DOUBLE);";
+			string m1 = Sqlite(Path.Combine(dir, "one.mdb"), ddl + "INSERT INTO t VALUES ('A','a',1.5); INSERT INTO t VALUES ('B','b',2.5); INSERT INTO t VALUES ('D','d',4.5);");
+			string m2 = Sqlite(Path.Combine(dir, "two.mdb"), ddl + "INSERT INTO t VALUES ('A','a',1.5); INSERT INTO t VALUES ('B','B',2.5); INSERT INTO t VALUES ('C','c',3.5);");
+			var r1 = new msAccessDataRetriever(m1);
+			var g2 = (IGenericDataProvider)Activator.CreateInstance(typeof(DataProviderForAccess), MdbConnection(m2));
+			var tables = new List<TableForDiff>();
+			tables.Add(new TableForDiff("t", "t", "t", null, null, null, 3, 3));
+			ResultFileReader.DiscoverSpecsForTableDiffs(tables, r1, new msAccessDataRetriever(m2));
+			var sb = new StringBuilder();
+			bool ok = false;
+
+			ResultFileReader.AreSame(r1, g2, tables, dir, false, sb, true, null, null, null, null, null, null, false, false, true, null, 100, false, ref ok);
+
+			Assert.Contains("t: different (onlyIn1: 1; changed: 1; same: 1; onlyIn2: 1)", sb.ToString());
+			string head = "code*name      val" + new string(' ', 27);
+			Assert.Equal(new[] { "START", head, "A    a" + new string(' ', 36) + "1.5", "B    b" + new string(' ', 36) + "2.5", "D    d" + new string(' ', 36) + "4.5" },
+				File.ReadAllLines(Path.Combine(dir, "t.1.txt")));
+			Assert.Equal(new[] { "START", head, "C    c" + new string(' ', 36) + "3.5" }, File.ReadAllLines(Path.Combine(dir, "t.diffDelete")));
+			Assert.Contains("code*{\\highlight1\\b name      }val", File.ReadAllText(Path.Combine(dir, "t.diffModify.rtf")));
+
+			var specs1 = Txt2db2.DiscoverSpecs(r1, new List<string> { "t" }, true);
+			var specs2 = Txt2db2.DiscoverSpecs(g2, new List<string> { "t" }, true);
+			g2.StartTransaction();
+			ResultFileReader.SynchTable(g2, dir, "t", "t", tables[0].ColsToComparePK, tables[0].ColsToCompareOther, specs1["t"], specs2["t"], false, false, true);
+			g2.CommitTransaction();
+
+			var rows = new List<string>();
+			foreach (DataRow r in new msAccessDataRetriever(m2).GetDataTable("SELECT code, name FROM t ORDER BY code").Rows) rows.Add(r[0] + "|" + r[1]);
+			Assert.Equal(new[] { "A|a", "B|b", "D|d" }, rows);
+		}
+
+		/// <summary>Issue 12: SynchToShadow compares the plan tables of an MDB with its shadow, synchs them and rebuilds the shadow's plan remarks.</summary>
+		[Fact]
+		public void SynchToShadow_SynchsPlanTablesAndRemarks()
+		{
+			string dir = TestUtil.NewTempDir();
+			string ddl = "";
+			// every table the plan synch compares, with its key and one other column
+			foreach (string t in new[] { "fmtv_terra(terrakey|fragment,is_public,is_notice,adm)", "rrc_contour(contourkey|adm)", "pub(pub_no,pub_prefix|circ_no)",
+				"circ(circ_no|pub_status)", "pub_current_circ(circ_no|pub_status)", "pub_totals(pub_no,pub_prefix,pub_part|pub_status)", "rrc_contour_pt(contourkey,test_pt|adm)",
+				"rrc_rmks(terrakey|remark_1,remark_2,remark_3)", "rrc_allotment(allotkey|terrakey)", "rrc_aux_border_contour(contourkey|adm)", "rrc_aux_border_contour_pt(contourkey,test_pt|adm)",
+				"rrc_sub_area(allotkey,contourkey|adm)", "fmtv_ant_diag(terrakey,azm|adm)", "fmtv_ant_hgt(terrakey,azm|adm)", "fmtv_coord(terrakey,adm|coord_st)",
+				"fmtv_pub_hist(terrakey,pub_no,pub_prefix|pub_part)", "fmtv_rmks(terrakey,rmk_type,rmk_seq_no|rmk_text)", "fmtv_status(terrakey,status_typ|status)",
+				"fmtv_ge06_plan_rmks(terrakey,plan_rmk_type,adm|)" })
+			{
+				string[] p = t.Split('(', '|', ')');
+				var cols = new List<string>();
+				Func<string, string> typed = c => c + (c.EndsWith("key") || c.EndsWith("_no") || c == "test_pt" || c == "azm" ? " INTEGER" : " VARCHAR(10)");
+				foreach (string c in p[1].Split(',')) cols.Add(typed(c) + " NOT NULL");
+				if (p[2].Length > 0) foreach (string c in p[2].Split(',')) cols.Add(typed(c));
+				ddl += "CREATE TABLE " + p[0] + " (" + string.Join(", ", cols) + ", PRIMARY KEY (" + p[1] + "));";
+			}
+			string src = Sqlite(Path.Combine(dir, "src.mdb"), ddl + "INSERT INTO fmtv_terra VALUES (1, 'GE06D', 'TRUE', 'TRUE', 'F'); INSERT INTO fmtv_terra VALUES (2, 'GE06D', 'TRUE', 'TRUE', 'D');" +
+				"INSERT INTO fmtv_terra VALUES (4, 'GE06L', 'TRUE', 'TRUE', 'I'); INSERT INTO rrc_rmks VALUES (1, 'F,I', NULL, 'D'); INSERT INTO fmtv_status VALUES (1, 'ST', 'A');");
+			string shadow = Sqlite(Path.Combine(dir, "shadow.mdb"), ddl + "INSERT INTO fmtv_terra VALUES (1, 'GE06D', 'TRUE', 'TRUE', 'X'); INSERT INTO fmtv_terra VALUES (3, 'GE06D', 'TRUE', 'TRUE', 'D');");
+			var q = new sqlQueryProvider.sqlQuery(false, false, "");
+			var sb = new StringBuilder();
+
+			bool ok = PrepareDataUtil.SynchToShadow(null, q, new msAccessDataRetriever(src), null, q, new msAccessDataRetriever(shadow), false, true, false, false, sb, null, false, false, false);
+
+			Assert.True(ok, sb.ToString());
+			Assert.Contains("fmtv_terra: different (onlyIn1: 1; changed: 1; same: 0; onlyIn2: 1)", sb.ToString());
+			var rows = new List<string>();
+			var r2 = new msAccessDataRetriever(shadow);
+			foreach (string sql in new[] { "SELECT terrakey, adm FROM fmtv_terra ORDER BY terrakey", "SELECT terrakey, status FROM fmtv_status",
+				"SELECT plan_rmk_type, adm FROM fmtv_ge06_plan_rmks ORDER BY plan_rmk_type, adm" })
+				foreach (DataRow r in r2.GetDataTable(sql).Rows) rows.Add(r[0] + "|" + r[1]);
+			Assert.Equal(new[] { "1|F", "2|D", "1|A", "Analog|F", "Analog|I", "OPS|D" }, rows);
+		}
+
+		/// <summary>A 177-character line of a read64/74/84 result file with the given texts at the given positions.</summary>
+		private static string ResultLine(params object[] posAndText)
+		{
+			char[] l = new string(' ', 177).ToCharArray();
+			for (int i = 0; i < posAndText.Length; i += 2) ((string)posAndText[i + 1]).CopyTo(0, l, (int)posAndText[i], ((string)posAndText[i + 1]).Length);
+			return new string(l);
+		}
+
+		/// <summary>Issue 11: the requirements path (read44/54) with validation: the synthesis inputs 1 and 2 are rewritten and compared (Diff)
+		/// with what the import computes (available channels, read74 incompatibilities); a difference stops the import.</summary>
+		[Fact]
+		public void ImportResults_Read44Validated_ChecksSynthInputs()
+		{
+			string dir = TestUtil.NewTempDir();
+			string mdb = Sqlite(Path.Combine(dir, "pe.mdb"), RESULTS_REQS);
+			File.WriteAllText(Path.Combine(dir, "peuhf_read44.UHF"), "");
+			File.WriteAllText(Path.Combine(dir, "peuhf_read74.UHF"), ResultLine(0, "F  ", 37, "   21", 43, "FR1", 64, "D  ", 101, "   21", 107, "DE1", 129, "D", 132, "  -12.5", 139, " -10.0", 145, "  3.25") + "\r\n");
+			// both linked sets have channel 21 (the first of the 49 UHF channels) available; set 1 is incompatible with set 2
+			string ch21 = "1" + new string('0', 48);
+			File.WriteAllText(Path.Combine(dir, "peuhf_synth_input1.UHF"), "      1" + new string(' ', 21) + ch21 + "\r\n      2" + new string(' ', 21) + ch21 + "\r\n");
+			File.WriteAllText(Path.Combine(dir, "peuhf_synth_input2.UHF"), "      1   1      2\r\n      2   1      1\r\n");
+			Func<bool> import = () => ResultFileReader.ImportResults(dir, mdb, false, false, false, false, false, true, false, false, true, false, false, false, true,
+				false, false, false, false, false, false, false, false, new StringBuilderStringBuilder(), ResultFileDefs.OptionsAD.NoAction, false, null, false, false, 0, false, false, false, false);
+
+			Assert.True(import());
+			Assert.Equal(new[] { ch21, ch21 }, File.ReadAllLines(Path.Combine(dir, "pe3uhf_synth_input1.UHF.txt")));
+			Assert.Equal(new[] { "      1      2", "      2" }, File.ReadAllLines(Path.Combine(dir, "pe3uhf_synth_input2.UHF.txt")));
+			Assert.Equal(File.ReadAllLines(Path.Combine(dir, "pe3uhf_synth_input2.UHF.txt")), File.ReadAllLines(Path.Combine(dir, "pe3uhf_synth_input2.UHF.test")));
+
+			File.WriteAllText(Path.Combine(dir, "peuhf_synth_input2.UHF"), "      1   0 \r\n      2   0 \r\n");
+			var ex = Assert.Throws<Exception>(() => import());
+			Assert.Contains("difference found at line: 1", ex.Message);
+		}
+
+		/// <summary>Issue 11: the same on VHF (7 MHz channel 5, bitmaps of 70 channels, read74 with its frequency offset), loaded into the MDB.</summary>
+		[Fact]
+		public void ImportResults_VhfRead44Validated_IntoDatabase()
+		{
+			string dir = TestUtil.NewTempDir();
+			string mdb = Sqlite(Path.Combine(dir, "pe.mdb"), RESULTS_REQS.Replace("474.0", "177.5").Replace("'21', 'ADD'", "'5', 'ADD'"));
+			File.WriteAllText(Path.Combine(dir, "pevhf_read44.VHF"), "");
+			File.WriteAllText(Path.Combine(dir, "pevhf_read74.VHF"), ResultLine(0, "F  ", 37, "    5", 43, "FR1", 64, "D  ", 101, "    5", 107, "DE1", 129, "D", 132, "  -12.5", 139, " -10.0", 145, "  3.25", 152, "  0.50") + "\r\n");
+			string ch5 = new string('0', 39) + "1" + new string('0', 30);
+			File.WriteAllText(Path.Combine(dir, "pevhf_synth_input1.VHF"), "      1    " + ch5 + "\r\n      2    " + ch5 + "\r\n");
+			File.WriteAllText(Path.Combine(dir, "pevhf_synth_input2.VHF"), "      1   1      2 \r\n      2   1      1 \r\n");
+			var sb = new StringBuilderStringBuilder();
+
+			bool ok = ResultFileReader.ImportResults(dir, mdb, true, false, false, true, false, false, false, false, false, false, false, false, true,
+				false, false, false, false, false, false, false, false, sb, ResultFileDefs.OptionsAD.NoAction, true, null, false, false, 0, false, false, false, false);
+
+			Assert.True(ok, sb.ToString());
+			var r = new msAccessDataRetriever(mdb);
+			DataRow inc = r.GetDataTable("SELECT terrakey_dig, ch_dig, terrakey_dig2, ch_dig2, dist, overlap_mhz FROM rrc_result_dig_incompat_VHF").Rows[0];
+			Assert.Equal("1|5|2|5|-12.5|0.5", string.Join("|", Array.ConvertAll(inc.ItemArray, o => Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture))));
+			DataRow av = r.GetDataTable("SELECT ch_or_freq_block, avail_ch_or_freq_block, ch_idx_ac, ch_idx_av, has_av FROM rrc_result_avail_channels_v WHERE terrakey = 2").Rows[0];
+			Assert.Equal("5|5|40|40|1", string.Join("|", av.ItemArray));
+		}
+
+		/// <summary>Issue 11: a read64 file (digital wanted, OS interfering) through the x4 rewriter: the OS incompatibility is loaded and
+		/// takes the requirement's only acceptable channel out of its available channels (available-channel writer, into the MDB).</summary>
+		[Fact]
+		public void ImportResults_Read64RemovesAvailableChannel()
+		{
+			string dir = TestUtil.NewTempDir();
+			string mdb = Sqlite(Path.Combine(dir, "pe.mdb"), RESULTS_REQS + ResultsOsSchema());
+			File.WriteAllText(Path.Combine(dir, "peuhf_read64.UHF"), "UHF\r\n" +
+				ResultLine(0, "F  ", 37, "   21", 43, "FR1", 64, "F  ", 99, "480.000", 107, "OS500", 129, "D", 132, "  -12.5", 139, " -10.0", 145, "  3.25", 152, "NB") + "\r\n");
+			var sb = new StringBuilderStringBuilder();
+
+			bool ok = ResultFileReader.ImportResults(dir, mdb, false, false, false, false, false, false, false, true, false, false, false, false, false,
+				false, false, false, false, false, false, false, false, sb, ResultFileDefs.OptionsAD.NoAction, true, null, false, false, 0, false, false, false, false);
+
+			Assert.True(ok, sb.ToString());
+			var r = new msAccessDataRetriever(mdb);
+			DataRow os = r.GetDataTable("SELECT terrakey_dig, incompat_dir, ch_dig, terrakey_os, stc_used FROM rrc_result_os_incompat_UHF").Rows[0];
+			Assert.Equal("1|64|21|500|NB", string.Join("|", os.ItemArray));
+			var av = new List<string>();
+			foreach (DataRow row in r.GetDataTable("SELECT terrakey, all_incompat_64, ch_or_freq_block, ch_idx_ac, ch_idx_av, has_av FROM rrc_result_avail_channels_u ORDER BY terrakey").Rows)
+				av.Add(string.Join("|", row.ItemArray));
+			Assert.Equal(new[] { "1|1|21|0|-1|0", "2|0|21|0|0|1" }, av);
+			DataRow linked = r.GetDataTable("SELECT idx, ref_id, all_incompat_64, adm, reqs, ch_idx_av FROM rrc_result_avail_channels_linked_UHF WHERE idx = 1").Rows[0];
+			Assert.Equal("1|F  FR1|1|F|1|-1", string.Join("|", linked.ItemArray));
+		}
+
+		/// <summary>Issue 11: the synthesis index file gives each terrakey its index, and each index its requirement (checked against the lookup).</summary>
+		[Fact]
+		public void SynthIndex1_LooksUpIndexesAndRequirements()
+		{
+			string dir = TestUtil.NewTempDir();
+			Func<int, string, int, string> line = (idx, admRef, tk) => idx.ToString().PadLeft(7) + " " + admRef.PadRight(20) + " DT1" + new string(' ', 32) + tk.ToString().PadLeft(8) + new string(' ', 9) + "      1";
+			File.WriteAllText(Path.Combine(dir, "peuhf_synth_index1.UHF"), "header\r\nSTART\r\n" + line(1, "FR1", 101) + "\r\n" + line(2, "DE1", 102) + "\r\n");
+			var digital = new Hashtable();
+			var d1 = new DigitalReq(101, "FR1", 0, 0, "F", 0, "F", 1, 0, "21", 474.0, null, 0UL, null, 0UL, 30, 30, 2.0, 48.0, 0, 0, null, null, false);
+			var d2 = new DigitalReq(102, "DE1", 0, 0, "D", 0, "D", 1, 0, "21", 474.0, null, 0UL, null, 0UL, 30, 30, 8.0, 50.0, 0, 0, null, null, false);
+			digital.Add("DT1FR1", d1);
+			digital.Add("DT1DE1", d2);
+			var order = new ArrayList();
+
+			Hashtable idxByTk = ResultFileReader_synth_index1.PrepareTerrakeyToIdxLookup(dir, "*uhf_synth_index1.UHF", order);
+			DigitalReq[] byIdx = new ResultFileReader_synth_index1(digital).PrepareSynthIndexLookup(dir, "*uhf_synth_index1.UHF", idxByTk);
+
+			Assert.Equal(new object[] { 101, 102 }, order.ToArray());
+			Assert.Equal(new object[] { 1, 2 }, new[] { idxByTk[101], idxByTk[102] });
+			Assert.Equal(new[] { null, d1, d2 }, byIdx);
+			idxByTk[102] = 3;
+			Assert.Contains("Idx mismatch", Assert.Throws<Exception>(() => new ResultFileReader_synth_index1(digital).PrepareSynthIndexLookup(dir, "*uhf_synth_index1.UHF", idxByTk)).Message);
+		}
+
+		/// <summary>Issue 11: the OS coordination file: per terrakey the required administrations, then the notified ones from column 267.</summary>
+		[Fact]
+		public void ResultFileWriterOSCoord_WritesRequiredThenNotified()
+		{
+			string file = Path.Combine(TestUtil.NewTempDir(), "os_coord.txt");
+			var required = new Dictionary<int, string>();
+			required.Add(7, "F,D");
+			required.Add(3, "I");
+			var notified = new Dictionary<int, string>();
+			notified.Add(7, "SUI");
+			notified.Add(9, "AUT");
+
+			new ResultFileWriterOSCoord(required, notified).WriteResultFile(file);
+
+			Assert.Equal(new[] { "          3I", "          7" + "F,D".PadRight(255) + "SUI", "          9" + new string(' ', 255) + "AUT" }, File.ReadAllLines(file));
+		}
+
+		/// <summary>Issue 11: other-service coverage: a calculated transmitter contour from the file, a point transmitter with its receiver point
+		/// and a receiving zone (its country's contour from the borders file), into rrc_result_cov_OS01_u with their extents (the VHF station is left out).</summary>
+		[Fact]
+		public void CoverageOS01_LoadsOtherServiceShapes()
+		{
+			string dir = TestUtil.NewTempDir();
+			string mdb = Sqlite(Path.Combine(dir, "os.mdb"),
+				"CREATE TABLE fxm_terra (terrakey INTEGER PRIMARY KEY, geo_key INTEGER, notice_typ VARCHAR(3), freq_assgn DOUBLE, freq_min DOUBLE, freq_max DOUBLE);" +
+				"CREATE TABLE fxm_geo (geo_key INTEGER, geo_type VARCHAR(12), ctry VARCHAR(3), zone_id VARCHAR(20), site_name VARCHAR(30), radius DOUBLE);" +
+				"CREATE TABLE fxm_geo_pt (geo_key INTEGER, geo_pt INTEGER, long_dec DOUBLE, lat_dec DOUBLE);" +
+				"CREATE TABLE fxm_rx (terrakey INTEGER, ant_key INTEGER, geo_key INTEGER); CREATE TABLE fxm_tx (terrakey INTEGER, ant_key INTEGER, geo_key INTEGER);" +
+				"INSERT INTO fxm_terra VALUES (500, 1, 'T11', 480.0, 479.9, 480.1); INSERT INTO fxm_geo VALUES (1, 'CIRCLE', 'F', NULL, NULL, 10.0); INSERT INTO fxm_geo_pt VALUES (1, 1, 4.5, 45.5);" +
+				"INSERT INTO fxm_terra VALUES (501, 2, 'T11', 480.0, 479.9, 480.1); INSERT INTO fxm_geo VALUES (2, 'POINT', 'F', NULL, 'LYON', NULL); INSERT INTO fxm_geo_pt VALUES (2, 1, 5.0, 46.0);" +
+				"INSERT INTO fxm_geo VALUES (3, 'POINT', 'F', NULL, 'RX', NULL); INSERT INTO fxm_geo_pt VALUES (3, 1, 5.5, 46.5); INSERT INTO fxm_rx VALUES (501, 1, 3);" +
+				"INSERT INTO fxm_terra VALUES (502, 4, 'T11', 100.0, 99.9, 100.1); INSERT INTO fxm_geo VALUES (4, 'POINT', 'F', NULL, 'VHF', NULL); INSERT INTO fxm_geo_pt VALUES (4, 1, 1.0, 1.0);" +
+				"INSERT INTO fxm_terra VALUES (503, 5, 'T13', 480.0, 479.9, 480.1); INSERT INTO fxm_geo VALUES (5, 'ZONE', 'F', NULL, NULL, NULL);");
+			string borders = Path.Combine(dir, "cntbnds.txt");
+			File.WriteAllText(borders, "F         50      3".PadRight(61) + "\r\n  2.000000  48.000000\r\n  3.000000  48.000000\r\n  2.500000  49.000000\r\n");
+			string cov = Path.Combine(dir, "os_cov.txt");
+			File.WriteAllText(cov, "F  Z1       500     SITE             TX       3\r\n" +
+				string.Format("{0,9}{1,9}{2,9}\r\n{0,9}{3,9}{2,9}\r\n{0,9}{4,9}{5,9}\r\n", "", "4.4", "45.4", "4.6", "4.5", "45.6"));
+			var freq = new Dictionary<int, double>();
+			freq.Add(500, 480.0);
+			freq.Add(501, 480.0);
+			freq.Add(503, 480.0);
+
+			new ResultFileReader_CoverageOS01(mdb, false, true, MdbConnection(mdb), borders, freq).Txt2db(new[] { cov });
+
+			DataTable dt = new msAccessDataRetriever(mdb).GetDataTable("SELECT * FROM rrc_result_cov_OS01_u ORDER BY terrakey");
+			Assert.Equal(3, dt.Rows.Count);
+			Assert.Equal(new[] { 4.4, 45.4, 4.6, 45.4, 4.5, 45.6 }, Doubles(dt.Rows[0]["calculated_tx_shps_obj"]));
+			Assert.IsType<byte[]>(dt.Rows[0]["notice_tx_shps_obj"]);
+			Assert.Equal(45.5 * Math.PI / 180, (Convert.ToDouble(dt.Rows[0]["lat_min_rdn"]) + Convert.ToDouble(dt.Rows[0]["lat_max_rdn"])) / 2, 4);
+			Assert.Equal(new[] { 5.0, 46.0 }, Doubles(dt.Rows[1]["common_tx_pts_obj"]));
+			Assert.Equal(new[] { 5.5, 46.5 }, Doubles(dt.Rows[1]["common_rx_pts_obj"]));
+			Assert.Equal(5.0 * Math.PI / 180, Convert.ToDouble(dt.Rows[1]["long_min_rdn"]), 9);
+			Assert.Equal(46.5 * Math.PI / 180, Convert.ToDouble(dt.Rows[1]["lat_max_rdn"]), 9);
+			Assert.Equal(new[] { 2.0, 48.0, 3.0, 48.0, 2.5, 49.0 }, Doubles(dt.Rows[2]["common_rx_shps_obj"]));
+		}
+
+		private static double[] Doubles(object blob)
+		{
+			byte[] b = (byte[])blob;
+			double[] d = new double[b.Length / 8];
+			for (int i = 0; i < d.Length; i++) d[i] = BitConverter.ToDouble(b, 8 * i);
+			return d;
+		}
+
+		/// <summary>Issue 12: rrc06.Txt2db.ImportFiles through the Access application (stand-in): the import specs go to the MSysIMEX* tables and the fixed-width file is loaded by them.</summary>
+		[Fact]
+		public void Rrc06ImportFiles_ThroughAccessWithSpecs()
+		{
+			string dir = TestUtil.NewTempDir();
+			string db = Sqlite(Path.Combine(dir, "res.mdb"), "CREATE TABLE other (x INTEGER);");
+			string file = Path.Combine(dir, "ll.txt");
+			File.WriteAllText(file, "     101       1\r\n     205       2\r\n");
+			var map = new Hashtable();
+			map.Add("rrc_result_linked_lookup_u", file);
+			brivodex.br.rrc06.Txt2db.hasSystemTables = false;
+
+			bool ok = brivodex.br.rrc06.Txt2db.ImportFiles(db, "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db, map, null, true, false,
+				new StringBuilderStringBuilder(), null, new ArrayList(), false);
+
+			Assert.True(ok);
+			var r = new msAccessDataRetriever(db);
+			var rows = new List<string>();
+			foreach (string sql in new[] { "SELECT SpecName, FileType FROM MSysIMEXSpecs", "SELECT FieldName, Start FROM MSysIMEXColumns ORDER BY Start", "SELECT terrakey, linked_idx FROM rrc_result_linked_lookup_u ORDER BY terrakey" })
+				foreach (DataRow row in r.GetDataTable(sql).Rows) rows.Add(row[0] + "|" + row[1]);
+			Assert.Equal(new[] { "rrc_result_linked_lookup_u|1252", "terrakey|1", "linked_idx|9", "101|1", "205|2" }, rows);
+		}
+
+		/// <summary>Issue 12: Txt2db2.DiscoverSpecs reads a table's schema into a fixed-width spec: one column kind and width per type, key and indexes.</summary>
+		[Fact]
+		public void DiscoverSpecs_FromSchema()
+		{
+			string db = Sqlite(Path.Combine(TestUtil.NewTempDir(), "x.mdb"), "CREATE TABLE t (a INTEGER NOT NULL, b SMALLINT NOT NULL, c BYTE, d REAL, e DOUBLE, f VARCHAR(7) NOT NULL," +
+				" g MEMO, h DATETIME, i BIT, PRIMARY KEY (a, b)); CREATE UNIQUE INDEX ux ON t (f); CREATE INDEX ix ON t (h);");
+
+			Txt2dbSpec2 spec = Txt2db2.DiscoverSpecs(new msAccessDataRetriever(db), new List<string> { "t" }, false)["t"];
+
+			var cols = new List<string>();
+			foreach (Txt2dbColumn2 c in spec.Cols) cols.Add(c.FieldName + ":" + c.DataType + ":" + c.Width + (c.Nullable ? "" : "!"));
+			Assert.Equal(new[] { "a:Integer4:11!", "b:Integer2:6!", "c:Byte:4", "d:Single:30", "e:Double:30", "f:Text:7!", "g:Memo:0", "h:Date:19", "i:Bool:5" }, cols);
+			Assert.Equal(new[] { "a", "b" }, spec.pkFields);
+			Assert.Equal(new[] { "f" }, spec.indicesUnique[0]);
+			Assert.Equal(new[] { "h" }, spec.indicesNonUnique[0]);
+		}
+
+		/// <summary>Issue 12: the databases the verification can compare are named by the tables_*.csv lists in the program's templateDB folder.</summary>
+		[Fact]
+		public void GetMDBsNames_FromTemplateTableLists()
+		{
+			Assert.Contains("ge06_brific.mdb", ResultFileReader.GetMDBsNames());
 		}
 
 		/// <summary>A new SQLite file (the MDB stand-in's format) made by the SQL given.</summary>

@@ -201,7 +201,7 @@ namespace brivodex.br.ge06.data
 						// The temporary table is created only when the analogue query returned
 						// rows. "on commit preserve rows" keeps its rows across commits within the
 						// session until the drop below.
-						this.m_dataRetriever.Execute("declare global temporary table session.coord_req as (select distinct terrakey from "+this.m_sqlQuery.m_fmtv_coord+" where coord_st = 'COORD REQUIRED' and adm = '"+EscapeSqlLiteral(webSelPar.Adm)+"' ) on commit preserve rows with norecovery");
+						this.m_dataRetriever.Execute("declare global temporary table session.coord_req as (select distinct terrakey from "+(webSelPar.isLfMf ? this.m_sqlQuery.m_lfmf_coord : this.m_sqlQuery.m_fmtv_coord)+" where coord_st = 'COORD REQUIRED' and adm = '"+EscapeSqlLiteral(webSelPar.Adm)+"' ) on commit preserve rows with norecovery");
 						endQuery0=DateTime.Now;
 						 ts1=endQuery0.Subtract(startQuery0);
 

@@ -93,7 +93,7 @@ namespace brivodex.br.ge06.data
 
             if (webSelPar.nTFD_RR_part != NTFD_RR_part.RR1 && webSelPar.nTFD_RR_part != NTFD_RR_part.RR2)
             {
-                string n = webSelPar.nTFD_RR_part.ToString();
+                string n = webSelPar.GetNTFD_RR_part();
                 int terrakey;
                 int pub_no;
                 string pub_part;

@@ -2,8 +2,9 @@
 // Ingres SQL that the program sends into SQLite SQL, and the typing of values as Ingres types them.
 // Translated idioms only: "declare global temporary table session.x as (select ...) on commit
 // preserve rows with norecovery", "session." names, date('...') literals, "select first n",
-// and "<user>." (the main database of the connection, see IngresConnection.cs); a string literal
-// compared with "=", "<>", "<", ">" ... is compared ignoring trailing blanks, as Ingres does.
+// "delete from x corr_name where ..." (SQLite's delete takes no correlation name), and "<user>."
+// (the main database of the connection, see IngresConnection.cs); a string literal compared
+// with "=", "<>", "<", ">" ... is compared ignoring trailing blanks, as Ingres does.
 using System;
 using System.Data;
 using System.Globalization;
@@ -33,6 +34,9 @@ namespace Ingres.Client
 			@"\bdate\s*\(\s*'(?<v>(?:[^']|'')*)'\s*\)", RegexOptions.IgnoreCase);
 		private static readonly Regex s_comparison = new Regex(@"(=|<>|!=|<|>|<=|>=)\s*$");
 		private static readonly Regex s_session = new Regex(@"\bsession\s*\.", RegexOptions.IgnoreCase);
+		private static readonly Regex s_deleteCorr = new Regex(
+			@"^\s*delete\s+from\s+(?<table>[\w.""]+)\s+(as\s+)?(?!where\b)(?<corr>\w+)(?<where>\s+where\b.*?)?\s*;?\s*$",
+			RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
 		/// <summary>The SQLite statement for one Ingres statement.</summary>
 		internal static string Translate(string sql, IngresConnection conn)
@@ -45,6 +49,13 @@ namespace Ingres.Client
 				if (select.StartsWith("(") && select.EndsWith(")") && ClosesAtEnd(select))
 					select = select.Substring(1, select.Length - 2);
 				s = "create temp table " + m.Groups["name"].Value + " as " + select;
+			}
+
+			m = s_deleteCorr.Match(s);
+			if (m.Success)
+			{
+				string table = m.Groups["table"].Value, corr = m.Groups["corr"].Value;
+				s = "delete from " + table + " where rowid in (select " + corr + ".rowid from " + table + " " + corr + m.Groups["where"].Value + ")";
 			}
 
 			string limit = null;

@@ -1,6 +1,6 @@
 // Part of the stand-in for System.Data.OleDb over the Jet engine (Microsoft.Jet.OLEDB.4.0), which
 // Mono lacks: translates the Jet SQL idioms the project sends into SQLite SQL. Only these:
-// TOP n, #date# literals, iif/len/left, tables of other files (t IN 'file.mdb',
+// TOP n, #date# literals, iif/len/left, [alias.column], DELETE FROM t alias, tables of other files (t IN 'file.mdb',
 // [MS Access;DATABASE=file;].[t]), the "WITH COMPRESSION" column option, and c = '' (Jet
 // compares text without trailing blanks).
 // Statements SQLite cannot run at all (SELECT ... INTO, ALTER TABLE ... ADD CONSTRAINT) are
@@ -162,8 +162,10 @@ namespace System.Data.OleDb
 		{
 			List<JetToken> tokens = Tokenize(sql);
 			ReplaceExternalTables(tokens, attach);
+			SplitQualifiedBrackets(tokens);
 			tokens = TranslateScope(tokens);
 			RewriteDdl(tokens);
+			tokens = DeleteWithAlias(tokens);
 			return Join(tokens).TrimEnd();
 		}
 
@@ -217,6 +219,21 @@ namespace System.Data.OleDb
 						tokens[i] = new JetToken(JetToken.Kinds.Word, alias + ".[" + tokens[i + 2].Name + "]");
 						tokens.RemoveRange(i + 1, 2);
 					}
+				}
+			}
+		}
+
+		/// <summary>Jet reads [ee.col] as column col of ee: [ee].[col].</summary>
+		private static void SplitQualifiedBrackets(List<JetToken> tokens)
+		{
+			for (int i = 0; i < tokens.Count; i++)
+			{
+				string name = tokens[i].Name;
+				int dot = name.IndexOf('.');
+				if (tokens[i].Kind == JetToken.Kinds.Bracket && dot > 0 && dot < name.Length - 1 && dot == name.LastIndexOf('.')
+					&& name.IndexOfAny(new char[] { ' ', ';', '=' }) < 0)
+				{
+					tokens[i] = new JetToken(JetToken.Kinds.Word, "[" + name.Substring(0, dot) + "].[" + name.Substring(dot + 1) + "]");
 				}
 			}
 		}
@@ -423,6 +440,29 @@ namespace System.Data.OleDb
 					return "substr(" + a[0] + ", 1, " + a[1] + ")";
 			}
 			return name + "(" + string.Join(", ", a.ToArray()) + ")";
+		}
+
+		/// <summary>
+		/// DELETE FROM t [AS] a WHERE c (SQLite's DELETE takes no alias) ->
+		/// DELETE FROM t WHERE rowid IN (SELECT a.rowid FROM t a WHERE c).
+		/// </summary>
+		private static List<JetToken> DeleteWithAlias(List<JetToken> tokens)
+		{
+			List<int> w = new List<int>();
+			for (int i = 0; i < tokens.Count && w.Count < 6; i++)
+				if (tokens[i].Kind != JetToken.Kinds.Space) w.Add(i);
+			if (w.Count < 5 || !tokens[w[0]].Is("DELETE") || !tokens[w[1]].Is("FROM"))
+				return tokens;
+			int alias = tokens[w[3]].Is("AS") ? 4 : 3;
+			if (alias >= w.Count || tokens[w[alias]].Kind != JetToken.Kinds.Word || tokens[w[alias]].Is("WHERE")
+				|| !(alias + 1 < w.Count ? tokens[w[alias + 1]].Is("WHERE") : false))
+				return tokens;
+			string table = tokens[w[2]].Text;
+			string a = tokens[w[alias]].Text;
+			List<JetToken> result = Tokenize("DELETE FROM " + table + " WHERE rowid IN (SELECT " + a + ".rowid FROM " + table + " " + a + " ");
+			result.AddRange(tokens.GetRange(w[alias + 1], tokens.Count - w[alias + 1]));
+			result.Add(new JetToken(JetToken.Kinds.Symbol, ")"));
+			return result;
 		}
 
 		/// <summary>

@@ -57,8 +57,8 @@ namespace brivodex.br.ge06
                         foundSTART = true;
                     continue;
                 }
-                // Lines shorter than 34 characters are skipped, but later reads use column 64
-                // onward, so a line between 34 and 64 characters long fails in Substring.
+                // Lines shorter than 34 characters are skipped, but later reads use columns 64
+                // to 71, so a line between 34 and 72 characters long fails in Substring.
                 if (line.Length < 34)
                     continue;
                 String synthIdxStr = line.Substring(0, 7).Trim();
@@ -72,7 +72,7 @@ namespace brivodex.br.ge06
                 if (drObj == null)
                     throw new Exception("ResultFileReader_synth_index1: Cannot find terrakey for adm_ref_id: " + synthAdmRefNoStr);
                 dr = (DigitalReq)drObj;
-                String renamedRegTerrakeyStr = line.Substring(64).Trim();
+                String renamedRegTerrakeyStr = line.Substring(64, 8).Trim();
                 int renamedTerrakey = int.Parse(renamedRegTerrakeyStr);
                 // Each line is checked three ways: the reference must resolve to a record, the
                 // record's terrakey must equal the terrakey in the file, and the file's index must
