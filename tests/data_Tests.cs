@@ -62,6 +62,7 @@ namespace GE06Tests
 		}
 
 		private const string RmksDdl = "CREATE TABLE fmtv_rmks (terrakey INTEGER, rmk_type TEXT(50), rmk_code TEXT(50), rmk_text TEXT(255), rmk_seq_no INTEGER, PRIMARY KEY (terrakey, rmk_type, rmk_seq_no))";
+
 		private const string TerraRow = "INSERT INTO {2} (terrakey, adm_ref_id, amend_type, is_notice, intent, fragment, assgn_id, notice_typ, adm, ctry, site_name, freq_assgn, bdwdth, freq_min, freq_max, stage, src_update, is_public, d_rcv, stn_cls, tran_sys, is_pub_req, d_pub_req) "
 			+ "VALUES ({0}, 'R{0}', 'NOT AMENDED', 'TRUE', 'ADD', 'GE06D', 'A{0}', 'GT1', '{1}', '{1}', 'SITE{0}', 500.0, 8.0, 496.0, 504.0, 'COORD', 'X', 'TRUE', '2020-01-01 00:00:00', 'BT', 'A1', 'TRUE', '2021-02-03 00:00:00')";
 

@@ -154,7 +154,7 @@ namespace GE06Tests
 		}
 
 		/// <summary>A table laid out like fmtv_terra (the columns of NoticeFmtvTerraData), with a notice of the given administration.</summary>
-		private static string TerraTable(string table, string extraColumns, int terrakey, string adm)
+		private static string TerraTable(string table, string extraColumns, int terrakey, string adm, string site)
 		{
 			List<string> cols = new List<string>();
 			foreach (PropertyInfo p in typeof(brivodex.br.ge06.sql.NoticeFmtvTerraData).GetProperties())
@@ -166,15 +166,15 @@ namespace GE06Tests
 			}
 			return "CREATE TABLE " + table + " (" + string.Join(", ", cols) + extraColumns + ");" +
 				"INSERT INTO " + table + " (terrakey, intent, fragment, assgn_id, notice_typ, adm, ctry, site_name, freq_assgn, stage, stn_cls, d_rcv)" +
-				" VALUES (" + terrakey + ", 'ADD', 'GE06D', 'A" + terrakey + "', 'DT1', '" + adm + "', '" + adm + "', 'SITE" + terrakey + "', 474.0, 'VALIDATED', 'BT', '2020-01-01 00:00:00');";
+				" VALUES (" + terrakey + ", 'ADD', 'GE06D', 'A" + terrakey + "', 'DT1', '" + adm + "', '" + adm + "', '" + site + "', 474.0, 'VALIDATED', 'BT', '2020-01-01 00:00:00');";
 		}
 
 		/// <summary>A source database for the backward-compatible export: notices 1 (F) and 2 (D), allotment 10 (F) with a contour of 2 points.</summary>
-		private static string ExportSource()
+		private static string ExportSource(string site)
 		{
 			return
-				TerraTable("fmtv_terra", "", 1, "F") + "INSERT INTO fmtv_terra (terrakey, fragment, notice_typ, adm, stage) VALUES (2, 'GE06D', 'DT1', 'D', 'VALIDATED');" +
-				TerraTable("ge06_allot_terra", ", allot_name VARCHAR(50), typ_ref_netwk VARCHAR(50)", 10, "F") +
+				TerraTable("fmtv_terra", "", 1, "F", site) + "INSERT INTO fmtv_terra (terrakey, fragment, notice_typ, adm, stage) VALUES (2, 'GE06D', 'DT1', 'D', 'VALIDATED');" +
+				TerraTable("ge06_allot_terra", ", allot_name VARCHAR(50), typ_ref_netwk VARCHAR(50)", 10, "F", site) +
 				"CREATE TABLE ge06_allot_target (terrakey INTEGER, target INTEGER, action VARCHAR(50));" +
 				"CREATE TABLE fmtv_status (terrakey INTEGER, status_typ VARCHAR(50), status VARCHAR(50), d_status_eff DATETIME);" +
 				"CREATE TABLE ge06_allot_status (terrakey INTEGER, status_typ VARCHAR(50), status VARCHAR(50), d_status_eff DATETIME);" +
@@ -207,7 +207,9 @@ namespace GE06Tests
 		[Fact]
 		public void CommandLine_NewToOldExport()
 		{
-			string src = NewMdb(ExportSource());
+			// a site name of this run only, to tell its export folder from others' in the temp folder
+			string site = "S" + Guid.NewGuid().ToString("N").Substring(0, 12);
+			string src = NewMdb(ExportSource(site));
 			string dir = TestUtil.NewTempDir();
 
 			Assert.Equal(2, TestUtil.RunProgram(src + ".none", dir, "newToOld").ExitCode);
@@ -220,22 +222,22 @@ namespace GE06Tests
 			Assert.Contains("Unmanaged activation is not supported", r.Output);
 			Assert.Contains("UNHANDLED_EXCEPTION", r.Output);
 			Assert.False(File.Exists(Path.Combine(dir, "ge06.mdb")));
-			AssertExportTextFiles(before);
+			AssertExportTextFiles(before, site);
 		}
 
-		/// <summary>The temp folder an export made since before: the template copy and the text files of the F notices.</summary>
-		private static void AssertExportTextFiles(List<string> before)
+		/// <summary>The temp folder this export made (its notices carry site): the template copy and the text files of the F notices.</summary>
+		private static void AssertExportTextFiles(List<string> before, string site)
 		{
 			string export = null;
 			foreach (string d in Directory.GetDirectories(Path.GetTempPath()))
-				if (!before.Contains(d) && File.Exists(Path.Combine(d, "fmtv_terra.txt")))
+				if (!before.Contains(d) && File.Exists(Path.Combine(d, "fmtv_terra.txt")) && File.ReadAllText(Path.Combine(d, "fmtv_terra.txt")).Contains(site))
 					export = d;
 			Assert.NotNull(export);
 			Assert.True(File.Exists(Path.Combine(export, "ge06.mdb")));
 			// the F assignment and the F allotment, D's notice left out; the F assignment's antenna height
 			string[] terra = File.ReadAllLines(Path.Combine(export, "fmtv_terra.txt"));
 			Assert.Equal(2, terra.Length);
-			Assert.Contains("SITE1", terra[0]);
+			Assert.Contains(site, terra[0]);
 			Assert.Single(File.ReadAllLines(Path.Combine(export, "fmtv_ant_hgt.txt")));
 			Assert.Equal(2, File.ReadAllLines(Path.Combine(export, "rrc_contour_pt.txt")).Length);
 			Directory.Delete(export, true);
@@ -492,10 +494,11 @@ namespace GE06Tests
 		[Fact]
 		public void Button_ExportBackwardCompatible_FromIngresProd()
 		{
+			string site = "S" + Guid.NewGuid().ToString("N").Substring(0, 12);
 			string ingres = TestUtil.NewTempDir();
 			Directory.CreateDirectory(Path.Combine(ingres, "trsdb"));
 			NewMdbAt(Path.Combine(ingres, "trsdb", "terraro.sqlite"), "CREATE TABLE unused (x INTEGER);");
-			NewMdbAt(Path.Combine(ingres, "trsdb", "trsdba.sqlite"), ExportSource().Replace(" DOUBLE", " FLOAT").Replace(" DATETIME", " DATE"));
+			NewMdbAt(Path.Combine(ingres, "trsdb", "trsdba.sqlite"), ExportSource(site).Replace(" DOUBLE", " FLOAT").Replace(" DATETIME", " DATE"));
 			string old = Environment.GetEnvironmentVariable("GE06_INGRES_DIR");
 			Environment.SetEnvironmentVariable("GE06_INGRES_DIR", ingres);
 			List<string> before = new List<string>(Directory.GetDirectories(Path.GetTempPath()));
@@ -515,7 +518,7 @@ namespace GE06Tests
 			{
 				Environment.SetEnvironmentVariable("GE06_INGRES_DIR", old);
 			}
-			AssertExportTextFiles(before);
+			AssertExportTextFiles(before, site);
 		}
 
 		/// <summary>

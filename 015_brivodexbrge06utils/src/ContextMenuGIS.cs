@@ -714,10 +714,10 @@ namespace brivodex.br.ge06.utils
 				// partner second, so the argument order decides which side of the image is the
 				// longer one.
 				GIS1.ExportToImage(file, GIS1.VisibleExtent, height, w_height, quality, 0, resolution);
-				// The saved folder is taken up to the last backslash of the chosen path and
+				// The saved folder is the chosen path's folder (by the platform's separator) and is
 				// stored, so the next dialog opens there; it is re-checked for existence before
 				// use.
-				PreferencesUtil.WriteString(CONTEXT_MENU_GIS_SAVE_DIR, file.Substring(0, file.LastIndexOf("\\")));
+				PreferencesUtil.WriteString(CONTEXT_MENU_GIS_SAVE_DIR, System.IO.Path.GetDirectoryName(file));
 				GIS1.Update();
 			}
 
@@ -785,7 +785,7 @@ namespace brivodex.br.ge06.utils
 
 		public string GetAnalogLabel(string adm, string notice_typ, string assgn_id, string admRefId, string site_name, string tv_chan)
 		{
-			string fmt = "{0,-3} {4} {1,-23} {2, -30} {3}";
+			string fmt = "{0,-3} {1} {2,-23} {3, -30} {4}";
 			// The administration reference is shown when present, otherwise the assignment id.
 			string displayName = string.Format(fmt, adm, notice_typ, (admRefId == null || admRefId.Length == 0) ? assgn_id : admRefId, site_name, tv_chan);
 			return displayName;

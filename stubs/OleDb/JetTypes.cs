@@ -29,28 +29,27 @@ namespace System.Data.OleDb
 		{
 			switch (BaseName(decl))
 			{
-				case "int": case "integer": case "long": case "counter": case "autoincrement": case "identity": case "integer4": case "int4":
+				case "int": case "integer": case "long": case "counter":
 					return typeof(int);
-				case "smallint": case "short": case "integer2": case "int2":
+				case "smallint": case "short":
 					return typeof(short);
-				case "byte": case "tinyint": case "integer1":
+				case "byte": case "tinyint":
 					return typeof(byte);
 				case "bigint":
 					return typeof(long);
-				case "double": case "float": case "float8": case "number": case "ieeedouble":
+				case "double": case "float":
 					return typeof(double);
-				case "real": case "single": case "float4": case "ieeesingle":
+				case "real": case "single":
 					return typeof(float);
-				case "bit": case "yesno": case "logical": case "logical1": case "boolean": case "bool":
+				case "bit": case "yesno": case "boolean":
 					return typeof(bool);
-				case "datetime": case "date": case "time": case "timestamp": case "smalldatetime":
+				case "datetime": case "date":
 					return typeof(DateTime);
-				case "currency": case "money": case "decimal": case "numeric": case "dec":
+				case "currency": case "decimal": case "numeric":
 					return typeof(decimal);
-				case "text": case "varchar": case "char": case "character": case "nvarchar": case "nchar": case "string":
-				case "memo": case "longtext": case "longchar": case "note": case "ntext": case "alphanumeric": case "clob":
+				case "text": case "varchar": case "char": case "memo": case "longtext":
 					return typeof(string);
-				case "binary": case "varbinary": case "longbinary": case "image": case "blob": case "oleobject": case "general":
+				case "binary": case "longbinary": case "image": case "blob":
 					return typeof(byte[]);
 			}
 			return null;
@@ -68,7 +67,7 @@ namespace System.Data.OleDb
 			if (t == typeof(float)) return OleDbType.Single;
 			if (t == typeof(bool)) return OleDbType.Boolean;
 			if (t == typeof(DateTime)) return OleDbType.Date;
-			if (t == typeof(decimal)) return BaseName(decl) == "currency" || BaseName(decl) == "money" ? OleDbType.Currency : OleDbType.Numeric;
+			if (t == typeof(decimal)) return BaseName(decl) == "currency" ? OleDbType.Currency : OleDbType.Numeric;
 			if (t == typeof(byte[])) return OleDbType.Binary;
 			return OleDbType.WChar;
 		}
@@ -87,7 +86,7 @@ namespace System.Data.OleDb
 			long n;
 			if (open > 0 && close > open && long.TryParse(decl.Substring(open + 1, close - open - 1).Trim(), out n))
 				return n;
-			if (b == "varchar" || b == "char" || b == "character" || b == "nvarchar" || b == "nchar" || b == "alphanumeric" || b == "string")
+			if (b == "varchar" || b == "char")
 				return 255;
 			return 0;
 		}
