@@ -504,5 +504,25 @@ namespace GE06Tests
 				HelpUtil.ShowHelp(f, "intro.htm");
 			}
 		}
+
+		// ---------- 004 MSAccessLib ----------
+
+		[Fact]
+		public void MsAccess_DatabasePathsFromBrificInf()
+		{
+			// no registry key here: the paths come from the last [LastLoc] of BRIFIC.INF beside the program
+			Assert.Null(Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\VB and VBA Program Settings\TerRaSys\Data"));
+			string inf = Path.Combine(MSAccessLib.msAccess.getBasePath(), "BRIFIC.INF");
+			File.WriteAllText(inf, "[History 20120331.172359]\r\n[LastLoc]\r\nLoc=/data/old\r\n\r\n[History 20120404.012410]\r\n[LastLoc]\r\nLoc=/data/brific\r\n");
+			try
+			{
+				Assert.Equal(Path.Combine("/data/brific", "TERRABROADCAST.MDB"), MSAccessLib.msAccess.BRIFICMDB);
+				Assert.Equal(Path.Combine("/data/brific", "ge06.MDB"), MSAccessLib.msAccess.GE06MDB);
+			}
+			finally
+			{
+				File.Delete(inf);
+			}
+		}
 	}
 }
