@@ -523,10 +523,10 @@ namespace GE06Tests
 
 		/// <summary>
 		/// Issue 4 (Form1's side): on the Ingres tab the chooser gives an IngresConnection for the chosen server entry
-		/// (the Ingres stand-in's node::db folder, the user's tables), and Fill blank fields works on it as on an MDB.
+		/// (the Ingres stand-in's node::db folder, the user's tables), and Fill blank fields and Substitute string fields work on it as on an MDB.
 		/// </summary>
 		[Fact]
-		public void Button_FillBlankFields_OnIngres()
+		public void Button_FillAndSubstitute_OnIngres()
 		{
 			string ingres = TestUtil.NewTempDir();
 			Directory.CreateDirectory(Path.Combine(ingres, "testdb"));
@@ -554,8 +554,13 @@ namespace GE06Tests
 				{
 					List<string> texts = Click(form, "btnFillBlankFields_Click", "OK");
 					Assert.Equal(2, texts.Count);
+					AssertFilled(db);
+					// and Substitute String Fields (preview, then apply) on the same Ingres entry
+					Field<RadioButton>(form, "radioToEmpty").Checked = true;
+					texts = Click(form, "btnSubstituteStringFields_Click", "OK");
+					Assert.Equal(2, texts.Count);
+					Assert.Equal("", Scalar(db, "select remark from fmtv_rmks where rmk_code = 'Y'"));
 				}
-				AssertFilled(db);
 			}
 			finally
 			{
