@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using Mono.Data.Sqlite;
 
 namespace GE06Tests
 {
@@ -41,6 +42,40 @@ namespace GE06Tests
 			string d = Path.Combine(Path.GetTempPath(), "ge06tests_" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(d);
 			return d;
+		}
+
+		/// <summary>Runs the SQL statements on the SQLite file (an .mdb as the Jet stand-in reads it), making it when new.</summary>
+		public static void Exec(string db, params string[] sqls)
+		{
+			using (var c = new SqliteConnection("Data Source=" + db))
+			{
+				c.Open();
+				foreach (string s in sqls)
+					using (var cmd = new SqliteCommand(s, c)) cmd.ExecuteNonQuery();
+			}
+		}
+
+		/// <summary>The first value the query reads from the SQLite file.</summary>
+		public static object Scalar(string db, string sql)
+		{
+			using (var c = new SqliteConnection("Data Source=" + db))
+			{
+				c.Open();
+				using (var cmd = new SqliteCommand(sql, c)) return cmd.ExecuteScalar();
+			}
+		}
+
+		/// <summary>A new .mdb at the path holding the given SQL.</summary>
+		public static string NewMdbAt(string mdb, params string[] sqls)
+		{
+			Exec(mdb, sqls);
+			return mdb;
+		}
+
+		/// <summary>A new test.mdb in a new temp folder holding the given SQL.</summary>
+		public static string NewMdb(params string[] sqls)
+		{
+			return NewMdbAt(Path.Combine(NewTempDir(), "test.mdb"), sqls);
 		}
 	}
 }

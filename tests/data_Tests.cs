@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using Mono.Data.Sqlite;
 using Xunit;
+using static GE06Tests.TestUtil;
 using brivodex.br.ge06;
 using brivodex.br.ge06.data;
 using brivodex.br.ge06.sql;
@@ -110,30 +111,9 @@ namespace GE06Tests
 				"CREATE TABLE bak_" + table + " (" + columns + (hasPubNo ? "" : ", pub_no INTEGER") + ", PRIMARY KEY (" + key + (key.Contains("pub_no") ? "" : ", pub_no") + "))" };
 		}
 
-		private static void Exec(string db, params string[] sqls)
-		{
-			using (var c = new SqliteConnection("Data Source=" + db))
-			{
-				c.Open();
-				foreach (string s in sqls)
-					using (var cmd = new SqliteCommand(s, c)) cmd.ExecuteNonQuery();
-			}
-		}
-
-		private static object Scalar(string db, string sql)
-		{
-			using (var c = new SqliteConnection("Data Source=" + db))
-			{
-				c.Open();
-				using (var cmd = new SqliteCommand(sql, c)) return cmd.ExecuteScalar();
-			}
-		}
-
 		private static string Mdb(string name, params string[] sqls)
 		{
-			string db = Path.Combine(TestUtil.NewTempDir(), name);
-			Exec(db, sqls);
-			return db;
+			return NewMdbAt(Path.Combine(NewTempDir(), name), sqls);
 		}
 
 		[Fact]

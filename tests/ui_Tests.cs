@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using Xunit;
+using static GE06Tests.TestUtil;
 using tempPrepareInputDB;
 using brivodex.br.ge06.utils;
 using brivodex.br.ge06.data;
@@ -41,37 +42,6 @@ namespace GE06Tests
 		/// <summary>The notice tables with their primary keys, as a prepared MDB has them.</summary>
 		private static readonly string NOTICE_SCHEMA = string.Format(NOTICE_TABLES, " PRIMARY KEY", "",
 			", PRIMARY KEY (terrakey, adm, coord_prov, coord_st, src_status)", ", PRIMARY KEY (terrakey, rmk_type, rmk_seq_no)");
-
-		/// <summary>A new .mdb (an SQLite file, as the Jet stand-in reads it) holding the given SQL.</summary>
-		private static string NewMdb(string sql)
-		{
-			return NewMdbAt(Path.Combine(TestUtil.NewTempDir(), "test.mdb"), sql);
-		}
-
-		private static string NewMdbAt(string mdb, string sql)
-		{
-			using (SqliteConnection c = new SqliteConnection("Data Source=" + mdb))
-			{
-				c.Open();
-				using (SqliteCommand cmd = new SqliteCommand(sql, c))
-				{
-					cmd.ExecuteNonQuery();
-				}
-			}
-			return mdb;
-		}
-
-		private static object Scalar(string mdb, string sql)
-		{
-			using (SqliteConnection c = new SqliteConnection("Data Source=" + mdb))
-			{
-				c.Open();
-				using (SqliteCommand cmd = new SqliteCommand(sql, c))
-				{
-					return cmd.ExecuteScalar();
-				}
-			}
-		}
 
 		private static void AssertFilled(string mdb)
 		{

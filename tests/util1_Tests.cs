@@ -15,6 +15,7 @@ using brivodex.br.ge06.utils;
 using GE06UtilLib;
 using Mono.Data.Sqlite;
 using Xunit;
+using static GE06Tests.TestUtil;
 
 namespace GE06Tests
 {
@@ -236,19 +237,6 @@ namespace GE06Tests
 		}
 
 		// ---------- 003 DBUtil on the MDB stand-in ----------
-
-		private static string NewMdb(params string[] sql)
-		{
-			string f = Path.Combine(TestUtil.NewTempDir(), "test.mdb");
-			using (SqliteConnection c = new SqliteConnection("Data Source=" + f))
-			{
-				c.Open();
-				foreach (string s in sql)
-					using (SqliteCommand cmd = new SqliteCommand(s, c))
-						cmd.ExecuteNonQuery();
-			}
-			return f;
-		}
 
 		private static string Jet(string f)
 		{
