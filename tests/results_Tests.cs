@@ -40,6 +40,20 @@ namespace GE06Tests
 				File.ReadAllText(Path.Combine(dir, "lfmf_pub_hist.txt")));
 		}
 
+		/// <summary>A file as the planning tools write it (Windows-1252, no byte-order mark) is sorted in place and
+		/// written back the same way.</summary>
+		[Fact]
+		public void SortAndRewriteResultFile_KeepsAToolWrittenFileWithoutMark()
+		{
+			string dir = TestUtil.NewTempDir();
+			string file = Path.Combine(dir, "peuhf_read73.UHF");
+			File.WriteAllBytes(file, new byte[] { (byte)'z', (byte)'z', 10, (byte)'b', 0xE9, 10, (byte)'a', (byte)'a', 10 });
+
+			ResultFileRewriter.SortAndRewriteResultFile(dir, "peuhf_read73.UHF");
+
+			Assert.Equal(new byte[] { (byte)'a', (byte)'a', 10, (byte)'b', 0xE9, 10, (byte)'z', (byte)'z', 10 }, File.ReadAllBytes(file));
+		}
+
 		/// <summary>Issue 12: two sorted dumps compared by key give the add/modify/delete files.</summary>
 		[Fact]
 		public void DiffWithPK_WritesAddModifyDelete()

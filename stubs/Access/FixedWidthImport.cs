@@ -109,7 +109,6 @@ namespace Access
 						cmd.Parameters.Add(new SqliteParameter("@p" + i));
 					}
 					int lineNo = 0;
-					// the reader drops a leading byte order mark (Mono's Encoding.Default writes one)
 					foreach (string line in File.ReadAllLines(file, Encoding.Default))
 					{
 						lineNo++;
