@@ -78,4 +78,22 @@ namespace GE06Tests
 			return NewMdbAt(Path.Combine(NewTempDir(), "test.mdb"), sqls);
 		}
 	}
+
+	/// <summary>The preferences (isolated storage, kept by Mono under XDG_CONFIG_HOME) go to a folder of each test's own.</summary>
+	public class OwnPreferences : IDisposable
+	{
+		private readonly string m_configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+
+		public OwnPreferences()
+		{
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", TestUtil.NewTempDir());
+			typeof(brivodex.br.ge06.utils.PreferencesUtil).TypeInitializer.Invoke(null, null);
+		}
+
+		public void Dispose()
+		{
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_configHome);
+			typeof(brivodex.br.ge06.utils.PreferencesUtil).TypeInitializer.Invoke(null, null);
+		}
+	}
 }

@@ -349,10 +349,10 @@ namespace GE06Tests
 			Assert.Equal("COORD REQUIRED", Scalar(db, "SELECT coord_st FROM fmtv_coord WHERE terrakey = 1 AND adm = 'D'"));
 		}
 
-		[Fact]
-		public void LfMfUploadFilesAreWritten()
+		/// <summary>An LF/MF source in the new form (emi_cls): notice 11 of GE75 with a publication and a power row.</summary>
+		private static string[] LfMfSqls()
 		{
-			string db = Mdb("lfmf.mdb",
+			return new[] {
 				"CREATE TABLE lfmf_terra (terrakey INTEGER PRIMARY KEY, intent TEXT(8), assgn_id TEXT(9), adm TEXT(3), adm_ref_id TEXT(20), addr_code TEXT(2), call_sign TEXT(10), stn_id TEXT(20), ctry TEXT(3), d_adm_ntc DATETIME, d_inuse DATETIME, d_rcv DATETIME, notice_typ TEXT(3), op_agcy TEXT(3), fragment TEXT(8), prov TEXT(12), region TEXT(1), freq_assgn DOUBLE, lat_deg INTEGER, lat_ns TEXT(1), lat_min INTEGER, lat_sec INTEGER, lat_dec DOUBLE, lat_rdn DOUBLE, long_deg INTEGER, long_ew TEXT(1), long_min INTEGER, long_sec INTEGER, long_dec DOUBLE, long_rdn DOUBLE, site_name TEXT(30), sync_net TEXT(20), gnd_cond DOUBLE, rj81_id INTEGER, rj81_cls TEXT(1), noise_zn TEXT(1), src_notice TEXT(8), d_updated DATETIME, src_update TEXT(20), stage TEXT(12), is_notice TEXT(5), is_public TEXT(5), is_resub TEXT(5), target INTEGER, amend_type TEXT(12), is_pub_req TEXT(5), d_pub_req DATETIME, fdg_observ TEXT(1), d_recog DATETIME, emi_cls TEXT(5))",
 				"INSERT INTO lfmf_terra (terrakey, intent, assgn_id, adm, ctry, d_rcv, notice_typ, fragment, region, freq_assgn, lat_deg, lat_ns, lat_min, lat_sec, lat_dec, lat_rdn, long_deg, long_ew, long_min, long_sec, long_dec, long_rdn, site_name, stage, emi_cls) "
 					+ "VALUES (11, 'ADD', 'X1', 'F', 'F', '2020-01-01 00:00:00', 'T01', 'GE75', '1', 1.25, 48, 'N', 30, 0, 48.5, 0.846, 2, 'E', 15, 0, 2.25, 0.039, 'ALLOUIS', 'RECORDED', 'X1AS1')",
@@ -367,7 +367,13 @@ namespace GE06Tests
 				"CREATE TABLE lfmf_oper_r13 (terrakey INTEGER, op_prd_cde TEXT(3), op_prd_no INTEGER, pwr_kw DOUBLE, pwr_dbw DOUBLE, bdwdth DOUBLE, adj_ratio DOUBLE, ant_type TEXT(1), azm_max_e DOUBLE, e_max DOUBLE, emrp_kw DOUBLE, emrp_dbw DOUBLE, hgt_agl DOUBLE, op_hh_fr INTEGER, op_hh_to INTEGER)",
 				"INSERT INTO lfmf_oper_r13 VALUES (11, 'A', 1, 100.0, 20.0, 9.0, NULL, 'A', NULL, NULL, NULL, NULL, 50.0, 0, 2400)",
 				"CREATE TABLE lfmf_ref (terrakey INTEGER, op_prd_cde TEXT(3), op_prd_no INTEGER, azm DOUBLE, x TEXT(5), y DOUBLE, z DOUBLE)",
-				"CREATE TABLE lfmf_top_qrm (terrakey INTEGER, op_prd_cde TEXT(3), op_prd_no INTEGER, azm DOUBLE, other INTEGER, val DOUBLE)");
+				"CREATE TABLE lfmf_top_qrm (terrakey INTEGER, op_prd_cde TEXT(3), op_prd_no INTEGER, azm DOUBLE, other INTEGER, val DOUBLE)" };
+		}
+
+		[Fact]
+		public void LfMfUploadFilesAreWritten()
+		{
+			string db = Mdb("lfmf.mdb", LfMfSqls());
 			// the publication history already uploaded: the Ingres desktop database (Ingres stand-in), still without 2700
 			string ingres = TestUtil.NewTempDir();
 			Directory.CreateDirectory(Path.Combine(ingres, "trsdb"));
@@ -394,7 +400,7 @@ namespace GE06Tests
 		}
 
 		[Fact]
-		public void BackwardCompatibleExportDumpsTheTablesUpToTheCompaction()
+		public void BackwardCompatibleExportFillsTheTemplate()
 		{
 			string src = Mdb("src.mdb", TerraDdl("fmtv_terra"), Row(1, "F"), Row(2, "D"),
 				TerraDdl("ge06_allot_terra", ", allot_name TEXT(50), typ_ref_netwk TEXT(50)"), Row(10, "F", "ge06_allot_terra"),
@@ -425,16 +431,214 @@ namespace GE06Tests
 			string target = Path.Combine(dir, "ge06.mdb");
 			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templateDB", "blank_ge06.mdb"), target);
 
-			// Under Mono the export stops at DBUtil.CompactAndRepair (JRO COM, no activation here), which
-			// Txt2db2.SimpleImportFiles runs before the Access import: the dumps and the import specs are written.
-			var e = Assert.Throws<NotImplementedException>(() => new DataProviderAccess(src).ExportMDBForDigitalBackwardCompatible(dir, target, null, false, false, false, false, false, false));
-			Assert.Contains("Unmanaged activation", e.Message);
-			string[] terra = File.ReadAllLines(Path.Combine(dir, "fmtv_terra.txt"));
-			Assert.Equal(3, terra.Length);
-			Assert.Contains(terra, l => l.Contains("SITE2"));
-			Assert.Equal(2, File.ReadAllLines(Path.Combine(dir, "fmtv_ant_hgt.txt")).Length);
-			Assert.Equal(2, File.ReadAllLines(Path.Combine(dir, "rrc_contour_pt.txt")).Length);
-			Assert.Contains(File.ReadAllLines(Path.Combine(dir, "MSysIMEXSpecs.txt")), l => l.Contains("fmtv_terra.txt"));
+			new DataProviderAccess(src).ExportMDBForDigitalBackwardCompatible(dir, target, null, false, false, false, false, false, false);
+			Assert.Equal(3L, Scalar(target, "SELECT count(*) FROM fmtv_terra"));
+			Assert.Equal(1L, Scalar(target, "SELECT count(*) FROM fmtv_terra WHERE site_name = 'SITE2'"));
+			Assert.Equal(2L, Scalar(target, "SELECT count(*) FROM fmtv_ant_hgt"));
+			Assert.Equal(2L, Scalar(target, "SELECT count(*) FROM rrc_contour_pt"));
+		}
+
+		/// <summary>A GE06D source: notices 1 (adm F) and 2 (adm D), each with an antenna height and a publication, and the tables the digital exports read.</summary>
+		private static string DigitalSrc(params string[] more)
+		{
+			return Mdb("src.mdb", new[] { TerraDdl("fmtv_terra"), Row(1, "F"), Row(2, "D"),
+				"CREATE TABLE fmtv_ant_diag (terrakey INTEGER, azm DOUBLE, polar TEXT(1), attn DOUBLE)",
+				"CREATE TABLE fmtv_ant_hgt (terrakey INTEGER, azm DOUBLE, eff_hgt INTEGER)", "INSERT INTO fmtv_ant_hgt VALUES (1, 0.0, 150)", "INSERT INTO fmtv_ant_hgt VALUES (2, 0.0, 160)",
+				Ddl("fmtv_coord", typeof(CoordData), ""), Ddl("fmtv_status", typeof(FmtvStatusData), ""), RmksDdl,
+				"CREATE TABLE fmtv_fdg (terrakey INTEGER, fdg_type TEXT(12), fdg_status TEXT(12), is_favorbl TEXT(5), d_updated DATETIME, src_fdg TEXT(8))",
+				"CREATE TABLE fmtv_fdg_ref (terrakey INTEGER, fdg_ref TEXT(20))", "CREATE TABLE fmtv_fdg_act (terrakey INTEGER, fdg_act TEXT(12), d_fdg_act DATETIME)",
+				"CREATE TABLE fmtv_op_prd (terrakey INTEGER, op_hh_fr TEXT(4), op_hh_to TEXT(4))", "CREATE TABLE fmtv_target (terrakey INTEGER, target INTEGER, action TEXT(12))",
+				"CREATE TABLE fmtv_pub_hist (terrakey INTEGER, pub_no INTEGER, pub_prefix TEXT(8), pub_part TEXT(2), addendum INTEGER, corrigendum INTEGER)",
+				"INSERT INTO fmtv_pub_hist VALUES (1, 5, 'GE06', 'A1', NULL, NULL)", "INSERT INTO fmtv_pub_hist VALUES (2, 5, 'GE06', 'A1', NULL, NULL)",
+				"CREATE TABLE circ (circ_no INTEGER, d_pub DATETIME, pub_status TEXT(12), src_update TEXT(20), d_updated DATETIME)", "INSERT INTO circ VALUES (2600, '2020-01-01 00:00:00', 'ASSIGN CIRC', 'x', NULL)",
+				"CREATE TABLE pub (pub_no INTEGER, pub_prefix TEXT(8), circ_no INTEGER, addendum INTEGER, corrigendum INTEGER)", "INSERT INTO pub VALUES (5, 'GE06', 2600, NULL, NULL)",
+				"CREATE TABLE pub_current_circ (circ_no INTEGER, d_pub DATETIME)",
+				"CREATE TABLE pub_totals (pub_no INTEGER, pub_prefix TEXT(8), pub_part TEXT(2), no_publish INTEGER, addendum INTEGER, corrigendum INTEGER)" }.Concat(more).ToArray());
+		}
+
+		/// <summary>A new empty target beside the source: the template that holds only the import specs.</summary>
+		private static string EmptyTarget(string src, string name = "out.mdb")
+		{
+			string mdb = Path.Combine(Path.GetDirectoryName(src), name);
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templateDB", "blank_ge06_brific.mdb"), mdb);
+			return mdb;
+		}
+
+		/// <summary>The terrakeys of the table, comma-separated in their order.</summary>
+		private static string Keys(string db, string table)
+		{
+			return Convert.ToString(Scalar(db, "SELECT group_concat(terrakey) FROM " + table));
+		}
+
+		private static DigitalSelectionParams AdmF()
+		{
+			var sp = new DigitalSelectionParams(new AdmGeo());
+			sp.AdmInclude.Add("F");
+			return sp;
+		}
+
+		[Fact]
+		public void DigitalExportImportsTheSelectedNotices()
+		{
+			string src = DigitalSrc();
+			string mdb = EmptyTarget(src);
+			new DataProviderAccess(src).ExportMDBForDigital(Path.GetDirectoryName(mdb), mdb, AdmF());
+			Assert.Equal("1", Keys(mdb, "fmtv_terra"));
+			Assert.Equal(150, Convert.ToInt32(Scalar(mdb, "SELECT eff_hgt FROM fmtv_ant_hgt")));
+			Assert.Equal(1L, Scalar(mdb, "SELECT count(*) FROM fmtv_pub_hist"));
+		}
+
+		/// <summary>The OS tables the OS exports read; the stations of OsSqls and empty others.</summary>
+		private static string[] OsExportSqls()
+		{
+			return OsSqls().Concat(new[] { "fxm_ant_diag", "fxm_ant_hgt", "fxm_fdg", "fxm_fdg_ref", "fxm_fdg_act", "fxm_rot", "fxm_call_sign", "fxm_nat_serv", "fxm_op_agcy", "fxm_system_type", "fxm_target" }
+				.Select(t => "CREATE TABLE " + t + " (terrakey INTEGER, x TEXT(5))")).Concat(new[] { "CREATE TABLE fxm_region (geo_key INTEGER, region TEXT(1))",
+				"CREATE TABLE fxm_pub_hist (terrakey INTEGER, pub_no INTEGER, pub_prefix TEXT(8), pub_part TEXT(2), addendum INTEGER, corrigendum INTEGER)", RmksDdl.Replace("fmtv_", "fxm_") }).ToArray();
+		}
+
+		[Fact]
+		public void LeroyExportWritesTheGe06Tables()
+		{
+			string src = DigitalSrc();
+			string mdb = EmptyTarget(src);
+			new DataProviderAccess(src).ExportMDBForLeroy(Path.GetDirectoryName(mdb), mdb, AdmF());
+			Assert.Equal("1", Keys(mdb, "ge06_terra"));
+			Assert.Equal(1L, Scalar(mdb, "SELECT count(*) FROM ge06_pub_hist"));
+		}
+
+		[Fact]
+		public void AnalogExportImportsTheNoticesAndCopiesTheRemarks()
+		{
+			string src = DigitalSrc("INSERT INTO fmtv_rmks VALUES (1, 'X', NULL, 'R1', 1)", "INSERT INTO fmtv_rmks VALUES (2, 'X', NULL, 'R2', 1)");
+			string mdb = EmptyTarget(src);
+			var sp = new AnalogSelectionParams(new AdmGeo());
+			sp.AdmInclude.Add("F");
+			new DataProviderAccess(src).ExportMDBForAnalog(Path.GetDirectoryName(mdb), mdb, sp);
+			Assert.Equal("1", Keys(mdb, "fmtv_terra"));
+			Assert.Equal("R1", Scalar(mdb, "SELECT group_concat(rmk_text) FROM fmtv_rmks"));
+		}
+
+		[Fact]
+		public void OSExportImportsTheSelectedStations()
+		{
+			string src = DigitalSrc(OsExportSqls());
+			string mdb = EmptyTarget(src);
+			var sp = new OSSelectionParams(new AdmGeo());
+			sp.AdmInclude.Add("F");
+			new DataProviderAccess(src).ExportMDBForOS(Path.GetDirectoryName(mdb), mdb, sp);
+			Assert.Equal("21", Keys(mdb, "fxm_terra"));
+			Assert.Equal("LYON", Scalar(mdb, "SELECT site_name FROM fxm_geo"));
+		}
+
+		[Fact]
+		public void DigitalAndOSExportImportsBothIntoOneDatabase()
+		{
+			string src = DigitalSrc(OsExportSqls());
+			string mdb = EmptyTarget(src);
+			var sp = new OSSelectionParams(new AdmGeo());
+			sp.AdmInclude.Add("F");
+			var dp = new DataProviderAccess(src);
+			MultipleDataProvider.ExportMDBForDigitalAndOS(Path.GetDirectoryName(mdb), mdb, dp, AdmF(), dp, sp, false);
+			Assert.Equal("1", Keys(mdb, "fmtv_terra"));
+			Assert.Equal("21", Keys(mdb, "fxm_terra"));
+		}
+
+		[Fact]
+		public void SpecialSectionExportImportsThePublishedNotices()
+		{
+			string src = DigitalSrc("UPDATE fmtv_pub_hist SET pub_no = 4 WHERE terrakey = 2", "INSERT INTO pub_current_circ VALUES (2600, '2020-01-01 00:00:00')");
+			string mdb = EmptyTarget(src);
+			var dp = new DataProviderAccess(src);
+			MultipleDataProvider.ExportMDBForSpecSec(Path.GetDirectoryName(mdb), mdb, false, dp, dp);
+			Assert.Equal("1", Keys(mdb, "fmtv_terra"));
+		}
+
+		[Fact]
+		public void SpecialSectionExportWithArt5ImportsTheMifrNotices()
+		{
+			string src = DigitalSrc("UPDATE fmtv_terra SET fragment = 'NTFD_RR', region = '1', long_dec = 2.0", "UPDATE fmtv_pub_hist SET pub_no = 2600, pub_prefix = 'NTFD_RR'",
+				"UPDATE fmtv_pub_hist SET pub_no = 2599 WHERE terrakey = 2", "INSERT INTO pub_current_circ VALUES (2600, '2020-01-01 00:00:00')");
+			string mdb = EmptyTarget(src);
+			var dp = new DataProviderAccess(src);
+			MultipleDataProvider.ExportMDBForSpecSec(Path.GetDirectoryName(mdb), mdb, true, dp, dp);
+			Assert.Equal("1", Keys(mdb, "fmtv_terra"));
+		}
+
+		[Fact]
+		public void Art4TestNoticesExportImportsTheTestingNotices()
+		{
+			string src = DigitalSrc("UPDATE fmtv_terra SET prov = 'TESTING', is_public = 'FALSE' WHERE terrakey = 1");
+			string mdb = EmptyTarget(src);
+			var dp = new DataProviderAccess(src);
+			dp.logFile = Path.Combine(Path.GetDirectoryName(mdb), "log.txt");
+			dp.ExportMDBArt4TestNoticesWithRelated(Path.GetDirectoryName(mdb), mdb, 0, null);
+			Assert.Equal("1", Keys(mdb, "fmtv_terra"));
+		}
+
+		[Fact]
+		public void BrificExportByTheTemplateListFillsGe06Brific()
+		{
+			string src = DigitalSrc();
+			string mdb = EmptyTarget(src, "ge06_brific.mdb");
+			Assert.True(new DataProviderAccess(src).ExportMDBForBRIFIC(Path.GetDirectoryName(mdb), (AbstractStringBuilder)null));
+			Assert.Equal("1,2", Keys(mdb, "fmtv_terra"));
+			Assert.Equal(0L, Scalar(mdb, "SELECT count(*) FROM fmtv_rmks"));
+		}
+
+		/// <summary>The plan tables (allotments, sub-areas, contours, remarks), empty.</summary>
+		private static readonly string[] PlanSqls = { "CREATE TABLE rrc_allotment (terrakey INTEGER, allotkey INTEGER)", "CREATE TABLE rrc_sub_area (allotkey INTEGER, contourkey INTEGER)",
+			"CREATE TABLE rrc_contour (contourkey INTEGER, adm TEXT(3))", "CREATE TABLE rrc_contour_pt (contourkey INTEGER, test_pt INTEGER)", "CREATE TABLE rrc_rmks (terrakey INTEGER, remark_1 TEXT(50))",
+			"CREATE TABLE rrc_aux_border_contour (contourkey INTEGER, adm TEXT(3))", "CREATE TABLE rrc_aux_border_contour_pt (contourkey INTEGER, test_pt INTEGER)" };
+
+		[Fact]
+		public void BrificExportImportsThePublicNotices()
+		{
+			string src = DigitalSrc(ResultsSqls(false).Concat(PlanSqls).Concat(new[] { "UPDATE fmtv_terra SET is_public = 'FALSE' WHERE terrakey = 2" }).ToArray());
+			string mdb = EmptyTarget(src);
+			new DataProviderAccess(src).ExportMDBForBRIFIC(Path.GetDirectoryName(mdb), mdb, true);
+			Assert.Equal("1", Keys(mdb, "fmtv_terra"));
+			Assert.Equal("PRILATRO", Scalar(mdb, "SELECT src_update FROM fmtv_terra"));
+		}
+
+		[Fact]
+		public void ProcessingExportImportsEveryNotice()
+		{
+			string src = DigitalSrc(ResultsSqls(false).Concat(new[] { Ddl("pub_queue", typeof(PubQueueData), ""), Ddl("GE06_log", typeof(GE06logData), "") }).ToArray());
+			string mdb = EmptyTarget(src);
+			new DataProviderAccess(src).ExportMDBForProcessing(Path.GetDirectoryName(mdb), mdb);
+			Assert.Equal("1,2", Keys(mdb, "fmtv_terra"));
+			Assert.Equal(2L, Scalar(mdb, "SELECT count(*) FROM fmtv_ant_hgt"));
+		}
+
+		[Fact]
+		public void TechnicalReviewExportImportsTheGE06DNotices()
+		{
+			string src = DigitalSrc(PlanSqls.Concat(new[] { "UPDATE fmtv_terra SET fragment = 'GE06A' WHERE terrakey = 2" }).ToArray());
+			string mdb = EmptyTarget(src);
+			new DataProviderAccess(src).ExportMDBForTPR(Path.GetDirectoryName(mdb), mdb);
+			Assert.Equal("1", Keys(mdb, "fmtv_terra"));
+		}
+
+		[Fact]
+		public void GE75ExportImportsTheGE75NoticesAndCopiesTheRemarks()
+		{
+			string src = Mdb("src.mdb", LfMfSqls().Concat(new[] { "ALTER TABLE lfmf_terra DROP COLUMN emi_cls", "INSERT INTO lfmf_terra (terrakey, fragment) VALUES (12, 'X')",
+				"INSERT INTO lfmf_rmks VALUES (11, 'A', 1, 'X', NULL, 'R11')", "INSERT INTO lfmf_rmks VALUES (12, 'A', 1, 'X', NULL, 'R12')" }).ToArray());
+			string mdb = EmptyTarget(src);
+			new DataProviderAccess(src).ExportMDBForGE75(Path.GetDirectoryName(mdb), mdb);
+			Assert.Equal("11", Keys(mdb, "lfmf_terra"));
+			Assert.Equal(1L, Scalar(mdb, "SELECT count(*) FROM lfmf_oper_r13"));
+			Assert.Equal("R11", Scalar(mdb, "SELECT group_concat(rmk_text) FROM lfmf_rmks"));
+		}
+
+		[Fact]
+		public void OSCoordImportLoadsTheFile()
+		{
+			string mdb = EmptyTarget(Mdb("x.mdb"));
+			File.WriteAllLines(Path.Combine(Path.GetDirectoryName(mdb), "os_coord.txt"), new[] { "         21" + "D".PadRight(255) + "F".PadRight(255), "         22" + "".PadRight(510) });
+			LocalDataProvider.ImportOSCoordMDB(mdb);
+			Assert.Equal("D", Scalar(mdb, "SELECT coord_required FROM os_coord WHERE terrakey = 21"));
+			Assert.Equal(2L, Scalar(mdb, "SELECT count(*) FROM os_coord"));
 		}
 
 		private static string[] WebSqls()
@@ -516,13 +720,10 @@ namespace GE06Tests
 			Assert.Equal(2710, part2.Rows[0]["pub_no"]);
 		}
 
-		[Theory]
-		[InlineData(false)]
-		[InlineData(true)]
-		public void OSPlanIsReadWithItsStations(bool onIngres)
+		/// <summary>Two OS stations (21 of adm F at LYON, 22 of adm D) with their antennas and receiving/transmitting sites.</summary>
+		private static string[] OsSqls()
 		{
-			string db;
-			LocalDataProvider dp = Provider(onIngres, out db,
+			return new[] {
 				"CREATE TABLE fxm_terra (terrakey INTEGER PRIMARY KEY, adm TEXT(3), fragment TEXT(8), stn_cls TEXT(2), stn_type TEXT(2), adm_ref_id TEXT(20), assgn_id TEXT(9), notice_typ TEXT(3), freq_assgn DOUBLE, bdwdth_cde TEXT(9), emi_cls TEXT(9), d_recog DATETIME, op_hh_fr INTEGER, op_hh_to INTEGER, intent TEXT(8), d_rcv DATETIME, is_notice TEXT(5), target INTEGER, freq_min DOUBLE, freq_max DOUBLE, prov TEXT(12), addr_code TEXT(2), freq_carr DOUBLE, d_adm_ntc DATETIME, d_inuse DATETIME, d_expiry DATETIME, mod_type TEXT(10), bdwdth DOUBLE, is_pub_req TEXT(5), d_pub_req DATETIME, geo_key INTEGER)",
 				"CREATE TABLE fxm_geo (geo_key INTEGER PRIMARY KEY, geo_type TEXT(5), ctry TEXT(3), site_name TEXT(30), zone_id TEXT(12), radius DOUBLE)",
 				"CREATE TABLE fxm_geo_pt (geo_key INTEGER, geo_pt INTEGER, lat_deg INTEGER, lat_ns TEXT(1), lat_min INTEGER, lat_sec INTEGER, lat_rdn DOUBLE, long_deg INTEGER, long_ew TEXT(1), long_min INTEGER, long_sec INTEGER, long_rdn DOUBLE, site_alt INTEGER)",
@@ -535,7 +736,16 @@ namespace GE06Tests
 				"INSERT INTO fxm_geo_pt VALUES (1, 1, 45, 'N', 45, 0, 0.8, 4, 'E', 50, 0, 0.08, 200)", "INSERT INTO fxm_geo_pt VALUES (2, 1, 50, 'N', 44, 0, 0.88, 7, 'E', 6, 0, 0.12, 60)",
 				"INSERT INTO fxm_geo_pt VALUES (3, 1, 46, 'N', 0, 0, 0.80, 5, 'E', 0, 0, 0.09, 100)", "INSERT INTO fxm_geo_pt VALUES (4, 1, 51, 'N', 0, 0, 0.89, 8, 'E', 0, 0, 0.14, 90)",
 				"INSERT INTO fxm_ant (terrakey, ant_key, tx_rx, polar, hgt_agl) VALUES (21, 1, 'RX', 'H', 10.0)", "INSERT INTO fxm_ant (terrakey, ant_key, tx_rx, pwr_dbw, polar, hgt_agl) VALUES (22, 1, 'TX', 30.0, 'V', 20.0)",
-				"INSERT INTO fxm_rx VALUES (21, 1, 3)", "INSERT INTO fxm_tx VALUES (22, 1, 4)");
+				"INSERT INTO fxm_rx VALUES (21, 1, 3)", "INSERT INTO fxm_tx VALUES (22, 1, 4)" };
+		}
+
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void OSPlanIsReadWithItsStations(bool onIngres)
+		{
+			string db;
+			LocalDataProvider dp = Provider(onIngres, out db, OsSqls());
 			OSPlanData os = dp.GetOSPlan(" WHERE t.adm = 'F'").Cast<OSPlanData>().Single();
 			Assert.Equal("LYON", os.site_name);
 			Assert.Equal(0.8, os.latitude);
@@ -546,17 +756,23 @@ namespace GE06Tests
 			Assert.Equal(30.0, full.Single(d => d.px.terrakey == 22).txs.Single().pwr_dbw);
 		}
 
-		private static string[] ExamSqls(bool onIngres)
+		/// <summary>The tables of the examination results (notice groups, contours, concerned OS, ...).</summary>
+		private static string[] ResultsSqls(bool onIngres)
 		{
-			return new string[] { TerraDdl("fmtv_terra"), Row(1, "F"), Row(2, "F"), "UPDATE fmtv_terra SET stage = 'VALIDATED'",
-				Ddl("fmtv_status", typeof(FmtvStatusData), ", PRIMARY KEY (terrakey, status_typ)"), Ddl("fmtv_coord", typeof(CoordData), ", PRIMARY KEY (terrakey, adm, coord_prov)"),
+			return new[] {
 				Ddl("ge06_notice_group", typeof(NoticeGroupData), ", PRIMARY KEY (terrakey)"), Ddl("ge06_ref_pt", typeof(RefPtData), ", PRIMARY KEY (groupkey)"),
 				Ddl("ge06_adm_in_1000", typeof(AdmIn1000Data), ", PRIMARY KEY (groupkey, adm)"), Ddl("ge06_geom_contour", typeof(GeomContourData), ", PRIMARY KEY (geom_contourkey)"),
 				Ddl("ge06_geom_contour_pt", typeof(GeomContourPtData), ", PRIMARY KEY (geom_contourkey, azm)"), Ddl("ge06_fs_contour", typeof(FSContourData), ", PRIMARY KEY (fs_contourkey)"),
 				Ddl("ge06_fs_contour_pt", typeof(FSContourPtData), ", PRIMARY KEY (fs_contourkey, azm)"), Ddl("ge06_affected_os", typeof(ConcernedOSData), ", PRIMARY KEY (fs_contourkey, terrakey_os)"),
 				Ddl(onIngres ? "ge06_conf_pot_affected_os" : "ge06_conformity_potentially_affected_os", typeof(ConcernedOSData), ", PRIMARY KEY (fs_contourkey, terrakey_os)"),
-				Ddl("ge06_adm_affected_broad", typeof(AdmAffectedBroadData), ", PRIMARY KEY (groupkey, adm)"), Ddl("ge06_conformity_calc_pt", typeof(ConformityCalcPtData), ", PRIMARY KEY (groupkey, azm, dist)"),
-				Ddl("fmtv_fdg", typeof(FmtvFdgData), ", PRIMARY KEY (terrakey, fdg_type)"), Ddl("fmtv_fdg_ref", typeof(FmtvFdgRefData), ", PRIMARY KEY (terrakey, fdg_ref)"), RmksDdl };
+				Ddl("ge06_adm_affected_broad", typeof(AdmAffectedBroadData), ", PRIMARY KEY (groupkey, adm)"), Ddl("ge06_conformity_calc_pt", typeof(ConformityCalcPtData), ", PRIMARY KEY (groupkey, azm, dist)") };
+		}
+
+		private static string[] ExamSqls(bool onIngres)
+		{
+			return new string[] { TerraDdl("fmtv_terra"), Row(1, "F"), Row(2, "F"), "UPDATE fmtv_terra SET stage = 'VALIDATED'",
+				Ddl("fmtv_status", typeof(FmtvStatusData), ", PRIMARY KEY (terrakey, status_typ)"), Ddl("fmtv_coord", typeof(CoordData), ", PRIMARY KEY (terrakey, adm, coord_prov)"),
+				Ddl("fmtv_fdg", typeof(FmtvFdgData), ", PRIMARY KEY (terrakey, fdg_type)"), Ddl("fmtv_fdg_ref", typeof(FmtvFdgRefData), ", PRIMARY KEY (terrakey, fdg_ref)"), RmksDdl }.Concat(ResultsSqls(onIngres)).ToArray();
 		}
 
 		/// <summary>A notice group of one notice with its reference point, contours and concerned OS.</summary>

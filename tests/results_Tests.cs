@@ -150,9 +150,6 @@ namespace GE06Tests
 			Assert.Equal(2, dt.Rows.Count);
 			AssertRow(dt.Rows[0], 100, 7, -9, 12.5, -44, 46);
 			AssertRow(dt.Rows[1], 200, -1, 19.282499313, 21.051942825, 39.651386261, 42.643054962);
-
-			string mdb2 = Sqlite(Path.Combine(dir, "in2.mdb"), ddl + "INSERT INTO rrc_allotment VALUES (2, 200, 'NOSUCH');");
-			Assert.Throws<NullReferenceException>(() => InputDBUtil.PrepareInputDBInsidePRILATRO(MdbConnection(mdb2)));
 		}
 
 		private static void AssertRow(DataRow r, int terrakey, int contourkey, double longMin, double longMax, double latMin, double latMax)
@@ -273,6 +270,43 @@ namespace GE06Tests
 			Assert.Equal(1, ids["OS1"]);
 		}
 
+		/// <summary>Issue 20: points without a country get it from the world map (the idwm stand-in's outlines file, named by
+		/// GE06_IDWM_COUNTRIES), for a point (no country given) and a circle; a point in neither outline is refused.</summary>
+		[Fact]
+		public void GetAssignIdsForFootnote_CountryOfPointFromWorldMap()
+		{
+			string dir = TestUtil.NewTempDir();
+			string outlines = Path.Combine(dir, "countries.txt");
+			File.WriteAllText(outlines, "# code, then longitude latitude pairs (degrees)\nF 0 43 5 43 5 50 0 50\nD 6 47 14 47 14 54 6 54\n");
+			Func<double, string> rdn = deg => (deg * Math.PI / 180).ToString("R", System.Globalization.CultureInfo.InvariantCulture);
+			string mdb = Sqlite(Path.Combine(dir, "os.mdb"),
+				"CREATE TABLE fxm_terra (terrakey INTEGER PRIMARY KEY, assgn_id VARCHAR(9), geo_key INTEGER, adm VARCHAR(3), notice_typ VARCHAR(3), fragment VARCHAR(8));" +
+				"CREATE TABLE fxm_geo (geo_key INTEGER, geo_type VARCHAR(12), ctry VARCHAR(3), zone_id VARCHAR(20), site_name VARCHAR(30), radius DOUBLE);" +
+				"CREATE TABLE fxm_geo_pt (geo_key INTEGER, geo_pt INTEGER, long_rdn DOUBLE, lat_rdn DOUBLE); CREATE TABLE fxm_tx (terrakey INTEGER, ant_key INTEGER, geo_key INTEGER);" +
+				"INSERT INTO fxm_terra VALUES (1, 'OS1', 11, 'F', 'T11', 'GE06L'); INSERT INTO fxm_terra VALUES (2, 'OS2', 12, 'D', 'T11', 'GE06L');" +
+				"INSERT INTO fxm_geo VALUES (11, 'POINT', NULL, NULL, 'P', NULL); INSERT INTO fxm_geo VALUES (12, 'CIRCLE', NULL, NULL, NULL, 10.0);" +
+				"INSERT INTO fxm_geo_pt VALUES (11, 1, " + rdn(2) + ", " + rdn(46) + "); INSERT INTO fxm_geo_pt VALUES (12, 1, " + rdn(10) + ", " + rdn(50) + ");");
+			var acceptable = new Dictionary<AdmGeoPair, int>();
+			acceptable.Add(new AdmGeoPair("F", "F"), 0);
+			acceptable.Add(new AdmGeoPair("D", "D"), 0);
+			Func<Dictionary<string, int>> lookup = () => ResultFileReader.GetAssignIdsForFootnote(new msAccessDataRetriever(mdb), "fxm_terra.adm <> ''", acceptable, false);
+			string before = Environment.GetEnvironmentVariable("GE06_IDWM_COUNTRIES");
+			Environment.SetEnvironmentVariable("GE06_IDWM_COUNTRIES", outlines);
+			try
+			{
+				var ids = new List<string>(lookup().Keys);
+				ids.Sort();
+				Assert.Equal(new[] { "OS1", "OS2" }, ids);
+
+				Sqlite(mdb, "UPDATE fxm_geo_pt SET long_rdn = " + rdn(20) + " WHERE geo_key = 12;");
+				Assert.Equal("pt is in sea", Assert.Throws<ApplicationException>(() => lookup()).Message);
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("GE06_IDWM_COUNTRIES", before);
+			}
+		}
+
 		/// <summary>Issue 12: rrc06.Txt2db creates the rrc_result_* tables by their specs and loads a fixed-width file row by row over OLE DB.</summary>
 		[Fact]
 		public void Rrc06ImportFiles_LoadsFixedWidthRows()
@@ -381,16 +415,21 @@ namespace GE06Tests
 			File.WriteAllText(Path.Combine(dir, "peuhf_synth_index1.UHF"), "START\r\n" + synth(1, 2) + "\r\n" + synth(2, 1) + "\r\n");
 			var sb = new StringBuilderStringBuilder();
 
-			bool ok = ResultFileReader.ImportResults(dir, mdb, false, false, false, false, false, false, false, false, true, true, false, false, false,
+			Func<bool> import = () => ResultFileReader.ImportResults(dir, mdb, false, false, false, false, false, false, false, false, true, true, false, false, false,
 				false, false, false, false, false, false, false, false, sb, ResultFileDefs.OptionsAD.NoAction, true, null, false, false, 0, false, false, false, false);
 
-			Assert.True(ok, sb.ToString());
+			Assert.True(import(), sb.ToString());
+			// issue 20: a second import into the same MDB replaces the result tables
+			Assert.True(import(), sb.ToString());
 			Assert.Contains("Importing read84", sb.ToString());
 			Assert.True(File.Exists(Path.Combine(dir, "digital_incompat_UHF.txt")));
 			var r = new msAccessDataRetriever(mdb);
 			DataRow inc = r.GetDataTable("SELECT terrakey_dig, ch_dig, terrakey_dig2, ch_dig2, dist, nfs, margin, linked_idx, linked_idx2 FROM rrc_result_dig_incompat_UHF").Rows[0];
 			Assert.Equal("1|21|2|21|-12.5|-10|3.25|2|1", string.Join("|", Array.ConvertAll(inc.ItemArray, o => Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture))));
-			Assert.Equal(2, Convert.ToInt32(r.GetScalar("SELECT count(*) FROM rrc_result_linked_lookup_u")));
+			Assert.Equal(1, Convert.ToInt32(r.GetScalar("SELECT count(*) FROM rrc_result_dig_incompat_UHF")));
+			var lookup = new List<string>();
+			foreach (DataRow row in r.GetDataTable("SELECT terrakey, linked_idx FROM rrc_result_linked_lookup_u ORDER BY terrakey").Rows) lookup.Add(row[0] + "|" + row[1]);
+			Assert.Equal(new[] { "1|2", "2|1" }, lookup);
 			DataRow os = r.GetDataTable("SELECT terrakey_dig, incompat_dir, ch_dig, terrakey_os, freq_os, stc_used FROM rrc_result_os_incompat_UHF").Rows[0];
 			Assert.Equal("1|84|21|500|480|NB", string.Join("|", Array.ConvertAll(os.ItemArray, o => Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture))));
 		}
@@ -481,51 +520,57 @@ namespace GE06Tests
 			Assert.Contains("Acceptable channels mismatch", ex.Message);
 		}
 
-		/// <summary>Issue 12: SimpleImportFiles writes the import specs (MSysIMEX*.txt) and creates the target table, then stops at
-		/// the JRO compaction, which Mono cannot activate (the lead's decision: the COM code stays as written).</summary>
+		/// <summary>Issues 12, 19: SimpleImportFiles writes the import specs, creates the table and loads the text file by them.
+		/// A duplicate line is dropped beforehand, or, when the counts are checked, left to the unique index and reported.</summary>
 		[Fact]
-		public void SimpleImportFiles_WritesSpecsUpToTheCompaction()
+		public void SimpleImportFiles_LoadsTheFilesAndReportsCountsThatDiffer()
 		{
-			string dir = TestUtil.NewTempDir();
-			string mdb = Sqlite(Path.Combine(dir, "target.mdb"), "CREATE TABLE MSysIMEXSpecs (SpecID INTEGER, SpecName VARCHAR(64)); INSERT INTO MSysIMEXSpecs VALUES (1, 'MSysIMEXSpecs'); INSERT INTO MSysIMEXSpecs VALUES (2, 'MSysIMEXColumns');");
-			var spec = new Txt2dbSpec2("t_in", new Txt2dbColumn2[] { new Txt2dbInteger4Column2("id", false), new Txt2dbStringColumn2("name", true, true, 5) });
+			foreach (bool doubleCheckCounts in new[] { false, true })
+			{
+				string dir = TestUtil.NewTempDir();
+				string mdb = Path.Combine(dir, "target.mdb");
+				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templateDB", "blank_ge06.mdb"), mdb);
+				var spec = new Txt2dbSpec2("t_in", new Txt2dbColumn2[] { new Txt2dbInteger4Column2("id", false), new Txt2dbStringColumn2("name", true, true, 5) });
+				spec.indicesUnique.Add(new List<string> { "id" });
+				File.WriteAllText(Path.Combine(dir, "t_in.txt"), "          2beta \n          1alpha\n          2beta \n");
+				var sb = new StringBuilderStringBuilder();
 
-			var ex = Assert.Throws<NotImplementedException>(() =>
-				Txt2db2.SimpleImportFiles(mdb, new List<ITxt2dbSpec2> { spec }, new StringBuilderStringBuilder(), false, true, true));
+				Assert.Equal(!doubleCheckCounts, Txt2db2.SimpleImportFiles(mdb, new List<ITxt2dbSpec2> { spec }, sb, false, doubleCheckCounts, true));
 
-			Assert.Contains("Unmanaged activation", ex.Message);
-			string[] specs = File.ReadAllLines(Path.Combine(dir, "MSysIMEXSpecs.txt"));
-			Assert.Single(specs);
-			Assert.Contains("t_in.txt ", specs[0]);
-			// one row per column: data type, name, spec id 3 (after the two system specs), start, width
-			Assert.Equal(new[] {
-				"0                   4         id" + new string(' ', 62) + "003                   1         11        ",
-				"0                   10        name" + new string(' ', 60) + "003                   12        5         " },
-				File.ReadAllLines(Path.Combine(dir, "MSysIMEXColumns.txt")));
-			Assert.True(File.Exists(Path.Combine(dir, "t_in.txt")));
-			Assert.Empty(new msAccessDataRetriever(mdb).GetDataTable("SELECT * FROM t_in").Rows);
+				Assert.Equal(doubleCheckCounts ? "t_in: different counts after import (before: 3; after: 2)" + Environment.NewLine : "", sb.ToString());
+				Assert.Equal("alpha,beta", TestUtil.Scalar(mdb, "select group_concat(name) from (select name from t_in order by id)"));
+				Assert.False(File.Exists(Path.Combine(dir, "tempdb.mdb")));
+			}
 		}
 
-		/// <summary>Issue 11: the linked coverage reader groups the service areas by linked set (a single assignment here) into rrc_result_cov_linked_u with its extent.</summary>
+		/// <summary>Issue 11: the linked coverage reader groups the service areas by linked set into rrc_result_cov_linked_u with its extent:
+		/// a single assignment (set 1) and, issue 20, an SFN of two assignments without an allotment (set 2: areas united, both transmitters).</summary>
 		[Fact]
 		public void CoverageLinked_LoadsLinkedServiceAreas()
 		{
 			string dir = TestUtil.NewTempDir();
 			string cov = Path.Combine(dir, "cov.txt");
-			File.WriteAllText(cov, "F           101 21  A                  1      4\r\n" +
-				"            2.0000  48.0000\r\n            3.0000  48.0000\r\n            3.0000  49.0000\r\n            2.0000  49.0000\r\n");
+			Func<int, int, string> square = (tk, lon) => "F        " + tk.ToString().PadLeft(6) + " 21  A                  1      4\r\n" +
+				string.Format("{0,9}{1,9}{2,9}\r\n{0,9}{3,9}{2,9}\r\n{0,9}{3,9}{4,9}\r\n{0,9}{1,9}{4,9}\r\n", "", lon, 48, lon + 1, 49);
+			File.WriteAllText(cov, square(101, 2) + square(102, 10) + square(103, 11));
 			string mdb = Sqlite(Path.Combine(dir, "res.mdb"), "CREATE TABLE fmtv_terra (terrakey INTEGER PRIMARY KEY, notice_typ VARCHAR(3), long_rdn DOUBLE, lat_rdn DOUBLE);" +
-				"INSERT INTO fmtv_terra VALUES (101, 'DT1', 0.0436, 0.8465);");
-			var req = new DigitalReq(101, "REF", 0, 0, "F", 0, "F", 1, 0, "21", 474.0, null, 0UL, null, 0UL, 30, 30, 2.5, 48.5, 0, 0, null, null, false);
-			req.linkedType = RadiolinkAssignments.TERRESTRIAL_TRANSMITTER_RECEIVER_BC;
-			req.linkedIdx = 1;
+				"INSERT INTO fmtv_terra VALUES (101, 'DT1', 0.0436, 0.8465); INSERT INTO fmtv_terra VALUES (102, 'DT1', 0.18, 0.8465); INSERT INTO fmtv_terra VALUES (103, 'DT1', 0.2, 0.8465);");
 			var lookup = new Dictionary<int, DigitalReq>();
-			lookup.Add(101, req);
+			foreach (int tk in new[] { 101, 102, 103 })
+			{
+				var req = new DigitalReq(tk, "REF" + tk, 0, 0, "F", 0, "F", 1, 0, "21", 474.0, null, 0UL, null, 0UL, 30, 30, 2.5, 48.5, 0, 0, null, null, false);
+				req.linkedType = tk == 101 ? ReqUtil.LINKED_NOT_LINKED_ASSIGNMENT : ReqUtil.LINKED_SFN_NO_ALLOTMENT;
+				req.linkedIdx = tk == 101 ? 1 : 2;
+				lookup.Add(tk, req);
+			}
 
 			new ResultFileReader_CoverageLinked(mdb, false, true, MdbConnection(mdb), lookup).Txt2db(new[] { cov });
 
-			DataTable dt = new msAccessDataRetriever(mdb).GetDataTable("SELECT idx, long_min_rdn, long_max_rdn, lat_min_rdn, lat_max_rdn, tx_pts_obj, rx_shps_obj FROM rrc_result_cov_linked_u");
-			Assert.Equal(1, dt.Rows.Count);
+			DataTable dt = new msAccessDataRetriever(mdb).GetDataTable("SELECT idx, long_min_rdn, long_max_rdn, lat_min_rdn, lat_max_rdn, tx_pts_obj, rx_shps_obj FROM rrc_result_cov_linked_u ORDER BY idx");
+			Assert.Equal(2, dt.Rows.Count);
+			Assert.Equal(10.0 * Math.PI / 180, Convert.ToDouble(dt.Rows[1]["long_min_rdn"]), 9);
+			Assert.Equal(12.0 * Math.PI / 180, Convert.ToDouble(dt.Rows[1]["long_max_rdn"]), 9);
+			Assert.Equal(32, ((byte[])dt.Rows[1]["tx_pts_obj"]).Length);
 			DataRow row = dt.Rows[0];
 			Assert.Equal(1, Convert.ToInt32(row["idx"]));
 			Assert.Equal(2.0 * Math.PI / 180, Convert.ToDouble(row["long_min_rdn"]), 9);
@@ -642,6 +687,8 @@ namespace GE06Tests
 			Assert.Equal(File.ReadAllLines(Path.Combine(dir, "pe3uhf_synth_input2.UHF.txt")), File.ReadAllLines(Path.Combine(dir, "pe3uhf_synth_input2.UHF.test")));
 
 			File.WriteAllText(Path.Combine(dir, "peuhf_synth_input2.UHF"), "      1   0 \r\n      2   0 \r\n");
+			// issue 20: read74's check needs only the synthesis input 2 that it reads
+			File.Delete(Path.Combine(dir, "peuhf_synth_input1.UHF"));
 			var ex = Assert.Throws<Exception>(() => import());
 			Assert.Contains("difference found at line: 1", ex.Message);
 		}

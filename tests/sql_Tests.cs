@@ -153,9 +153,8 @@ namespace GE06Tests
 			Assert.Equal(2, pts.Rows.Count);
 			Assert.Equal(45.5, pts.Rows[0].lat_dec, 9);
 			Assert.Equal(-7.26, pts.Rows[0].lon_dec, 9);
-			Assert.Equal(UtilsGIS.FormatCoordinate(45, "N", 30, 0, false), pts.Rows[0].lat_dec_noNull);
-			Assert.Contains("45", pts.Rows[0].lat_dec_noNull);
-			Assert.Equal(UtilsGIS.FormatCoordinate(7, "W", 15, 36, true), pts.Rows[0].lon_dec_noNull);
+			Assert.Equal("45°30'00\" N", pts.Rows[0].lat_dec_noNull);
+			Assert.Equal("007°15'36\" W", pts.Rows[0].lon_dec_noNull);
 			Assert.Equal("", pts.Rows[1].lat_dec_noNull);
 		}
 
@@ -189,6 +188,19 @@ namespace GE06Tests
 			db.Execute("DELETE FROM dest");
 			db.CopyTo(dt, "dest", CopyTransformation.DBNullForSpaces);
 			Assert.Equal(new List<string> { "", null, null, "x" }, db.FillListOfString("SELECT s FROM dest ORDER BY id", false, false));
+		}
+
+		/// <summary>Issue 22: with Clone the target rows keep the source's autonumber values.</summary>
+		[Fact]
+		public void CopyTo_CloneKeepsAutonumberValues()
+		{
+			string pre;
+			IGenericDataProvider db = NewDb("mdb", out pre, "CREATE TABLE src (id INTEGER, s VARCHAR(20))",
+				"CREATE TABLE dest (id INTEGER PRIMARY KEY AUTOINCREMENT, s VARCHAR(20))");
+			db.Execute("INSERT INTO src VALUES (40, 'a')");
+			db.Execute("INSERT INTO src VALUES (57, 'b')");
+			db.CopyTo(db.GetDataTable("SELECT id, s FROM src ORDER BY id"), "dest", CopyTransformation.Clone);
+			Assert.Equal(new List<int> { 40, 57 }, db.FillListOfInt("SELECT id FROM dest ORDER BY id"));
 		}
 
 		[Theory]

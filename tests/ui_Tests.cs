@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
@@ -17,8 +18,9 @@ namespace GE06Tests
 	/// and 017 (run-time settings). Command-line modes run in a child process; buttons are called on a
 	/// Form1 made under Xvfb, its message boxes answered by <see cref="ModalAnswerer"/>.
 	/// </summary>
-	public class ui_Tests
+	public class ui_Tests : OwnPreferences
 	{
+
 		/// <summary>A notice table with the columns Fill blank fields reads, plus coordination and remarks; {0} is where the primary keys go.</summary>
 		private const string NOTICE_TABLES =
 			"CREATE TABLE fmtv_terra (terrakey INTEGER{0}, freq_assgn DOUBLE, freq_min DOUBLE, freq_max DOUBLE, bdwdth DOUBLE," +
@@ -100,9 +102,8 @@ namespace GE06Tests
 		}
 
 		/// <summary>
-		/// Issue 5: `&lt;mdb&gt; createDummyCols` rebuilds the tables with a dummy text column before each run of
-		/// double columns and adds ge06_target; then DBUtil.CompactAndRepair runs as written and, Mono having
-		/// no COM activation (JRO.JetEngine), ends the run with its exception.
+		/// Issues 5, 19: `&lt;mdb&gt; createDummyCols` rebuilds the tables with a dummy text column before each run of
+		/// double columns, adds ge06_target and compacts the file in place.
 		/// </summary>
 		[Fact]
 		public void CommandLine_CreateDummyCols()
@@ -111,9 +112,8 @@ namespace GE06Tests
 				"CREATE TABLE ge06_terra (terrakey INTEGER PRIMARY KEY, adm VARCHAR(3), freq_assgn DOUBLE, erp_dbw DOUBLE, site_name VARCHAR(20));" +
 				"INSERT INTO ge06_terra VALUES (1, 'F', 474.0, 30.0, 'PARIS');");
 			TestUtil.Result r = TestUtil.RunProgram(mdb, "createDummyCols");
-			// the runtime's exit code for the unhandled exception
-			Assert.Equal(1, r.ExitCode);
-			Assert.Contains("Unmanaged activation is not supported", r.Output);
+			Assert.True(r.ExitCode == 0, r.Output);
+			Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(mdb), "tempdb.mdb")));
 			Assert.Equal(1L, Scalar(mdb, "select count(*) from pragma_table_info('ge06_terra') where name = 'dummy0'"));
 			Assert.Equal(1L, Scalar(mdb, "select count(*) from pragma_table_info('ge06_terra') where name = 'terrakey' and pk = 1"));
 			Assert.Equal("PARIS", Scalar(mdb, "select site_name from ge06_terra where terrakey = 1 and freq_assgn = 474.0"));
@@ -165,52 +165,43 @@ namespace GE06Tests
 				"CREATE TABLE circ (circ_no INTEGER, d_pub DATETIME, pub_status VARCHAR(50), src_update VARCHAR(50), d_updated DATETIME);" +
 				"CREATE TABLE pub (pub_no INTEGER, pub_prefix VARCHAR(50), circ_no INTEGER, addendum INTEGER, corrigendum INTEGER);" +
 				"CREATE TABLE pub_current_circ (circ_no INTEGER, d_pub DATETIME);" +
-				"CREATE TABLE pub_totals (pub_no INTEGER, pub_prefix VARCHAR(50), pub_part VARCHAR(50), no_publish INTEGER, addendum INTEGER, corrigendum INTEGER);";
+				"CREATE TABLE pub_totals (pub_no INTEGER, pub_prefix VARCHAR(50), pub_part VARCHAR(50), no_publish INTEGER, addendum INTEGER, corrigendum INTEGER);" +
+				"CREATE TABLE fmtv_rmks (terrakey INTEGER, rmk_type VARCHAR(50), rmk_code VARCHAR(50), rmk_text VARCHAR(50)); CREATE TABLE ge06_allot_rmks (terrakey INTEGER, rmk_type VARCHAR(50), rmk_code VARCHAR(50), rmk_text VARCHAR(50));" +
+				"INSERT INTO fmtv_rmks VALUES (1, 'A', 'X', 'first'); INSERT INTO fmtv_rmks VALUES (2, 'A', 'Y', 'other'); INSERT INTO ge06_allot_rmks VALUES (10, 'A', 'Z', 'allot');" +
+				"CREATE TABLE fmtv_ge06_plan_rmks (terrakey INTEGER, plan_rmk_type VARCHAR(50), adm VARCHAR(50)); CREATE TABLE ge06_allot_plan_rmks (terrakey INTEGER, plan_rmk_type VARCHAR(50), adm VARCHAR(50));" +
+				"INSERT INTO fmtv_ge06_plan_rmks VALUES (1, 'Digital', 'F'); INSERT INTO fmtv_ge06_plan_rmks VALUES (2, 'Digital', 'D'); INSERT INTO ge06_allot_plan_rmks VALUES (10, 'Digital', 'F');";
 		}
 
 		/// <summary>
-		/// Issue 5: `&lt;src.mdb&gt; &lt;targetDir&gt; newToOld [adm]`: exit codes 2, 4 and 5 as the code has them. The export copies
-		/// templateDB/blank_ge06.mdb into a temp folder and writes the source's notices of that administration there as text
-		/// files; the import into the MDB then starts with DBUtil.CompactAndRepair, which (no COM activation on Mono) throws:
-		/// exit 1 UNHANDLED_EXCEPTION, no ge06.mdb in targetDir, the temp folder left behind.
+		/// Issues 5, 19: `&lt;src.mdb&gt; &lt;targetDir&gt; newToOld [adm]`: exit codes 2, 4 and 5 as the code has them; the export
+		/// writes targetDir/ge06.mdb from templateDB/blank_ge06.mdb with the source's notices, only the adm's when one is given.
 		/// </summary>
 		[Fact]
 		public void CommandLine_NewToOldExport()
 		{
-			// a site name of this run only, to tell its export folder from others' in the temp folder
-			string site = "S" + Guid.NewGuid().ToString("N").Substring(0, 12);
-			string src = NewMdb(ExportSource(site));
+			string src = NewMdb(ExportSource("PARIS"));
 			string dir = TestUtil.NewTempDir();
+			string ge06 = Path.Combine(dir, "ge06.mdb");
 
 			Assert.Equal(2, TestUtil.RunProgram(src + ".none", dir, "newToOld").ExitCode);
 			Assert.Equal(4, TestUtil.RunProgram(src, Path.Combine(dir, "none"), "newToOld").ExitCode);
 			Assert.Equal(5, TestUtil.RunProgram(src, dir, "oldToNew").ExitCode);
 
-			List<string> before = new List<string>(Directory.GetDirectories(Path.GetTempPath()));
-			TestUtil.Result r = TestUtil.RunProgram(src, dir, "newToOld", "F");
-			Assert.Equal(1, r.ExitCode);
-			Assert.Contains("Unmanaged activation is not supported", r.Output);
-			Assert.Contains("UNHANDLED_EXCEPTION", r.Output);
-			Assert.False(File.Exists(Path.Combine(dir, "ge06.mdb")));
-			AssertExportTextFiles(before, site);
+			TestUtil.Result r = TestUtil.RunProgram(src, dir, "newToOld");
+			Assert.True(r.ExitCode == 0, r.Output);
+			Assert.Equal("1,2,10", Scalar(ge06, "select group_concat(terrakey) from (select terrakey from fmtv_terra order by terrakey)"));
+			r = TestUtil.RunProgram(src, dir, "newToOld", "F");
+			Assert.True(r.ExitCode == 0, r.Output);
+			AssertExportedF(ge06, "PARIS");
 		}
 
-		/// <summary>The temp folder this export made (its notices carry site): the template copy and the text files of the F notices.</summary>
-		private static void AssertExportTextFiles(List<string> before, string site)
+		/// <summary>The export holds the F assignment (with its antenna height) and the F allotment (with its contour), D's notice left out.</summary>
+		private static void AssertExportedF(string mdb, string site)
 		{
-			string export = null;
-			foreach (string d in Directory.GetDirectories(Path.GetTempPath()))
-				if (!before.Contains(d) && File.Exists(Path.Combine(d, "fmtv_terra.txt")) && File.ReadAllText(Path.Combine(d, "fmtv_terra.txt")).Contains(site))
-					export = d;
-			Assert.NotNull(export);
-			Assert.True(File.Exists(Path.Combine(export, "ge06.mdb")));
-			// the F assignment and the F allotment, D's notice left out; the F assignment's antenna height
-			string[] terra = File.ReadAllLines(Path.Combine(export, "fmtv_terra.txt"));
-			Assert.Equal(2, terra.Length);
-			Assert.Contains(site, terra[0]);
-			Assert.Single(File.ReadAllLines(Path.Combine(export, "fmtv_ant_hgt.txt")));
-			Assert.Equal(2, File.ReadAllLines(Path.Combine(export, "rrc_contour_pt.txt")).Length);
-			Directory.Delete(export, true);
+			Assert.Equal("1,10", Scalar(mdb, "select group_concat(terrakey) from (select terrakey from fmtv_terra order by terrakey)"));
+			Assert.Equal(site, Scalar(mdb, "select site_name from fmtv_terra where terrakey = 1"));
+			Assert.Equal(1L, Scalar(mdb, "select count(*) from fmtv_ant_hgt"));
+			Assert.Equal(2L, Scalar(mdb, "select count(*) from rrc_contour_pt"));
 		}
 
 		// ---------- 008 buttons on the window ----------
@@ -457,18 +448,16 @@ namespace GE06Tests
 		}
 
 		/// <summary>
-		/// Issue 5: the dev-only button "Export to Backward Compatible" exports from IngresDataProvider(PROD) (the Ingres
-		/// stand-in's brprod::trsdb, tables of trsdba) into a new temp folder: the template copy and the text files of the
-		/// notices of the Adm box; the import into ge06.mdb then stops in DBUtil.CompactAndRepair (no COM activation on Mono).
+		/// Clicks "Export to Backward Compatible" for the notices of F, GE06 or NTFD_RR (Art5) ticked, on the source as
+		/// IngresDataProvider(PROD) reads it (the Ingres stand-in's brprod::trsdb, tables of trsdba); returns the new folder
+		/// holding the target that the click made (its notices carry the site name).
 		/// </summary>
-		[Fact]
-		public void Button_ExportBackwardCompatible_FromIngresProd()
+		private static string ClickExportBackwardCompatible(string source, string site, bool art5, bool includeRmks)
 		{
-			string site = "S" + Guid.NewGuid().ToString("N").Substring(0, 12);
-			string ingres = TestUtil.NewTempDir();
+			string ingres = TestUtil.NewTempDir(), target = art5 ? "ntfdrr.mdb" : "ge06.mdb";
 			Directory.CreateDirectory(Path.Combine(ingres, "trsdb"));
 			NewMdbAt(Path.Combine(ingres, "trsdb", "terraro.sqlite"), "CREATE TABLE unused (x INTEGER);");
-			NewMdbAt(Path.Combine(ingres, "trsdb", "trsdba.sqlite"), ExportSource(site).Replace(" DOUBLE", " FLOAT").Replace(" DATETIME", " DATE"));
+			NewMdbAt(Path.Combine(ingres, "trsdb", "trsdba.sqlite"), source.Replace(" DOUBLE", " FLOAT").Replace(" DATETIME", " DATE"));
 			string old = Environment.GetEnvironmentVariable("GE06_INGRES_DIR");
 			Environment.SetEnvironmentVariable("GE06_INGRES_DIR", ingres);
 			List<string> before = new List<string>(Directory.GetDirectories(Path.GetTempPath()));
@@ -477,18 +466,52 @@ namespace GE06Tests
 				ChooseMdb(NewMdb("CREATE TABLE a (x INTEGER);"));
 				using (Form1 form = OpenForm1())
 				{
-					Field<CheckBox>(form, "chkIsBackwardCompatibleArt5").Checked = false;
-					Field<CheckBox>(form, "chkIncludeRmks").Checked = false;
+					Field<CheckBox>(form, "chkIsBackwardCompatibleArt5").Checked = art5;
+					Field<CheckBox>(form, "chkIsBackwardCompatibleArt4").Checked = !art5;
+					Field<CheckBox>(form, "chkIncludeRmks").Checked = includeRmks;
 					Field<TextBox>(form, "txtBackwardCompatibleAdm").Text = " F ";
-					NotImplementedException e = Assert.Throws<NotImplementedException>(() => Click(form, "btnGE06D_ExportBackwardCompatible_Click", "OK"));
-					Assert.Equal("Unmanaged activation is not supported", e.Message);
+					// last the folder is opened through the shell, which Mono cannot do here
+					Assert.Throws<System.ComponentModel.Win32Exception>(() => Click(form, "btnGE06D_ExportBackwardCompatible_Click", "OK"));
 				}
 			}
 			finally
 			{
 				Environment.SetEnvironmentVariable("GE06_INGRES_DIR", old);
 			}
-			AssertExportTextFiles(before, site);
+			return Directory.GetDirectories(Path.GetTempPath()).First(d => !before.Contains(d) && File.Exists(Path.Combine(d, target))
+				&& site.Equals(Scalar(Path.Combine(d, target), "select max(site_name) from fmtv_terra")));
+		}
+
+		/// <summary>Issues 5, 19: the dev-only button "Export to Backward Compatible", GE06 and remarks ticked, writes the F notices and their remarks into ge06.mdb.</summary>
+		[Fact]
+		public void Button_ExportBackwardCompatible_FromIngresProd()
+		{
+			string site = "S" + Guid.NewGuid().ToString("N").Substring(0, 12);
+			string export = ClickExportBackwardCompatible(ExportSource(site), site, false, true);
+			string mdb = Path.Combine(export, "ge06.mdb");
+			AssertExportedF(mdb, site);
+			Assert.Equal("first,allot", Scalar(mdb, "select group_concat(trim(rmk_text)) from (select rmk_text from fmtv_rmks order by terrakey)"));
+			Assert.Equal("1,10", Scalar(mdb, "select group_concat(terrakey) from (select terrakey from rrc_rmks order by terrakey)"));
+			Directory.Delete(export, true);
+		}
+
+		/// <summary>Issue 19: with NTFD_RR ticked alone (and remarks) the button writes the F notices of NTFD_RR, their targets and remarks into ntfdrr.mdb.</summary>
+		[Fact]
+		public void Button_ExportBackwardCompatible_NtfdRr()
+		{
+			string site = "S" + Guid.NewGuid().ToString("N").Substring(0, 12);
+			string export = ClickExportBackwardCompatible(ExportSource(site) +
+				"UPDATE fmtv_terra SET fragment = 'NTFD_RR', freq_min = 470.0, freq_max = 478.0, tran_sys = 'T2', region = '1', long_dec = 2.0, stn_cls = 'BT';" +
+				"CREATE TABLE fmtv_fdg (terrakey INTEGER, fdg_type VARCHAR(50), fdg_status VARCHAR(50), is_favorbl VARCHAR(50), d_updated DATETIME, src_fdg VARCHAR(50));" +
+				"CREATE TABLE fmtv_fdg_act (terrakey INTEGER, fdg_act VARCHAR(50), d_fdg_act DATETIME); CREATE TABLE fmtv_fdg_ref (terrakey INTEGER, fdg_ref VARCHAR(50));" +
+				"CREATE TABLE fmtv_op_prd (terrakey INTEGER, op_hh_fr VARCHAR(4), op_hh_to VARCHAR(4));" +
+				"CREATE TABLE fmtv_target (terrakey INTEGER, target INTEGER, action VARCHAR(50)); INSERT INTO fmtv_target VALUES (1, 5, 'ADD'); INSERT INTO fmtv_target VALUES (2, 6, 'ADD');", site, true, true);
+			string mdb = Path.Combine(export, "ntfdrr.mdb");
+			Assert.Equal(1L, Scalar(mdb, "select terrakey from fmtv_terra"));
+			Assert.Equal("1|5", Scalar(mdb, "select group_concat(terrakey || '|' || target) from fmtv_target"));
+			Assert.Equal("first", Scalar(mdb, "select group_concat(trim(rmk_text)) from fmtv_rmks"));
+			Assert.Equal(1L, Scalar(mdb, "select count(*) from fmtv_ant_hgt"));
+			Directory.Delete(export, true);
 		}
 
 		/// <summary>
@@ -771,10 +794,17 @@ namespace GE06Tests
 		[Fact]
 		public void LanguageSetting_LocalizeLoadsTexts()
 		{
-			RunTimeSettings.LanguageSetting.localize("en");
-			Assert.Equal("Please enter a numeric value", RunTimeSettings.LanguageSetting.resources.GetString("Please enter a numeric value"));
-			Assert.Equal("Show details", RunTimeSettings.LanguageSetting.resources.GetString("Show details"));
-			Assert.Equal(RightToLeft.No, RunTimeSettings.LanguageSetting.rightToLeft);
+			try
+			{
+				RunTimeSettings.LanguageSetting.localize("ar");
+				Assert.Equal(RightToLeft.Yes, RunTimeSettings.LanguageSetting.rightToLeft);
+				// the resources hold the neutral texts only, which every language falls back to
+				Assert.Equal("Show details", RunTimeSettings.LanguageSetting.resources.GetString("Show details"));
+			}
+			finally
+			{
+				RunTimeSettings.LanguageSetting.localize("en");
+			}
 		}
 	}
 }

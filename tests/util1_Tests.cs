@@ -89,13 +89,16 @@ namespace GE06Tests
 		[Fact]
 		public void Util_StatsTableFromMonthlyStats()
 		{
-			ROCMonthlyStatsData s = new ROCMonthlyStatsData(false, 1, 0, (int)FmTvPendingType.CoordLessThan75, 3,
-				new DateTime(2008, 1, 2), "", "A1", DateTime.MinValue, "", "A2");
-			DataTable t = util.createAndFillStatsTable(new List<ROCMonthlyStatsData> { s }, new List<string> { util.COORD_LESS75 });
-			Assert.Equal(1, t.Rows.Count);
-			Assert.Equal(util.COORD_LESS75, t.Rows[0]["lnk_txt"]);
-			Assert.Equal("3", t.Rows[0]["numbNotices"]);
-			Assert.Equal("A1", t.Rows[0]["assgn_id_oldest"]);
+			// one stats row per GE06D pending type, its notice count the type's value
+			List<ROCMonthlyStatsData> stats = new List<ROCMonthlyStatsData>();
+			foreach (int pt in new[] { 7, 16, 15, 6, 5, 4 })
+				stats.Add(new ROCMonthlyStatsData(false, 1, 0, pt, pt, new DateTime(2008, 1, 2), "", "A" + pt, DateTime.MinValue, "", "A2"));
+			DataTable t = util.createAndFillStatsTable(stats, util.GetGE06DPendingTypes());
+			List<string> counts = new List<string>();
+			foreach (DataRow r in t.Rows) counts.Add((string)r["numbNotices"]);
+			Assert.Equal(new[] { "4", "5", "6", "15", "16", "7" }, counts.ToArray());
+			Assert.Equal(util.COORD_LESS2YEARS75, t.Rows[3]["lnk_txt"]);
+			Assert.Equal("A16", t.Rows[4]["assgn_id_oldest"]);
 			Assert.Equal(FmTvPendingType.CoordMoreEqual1Year, util.GetPendingType(util.COORD_MORE1YEAR));
 		}
 
@@ -206,12 +209,14 @@ namespace GE06Tests
 		[Fact]
 		public void Util_EffectiveHeightQueryGoesToTheServerSetForThePortal()
 		{
-			LoopbackServer srv = HttpServer("<html>eff hgt</html>");
+			LoopbackServer srv = HttpServer("<html><table><tr><th>Azimuth</th><th>Eff. height</th></tr>"
+				+ "<tr><td>0</td><td>512</td></tr><tr><td>10</td><td>498</td></tr></table></html>");
 			util.ServerSettings["www.portal.example"] = "127.0.0.1:" + srv.Port;
 			try
 			{
-				// the code's parser of the answer gives no table
-				Assert.Null(util.GetEffectiveAntHeight(6, "W", 5, 7, 46, "N", 12, 3, 37));
+				DataTable t = util.GetEffectiveAntHeight(6, "W", 5, 7, 46, "N", 12, 3, 37);
+				Assert.Equal(2, t.Rows.Count);
+				Assert.Equal("498", t.Rows[1]["Eff. height"]);
 			}
 			finally
 			{
@@ -306,16 +311,6 @@ namespace GE06Tests
 			Assert.Contains("nospec", sb.ToString());
 		}
 
-		[Fact]
-		public void DBUtil_CompactAndRepairFailsWithoutJetAndKeepsTheFile()
-		{
-			// Mono has no COM activation of JRO.JetEngine: the code's first step fails and the file stays
-			string f = NewMdb("CREATE TABLE t (a INTEGER)");
-			long len = new FileInfo(f).Length;
-			Assert.ThrowsAny<Exception>(() => DBUtil.CompactAndRepair(f));
-			Assert.Equal(len, new FileInfo(f).Length);
-		}
-
 		// ---------- 003 BRIFIC calendar ----------
 
 		[Fact]
@@ -328,8 +323,8 @@ namespace GE06Tests
 			Assert.Throws<ApplicationException>(() => BRIFICUtil.GetInfo(1));
 			// the calendar ends before today
 			Assert.Throws<ApplicationException>(() => BRIFICUtil.GetNextForPub());
-			Assert.Equal(BRIFICUtil.Circs[0], BRIFICUtil.Circs[0]);
-			Assert.True(BRIFICUtil.Circs[0] > BRIFICUtil.Circs[BRIFICUtil.Circs.Count - 1]);
+			Assert.Equal(2660, BRIFICUtil.Circs[0]);
+			Assert.Equal(2567, BRIFICUtil.Circs[BRIFICUtil.Circs.Count - 1]);
 		}
 
 		// ---------- 003 channel rasters and the replanning model ----------

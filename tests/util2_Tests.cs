@@ -16,7 +16,7 @@ using brivodex.br.ge06.utils;
 namespace GE06Tests
 {
 	/// <summary>Jobs of 009 (world-map calls), 015 (GIS helpers), 016 (geometry, coordinates) and 013 (propagation).</summary>
-	public class util2_Tests
+	public class util2_Tests : OwnPreferences
 	{
 		private static GeoPoint Deg(double lon, double lat) { return GeoPoint.fromDegrees(lon, lat); }
 
@@ -177,6 +177,26 @@ namespace GE06Tests
 			foreach (IsoArea ia in isos) counts.Add(ia.layersCount);
 			counts.Sort();
 			Assert.Equal(new[] { 1, 1, 2 }, counts.ToArray());
+		}
+
+		/// <summary>Issue 22 (015): nested coverage areas split into rings, each counted by the areas around it (IntersectAWithinBShapesPoly).</summary>
+		[Fact]
+		public void UtilitiesGIS_GetIsoAreas_CountsNestedAreas()
+		{
+			TGIS_LayerVector ll = new TGIS_LayerVector();
+			ArrayList lfis = new ArrayList();
+			foreach (double km in new[] { 100.0, 60.0, 30.0 })
+			{
+				LinkedForIso lfi = new LinkedForIso();
+				lfi.shps = UtilitiesGIS.GetPerfectCircleAsShp(10, 45, km);
+				lfis.Add(lfi);
+			}
+
+			SortedDictionary<int, double> areas = new SortedDictionary<int, double>();
+			foreach (IsoArea ia in UtilitiesGIS.GetIsoAreas("F", lfis, ll)) areas.Add(ia.layersCount, UtilitiesGIS.CalculateAreaSize(ia.shps, ll));
+			Assert.Equal(new[] { 1, 2, 3 }, new List<int>(areas.Keys).ToArray());
+			// the outer ring: the 100 km disc less the 60 km one
+			Assert.InRange(areas[1] / areas[3], 0.95 * (100 * 100 - 60 * 60) / 900.0, 1.05 * (100 * 100 - 60 * 60) / 900.0);
 		}
 
 		/// <summary>Issue 14 (015): a contour limited to a country polygon read from the country layer (ctry\idwm.mdb).</summary>

@@ -211,7 +211,7 @@ namespace brivodex.br.ge06.data
                     // by default there is a guarantee that  identity types (for each row)
                     // are equal both in source and destination data bases (both Access)
                     dataProviderForAccess.CopyTo(
-                       m_dataRetriever.GetDataTable("SELECT ee.* FROM " + m_sqlQuery.m_fmtv_rmks + " as ee " + m_sqlQuery.TERRAKEY_QUERY_FRAGMENT_FOR_EXPORT),
+                       m_dataRetriever.GetDataTable("SELECT ee.* FROM " + m_sqlQuery.m_fmtv_rmks + " as ee " + sqa.TERRAKEY_QUERY_FRAGMENT_FOR_EXPORT),
                        "fmtv_rmks", CopyTransformation.Clone);
 
                     // The drop statements run inside the same transaction, before the commit. A

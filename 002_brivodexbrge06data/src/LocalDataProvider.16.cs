@@ -406,7 +406,7 @@ namespace brivodex.br.ge06.data {
                             }
 
                             //create and export values
-                            prov2.CopyTo(m_dataRetriever.GetDataTable("SELECT ee.* FROM "+m_sqlQuery.m_lfmf_rmks +" as ee "+ m_sqlQuery.TERRAKEY_QUERY_FRAGMENT_FOR_EXPORT), "lfmf_rmks", CopyTransformation.DropnoExistingCreateIfNecessary);
+                            prov2.CopyTo(m_dataRetriever.GetDataTable("SELECT ee.* FROM "+m_sqlQuery.m_lfmf_rmks +" as ee "+ sqlForReadingDigital.TERRAKEY_QUERY_FRAGMENT_FOR_EXPORT), "lfmf_rmks", CopyTransformation.DropnoExistingCreateIfNecessary);
 
                             // The drops run before the commit so the temporary tables end with the
                             // transaction.

@@ -497,9 +497,9 @@ namespace brivodex.br.ge06.data
 
 
         /// <summary>
-        /// Reads the rows of tks (in IN lists of at most BATCH_SIZE_FOR_SELECT_IN keys), sets field
-        /// to newValue on the rows whose field equals oldValue (all rows when oldValue is null),
-        /// stamps d_updated and updates those rows by their primary key.
+        /// Reads the rows of tks (in IN lists of at most BATCH_SIZE_FOR_SELECT_IN keys, passed as
+        /// parameters), sets field to newValue on the rows whose field equals oldValue (all rows
+        /// when oldValue is null), stamps d_updated and updates those rows by their primary key.
         /// </summary>
         private void UpdateTerraField<TConsumer, TData>(List<int> tks, string field, object oldValue, object newValue)
             where TConsumer : IReaderConsumer<TData>, new()
@@ -515,8 +515,28 @@ namespace brivodex.br.ge06.data
             {
                 List<int> batch = tks.GetRange(start, Math.Min(BATCH_SIZE_FOR_SELECT_IN, tks.Count - start));
                 TConsumer consumer = new TConsumer();
-                string sql = "SELECT " + consumer.FieldsForSQL + " FROM " + table + " t WHERE t.terrakey IN (" + DBUtil.GetCommaDelimitedStr(batch) + ")";
-                m_dataRetriever.FillReaderConsumer(consumer, sql);
+                System.Data.Common.DbCommand cmd = m_dataRetriever.NewCommand("");
+                List<string> marks = new List<string>();
+                foreach (int tk in batch)
+                {
+                    System.Data.Common.DbParameter p = cmd.CreateParameter();
+                    p.ParameterName = m_dataRetriever.GetParameterName("tk" + marks.Count);
+                    p.Value = tk;
+                    cmd.Parameters.Add(p);
+                    marks.Add(m_dataRetriever.GetParameterPlaceholder("tk" + marks.Count));
+                }
+                cmd.CommandText = "SELECT " + consumer.FieldsForSQL + " FROM " + table + " t WHERE t.terrakey IN (" + String.Join(",", marks.ToArray()) + ")";
+                bool open = cmd.Connection.State == System.Data.ConnectionState.Open;
+                if (!open) cmd.Connection.Open();
+                try
+                {
+                    using (System.Data.Common.DbDataReader rdr = cmd.ExecuteReader())
+                        while (rdr.Read()) consumer.AddRow(rdr, 0);
+                }
+                finally
+                {
+                    if (!open) cmd.Connection.Close();
+                }
                 List<TData> changed = new List<TData>();
                 foreach (TData row in consumer.Rows)
                 {

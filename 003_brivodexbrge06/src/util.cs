@@ -9,6 +9,7 @@ using brivodex.br.ge06.utils;
 using System.Net;
 using System.Diagnostics;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Net.Mail;
 using RunTimeSettings;
 
@@ -96,6 +97,12 @@ namespace brivodex.br.ge06
                     break;
                 case util.COORD_MORE2YEARS75:
                     pt = FmTvPendingType.COORD_MORE2Years75;
+                    break;
+                case util.COORD_LESS2YEARS75:
+                    pt = FmTvPendingType.CoordLessThan2Years75;
+                    break;
+                case util.COORD_MORE2YEARS75_EARLYWARNING:
+                    pt = FmTvPendingType.CoordMoreThan2Years75EarlyWarning;
                     break;
                 case util.INITPUB_NOREVIEW:
                     pt = FmTvPendingType.INITPUB_NOREVIEW;
@@ -803,9 +810,25 @@ namespace brivodex.br.ge06
             }
         }
 
+        /// <summary>
+        /// The answer page's table: its header cells are the columns, each further row a row.
+        /// </summary>
         private static DataTable ParseEffectiveAntHeight(string html)
         {
-            return null;
+            Match table = Regex.Match(html, "<table.*?</table>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (!table.Success) return null;
+            DataTable dt = new DataTable("EffectiveAntHeight");
+            foreach (Match tr in Regex.Matches(table.Value, "<tr[\\s>].*?</tr>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+            {
+                List<string> cells = new List<string>();
+                foreach (Match td in Regex.Matches(tr.Value, "<t[hd](\\s[^>]*)?>(.*?)</t[hd]>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+                    cells.Add(WebUtility.HtmlDecode(Regex.Replace(td.Groups[2].Value, "<[^>]*>", "")).Trim());
+                if (dt.Columns.Count == 0)
+                    foreach (string c in cells) dt.Columns.Add(c);
+                else
+                    dt.Rows.Add(cells.ToArray());
+            }
+            return dt;
         }
 
         public bool checkForInternetConnection()

@@ -307,7 +307,8 @@ namespace brivodex.br.ge06.utils {
 
 		/// <summary>
 		/// Returns the outer ring left over around the inner shape first, then the inner shape
-		/// itself. The inner shape's count becomes the sum of both counts when hasCount is true.
+		/// itself. When hasCount is true the ring keeps the outer shape's count and the inner
+		/// shape's count becomes the sum of both counts.
 		/// </summary>
 		private static TGIS_Shape[] IntersectAWithinBShapesPoly(TGIS_LayerVector ll, TGIS_Shape shp1, TGIS_Shape shp2, bool hasCount) {
 
@@ -333,6 +334,7 @@ namespace brivodex.br.ge06.utils {
 
 			resList[0] = difff1;
 			if (hasCount) {
+				difff1.SetField("Count", count2);
 				shp1.SetField("Count", count1 + count2);
 			}
 			resList[1] = shp1;

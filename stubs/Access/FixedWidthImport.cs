@@ -103,7 +103,8 @@ namespace Access
 				using (SqliteCommand cmd = conn.CreateCommand())
 				{
 					cmd.Transaction = trans;
-					cmd.CommandText = "INSERT INTO [" + table + "] (" + names + ") VALUES (" + values + ")";
+					// a line that breaks a key is left out, as Access leaves it out (the callers compare the counts)
+					cmd.CommandText = "INSERT OR IGNORE INTO [" + table + "] (" + names + ") VALUES (" + values + ")";
 					for (int i = 0; i < cols.Count; i++)
 					{
 						cmd.Parameters.Add(new SqliteParameter("@p" + i));

@@ -4,10 +4,16 @@
  * the project file). It exports the entry points behind Idwm's wrappers, with their Fortran-style
  * by-reference arguments. Geometry is computed for real on a sphere (sphere.h): distance and
  * azimuth, destination point, point in polygon, interpolation, line crossings, nearest point,
- * window. What needs the world map's own data (country at a point, countries in an area,
- * administration of a country) answers "unknown": an empty country code, no countries.
+ * window. The country at a point (GEOPLC, GEOPLC2) comes from the country outlines of a plain
+ * text file named by the environment variable GE06_IDWM_COUNTRIES, read on each call: one
+ * outline a line, a country code then the outline's points as longitude latitude pairs in
+ * degrees ("F 2 48 3 48 3 49"); lines starting with # are skipped. The first outline holding
+ * the point gives the code; none, or no file, gives an empty code (sea). What else needs the
+ * world map's own data (countries in an area, administration of a country) answers "unknown".
  * GEOMAP draws a map window; here it draws nothing.
  */
+#define _GNU_SOURCE
+#include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 #include "sphere.h"
@@ -20,9 +26,35 @@ void WDBUNIT(int *lun) { *lun = 0; }
 
 void GEOPRMS(int *zone, int *ierror) { (void)zone; *ierror = 0; }
 
-/* Country at a point: the world map's data is not here, so the code is empty (unknown). */
-void GEOPLC(float *rlon, float *rlat, char *cty) { (void)rlon; (void)rlat; cty[0] = '\0'; }
-void GEOPLC2(float *rlon, float *rlat, char *cty) { (void)rlon; (void)rlat; cty[0] = '\0'; }
+/* Country at a point (radians) from the outlines file; CTY gets at most 3 characters. */
+void GEOPLC(float *rlon, float *rlat, char *cty)
+{
+	const char *path = getenv("GE06_IDWM_COUNTRIES");
+	FILE *f = path ? fopen(path, "r") : NULL;
+	char *line = NULL, *tok, *end;
+	size_t cap = 0;
+	float *crd = NULL;
+	cty[0] = '\0';
+	while (f && !cty[0] && getline(&line, &cap, f) > 0) {
+		char code[4] = "";
+		int n = 0;
+		crd = (float *)realloc(crd, sizeof(float) * (strlen(line) / 2 + 1));
+		tok = strtok(line, " \t\r\n");
+		if (!tok || tok[0] == '#') continue;
+		strncat(code, tok, 3);
+		while ((tok = strtok(NULL, " \t\r\n")) != NULL) {
+			double v = strtod(tok, &end);
+			if (*end) break;
+			crd[n++] = (float)(v * SPH_PI / 180.0);
+		}
+		if (n >= 6 && sph_point_in_ring(*rlon, *rlat, crd, n / 2)) strcpy(cty, code);
+	}
+	free(line);
+	free(crd);
+	if (f) fclose(f);
+}
+
+void GEOPLC2(float *rlon, float *rlat, char *cty) { GEOPLC(rlon, rlat, cty); }
 
 /* Countries intersecting a polygon: none known. */
 void GEOCIA(float *crd, int *num, int *numIgnore, const char *ignore, int *maxcty,

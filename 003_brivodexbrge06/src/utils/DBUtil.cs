@@ -879,7 +879,7 @@ namespace brivodex.br.ge06.utils
 			try
 			{
 				// 1. compact the DB to a temp DB in the specified directory
-				o = Activator.CreateInstance(System.Type.GetTypeFromProgID("JRO.JetEngine"));
+				o = new JRO.JetEngineClass();
 				// Engine Type=5 makes Jet write the compacted copy in the Jet 4.0 format.
 				object[] parameters = new Object[]
 					{
@@ -890,7 +890,7 @@ namespace brivodex.br.ge06.utils
 
 				// The COM object is released before the file is deleted so that Jet drops its hold
 				// on the files.
-				if (o != null)
+				if (o != null && Marshal.IsComObject(o))
 				{
 					Marshal.ReleaseComObject(o);
 				}
@@ -906,7 +906,7 @@ namespace brivodex.br.ge06.utils
 			}
 			finally
 			{
-				if (o != null)
+				if (o != null && Marshal.IsComObject(o))
 					Marshal.ReleaseComObject(o);
 				o = null;
 			}

@@ -811,6 +811,8 @@ namespace brivodex.br.ge06 {
                 }
 
                 try {
+		   // The tables the database already holds: the final write replaces them.
+		   createdOrUpdatedTables.AddRange(ddp.GetTableNames());
 
 		   for (int bandSetUHF=0; bandSetUHF <= 1; bandSetUHF++) { 
 		    if (synth[bandSetUHF] || isRead74[bandSetUHF] || isReqs[bandSetUHF] || isOS[bandSetUHF]) {
@@ -824,9 +826,12 @@ namespace brivodex.br.ge06 {
 	            // result readers run.
 	            SolidifyReqsCount(linkedReqsLookup, digitalReqInfo.linkedIdxToIdx);
 
-		    // When the linked-idx file disagrees, the linked indexes are adjusted to that file. A
-		    // message appears only in validate mode.
+		    // When the linked-idx file disagrees, the linked indexes (and the terrakey lookup) are
+		    // adjusted to that file. A message appears only in validate mode.
 		    if (ResultFileReader_synth_index1.FixLinkedIdxs(linkedReqsLookup, digitalReqInfo.digLookupByTerrakey, dirName, ResultFileDefs.fileNamesIn[0][bandSetUHF])) {
+			foreach (int tk in new List<int>(digitalReqInfo.terrakeyToLinkedIdxLookup.Keys)) {
+			    digitalReqInfo.terrakeyToLinkedIdxLookup[tk] = digitalReqInfo.digLookupByTerrakey[tk].linkedIdx;
+			}
 			if (validate) {
 			    MessageBox.Show((bandSetUHF == UHF
 				? "UHF" : "VHF")  + " - Disagreement about linked idxs - using Alex's order");
@@ -996,7 +1001,7 @@ namespace brivodex.br.ge06 {
                             VARIANT, chosenParent44, skipNoCommonAvCh);
 			synth_index_filename = dirName + "\\" + ResultFileDefs.fileNamesNew[4][bandSetUHF];
 			rf.ReadAndRewriteResultFile(dirName, ResultFileDefs.fileNamesIn[9][bandSetUHF], synth_index_filename, fileNamesMapForLater);
-			if (validate && CheckFile(dirName, ResultFileDefs.fileNamesIn[14][bandSetUHF], null) != null) {
+			if (validate && CheckFile(dirName, ResultFileDefs.fileNamesIn[16][bandSetUHF], null) != null) {
 			    rf = new ResultFileRewriter_synth_input2(maxLinkedIdx, bandSetUHF == UHF);
 			    synth_index_filename = dirName + "\\" + ResultFileDefs.fileNamesNew[5][bandSetUHF];
 			    rf.ReadAndRewriteResultFile(dirName, ResultFileDefs.fileNamesIn[16][bandSetUHF], synth_index_filename, null);
@@ -1437,11 +1442,11 @@ namespace brivodex.br.ge06 {
                             ctry = ((string)dr[5]).Trim();
                         } else
                         {
-                            // Coordinates come in as lat then long from columns 10 and 11, and a
-                            // point that maps to no country stops the import.
-                            latUsed = (double)dr[10];
-                            longUsed = (double)dr[11];
-                            ctry = Idwm.GEOPLC(latUsed, longUsed);
+                            // Coordinates come in as long then lat (radians) from columns 10 and 11,
+                            // and a point that maps to no country stops the import.
+                            longUsed = (double)dr[10];
+                            latUsed = (double)dr[11];
+                            ctry = Idwm.GEOPLC(longUsed, latUsed);
                             if (ctry.Trim() == "")
                             {
                                 throw new ApplicationException("pt is in sea");
@@ -1450,9 +1455,9 @@ namespace brivodex.br.ge06 {
                         break;
                     case 2:
                     case 3:
-                        latUsed = (double)dr[10];
-                        longUsed = (double)dr[11];
-                        ctry = Idwm.GEOPLC(latUsed, longUsed);
+                        longUsed = (double)dr[10];
+                        latUsed = (double)dr[11];
+                        ctry = Idwm.GEOPLC(longUsed, latUsed);
                         if (ctry.Trim() == "")
                         {
                             throw new ApplicationException("pt is in sea");

@@ -528,6 +528,23 @@ namespace brivodex.br.ge06.data
 				DataSet ds = this.GetDataSet("select * from " + table2 + " where 0=1" , table2, ref adapter);
 				DataTable dt2 = ds.Tables[table2];
 				GenericDataUtils.CopyTo(dt, dt2, t, table2, rowsDone*batch, batch);
+				if((t & CopyTransformation.Clone) > 0)
+				{
+					// the builder's INSERT leaves autonumber columns out: a clone names them all and keeps their values
+					List<string> cols = new List<string>();
+					List<string> marks = new List<string>();
+					adapter.InsertCommand = this.NewCommand("");
+					foreach(DataColumn c in dt2.Columns)
+					{
+						cols.Add(this.GetDelimiterOpening() + c.ColumnName + this.GetDelimiterClosing());
+						marks.Add(this.GetParameterPlaceholder(c.ColumnName));
+						DbParameter p = adapter.InsertCommand.CreateParameter();
+						p.ParameterName = this.GetParameterName(c.ColumnName);
+						p.SourceColumn = c.ColumnName;
+						adapter.InsertCommand.Parameters.Add(p);
+					}
+					adapter.InsertCommand.CommandText = "INSERT INTO " + table2 + " (" + string.Join(", ", cols.ToArray()) + ") VALUES (" + string.Join(", ", marks.ToArray()) + ")";
+				}
 				this.Update(ds, table2, adapter);
 			}
 		}
