@@ -447,7 +447,7 @@ namespace GE06Tests
 				Ddl("fmtv_coord", typeof(CoordData), ""), Ddl("fmtv_status", typeof(FmtvStatusData), ""), RmksDdl,
 				"CREATE TABLE fmtv_fdg (terrakey INTEGER, fdg_type TEXT(12), fdg_status TEXT(12), is_favorbl TEXT(5), d_updated DATETIME, src_fdg TEXT(8))",
 				"CREATE TABLE fmtv_fdg_ref (terrakey INTEGER, fdg_ref TEXT(20))", "CREATE TABLE fmtv_fdg_act (terrakey INTEGER, fdg_act TEXT(12), d_fdg_act DATETIME)",
-				"CREATE TABLE fmtv_op_prd (terrakey INTEGER, op_hh_fr TEXT(4), op_hh_to TEXT(4))", "CREATE TABLE fmtv_target (terrakey INTEGER, target INTEGER, action TEXT(12))",
+				"CREATE TABLE fmtv_op_prd (terrakey INTEGER, op_hh_fr INTEGER, op_hh_to INTEGER)", "CREATE TABLE fmtv_target (terrakey INTEGER, target INTEGER, action TEXT(12))",
 				"CREATE TABLE fmtv_pub_hist (terrakey INTEGER, pub_no INTEGER, pub_prefix TEXT(8), pub_part TEXT(2), addendum INTEGER, corrigendum INTEGER)",
 				"INSERT INTO fmtv_pub_hist VALUES (1, 5, 'GE06', 'A1', NULL, NULL)", "INSERT INTO fmtv_pub_hist VALUES (2, 5, 'GE06', 'A1', NULL, NULL)",
 				"CREATE TABLE circ (circ_no INTEGER, d_pub DATETIME, pub_status TEXT(12), src_update TEXT(20), d_updated DATETIME)", "INSERT INTO circ VALUES (2600, '2020-01-01 00:00:00', 'ASSIGN CIRC', 'x', NULL)",
@@ -557,11 +557,13 @@ namespace GE06Tests
 		public void SpecialSectionExportWithArt5ImportsTheMifrNotices()
 		{
 			string src = DigitalSrc("UPDATE fmtv_terra SET fragment = 'NTFD_RR', region = '1', long_dec = 2.0", "UPDATE fmtv_pub_hist SET pub_no = 2600, pub_prefix = 'NTFD_RR'",
-				"UPDATE fmtv_pub_hist SET pub_no = 2599 WHERE terrakey = 2", "INSERT INTO pub_current_circ VALUES (2600, '2020-01-01 00:00:00')");
+				"UPDATE fmtv_pub_hist SET pub_no = 2599 WHERE terrakey = 2", "INSERT INTO pub_current_circ VALUES (2600, '2020-01-01 00:00:00')",
+				"INSERT INTO fmtv_op_prd VALUES (1, 600, 2300)");
 			string mdb = EmptyTarget(src);
 			var dp = new DataProviderAccess(src);
 			MultipleDataProvider.ExportMDBForSpecSec(Path.GetDirectoryName(mdb), mdb, true, dp, dp);
 			Assert.Equal("1", Keys(mdb, "fmtv_terra"));
+			Assert.Equal("1|600|2300", Scalar(mdb, "SELECT terrakey || '|' || op_hh_fr || '|' || op_hh_to FROM fmtv_op_prd"));
 		}
 
 		[Fact]

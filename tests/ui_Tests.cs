@@ -495,7 +495,7 @@ namespace GE06Tests
 			Directory.Delete(export, true);
 		}
 
-		/// <summary>Issue 19: with NTFD_RR ticked alone (and remarks) the button writes the F notices of NTFD_RR, their targets and remarks into ntfdrr.mdb.</summary>
+		/// <summary>Issues 19, 25: with NTFD_RR ticked alone (and remarks) the button writes the F notices of NTFD_RR, their targets, operating periods and remarks into ntfdrr.mdb.</summary>
 		[Fact]
 		public void Button_ExportBackwardCompatible_NtfdRr()
 		{
@@ -504,13 +504,14 @@ namespace GE06Tests
 				"UPDATE fmtv_terra SET fragment = 'NTFD_RR', freq_min = 470.0, freq_max = 478.0, tran_sys = 'T2', region = '1', long_dec = 2.0, stn_cls = 'BT';" +
 				"CREATE TABLE fmtv_fdg (terrakey INTEGER, fdg_type VARCHAR(50), fdg_status VARCHAR(50), is_favorbl VARCHAR(50), d_updated DATETIME, src_fdg VARCHAR(50));" +
 				"CREATE TABLE fmtv_fdg_act (terrakey INTEGER, fdg_act VARCHAR(50), d_fdg_act DATETIME); CREATE TABLE fmtv_fdg_ref (terrakey INTEGER, fdg_ref VARCHAR(50));" +
-				"CREATE TABLE fmtv_op_prd (terrakey INTEGER, op_hh_fr VARCHAR(4), op_hh_to VARCHAR(4));" +
+				"CREATE TABLE fmtv_op_prd (terrakey INTEGER, op_hh_fr INTEGER, op_hh_to INTEGER); INSERT INTO fmtv_op_prd VALUES (1, 600, 2300);" +
 				"CREATE TABLE fmtv_target (terrakey INTEGER, target INTEGER, action VARCHAR(50)); INSERT INTO fmtv_target VALUES (1, 5, 'ADD'); INSERT INTO fmtv_target VALUES (2, 6, 'ADD');", site, true, true);
 			string mdb = Path.Combine(export, "ntfdrr.mdb");
 			Assert.Equal(1L, Scalar(mdb, "select terrakey from fmtv_terra"));
 			Assert.Equal("1|5", Scalar(mdb, "select group_concat(terrakey || '|' || target) from fmtv_target"));
 			Assert.Equal("first", Scalar(mdb, "select group_concat(trim(rmk_text)) from fmtv_rmks"));
 			Assert.Equal(1L, Scalar(mdb, "select count(*) from fmtv_ant_hgt"));
+			Assert.Equal("1|600|2300", Scalar(mdb, "select terrakey || '|' || op_hh_fr || '|' || op_hh_to from fmtv_op_prd"));
 			Directory.Delete(export, true);
 		}
 

@@ -8,7 +8,7 @@ CREATE TABLE fmtv_status (terrakey INTEGER, status_typ TEXT(50), status TEXT(50)
 CREATE TABLE fmtv_fdg_act (terrakey INTEGER, fdg_act TEXT(50), d_fdg_act DATETIME);
 CREATE TABLE fmtv_fdg_ref (terrakey INTEGER, fdg_ref TEXT(50));
 CREATE TABLE fmtv_fdg (terrakey INTEGER, fdg_type TEXT(50), fdg_status TEXT(50), is_favorbl TEXT(50), d_updated DATETIME, src_fdg TEXT(50));
-CREATE TABLE fmtv_op_prd (terrakey INTEGER, op_hh_fr TEXT(4), op_hh_to TEXT(4));
+CREATE TABLE fmtv_op_prd (terrakey INTEGER, op_hh_fr INTEGER, op_hh_to INTEGER);
 CREATE TABLE fmtv_target (terrakey INTEGER, target INTEGER, action TEXT(50));
 CREATE TABLE fmtv_coord (terrakey INTEGER, adm TEXT(50), coord_prov TEXT(50), coord_st TEXT(50), src_status TEXT(50), d_coord_st DATETIME, decl_affct TEXT(50));
 CREATE TABLE fmtv_pub_hist (terrakey INTEGER, pub_no INTEGER, pub_prefix TEXT(50), pub_part TEXT(50), addendum INTEGER, corrigendum INTEGER);
