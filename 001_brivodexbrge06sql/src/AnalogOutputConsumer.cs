@@ -41,7 +41,7 @@ namespace brivodex.br.ge06.sql
         public override void AddRow(IDataReader rdr, int offset)
         {
             AnalogOutputData aod = new AnalogOutputData();
-            // Only adm_ref_id may be null; a null in any other column makes its cast throw.
+            // Only adm_ref_id and tv_chan may be null; a null in any other column makes its cast throw.
             aod.terrakey = (int) rdr.GetValue(offset);
             aod.adm = ((string) rdr.GetValue(offset + 1)).Trim();
             aod.fragment = ((string) rdr.GetValue(offset + 2)).Trim();
@@ -54,7 +54,11 @@ namespace brivodex.br.ge06.sql
             aod.ctry = ((string) rdr.GetValue(offset + 5)).Trim();
             aod.notice_typ = ((string) rdr.GetValue(offset + 6)).Trim();
             aod.site_name = ((string) rdr.GetValue(offset + 7)).Trim();
-            aod.tv_chan = ((string) rdr.GetValue(offset + 8)).Trim();
+            object dsp_tv_chan = rdr.GetValue(offset + 8);
+            if (!IsNull(dsp_tv_chan))
+            {
+                aod.tv_chan = ((string) dsp_tv_chan).Trim();
+            }
             
             rows.Add(aod);
         }
