@@ -48,7 +48,7 @@ namespace brivodex.br.ge06.data
 
 				//Fill the dataset using the adapter with a limit of 1 rows,
 				//so data is limited
-				string getTableSchemaCmd = "SELECT " + Top + " 1 FROM " + tableName;
+				string getTableSchemaCmd = "SELECT " + Top + " 1 * FROM " + tableName;
 
 				TAdapter dataAdapter = GenericDataUtils.InstantiateAdapter<TConn,TTrans,TAdapter,TCmd>(getTableSchemaCmd,conn,trans,adapterName,cmdName);
 
