@@ -39,7 +39,7 @@ namespace brivodex.br.ge06.data
             }
 
             string owner = qual[0];
-            string tableName = qual[1];
+            string tableName = qual[1].ToLower();
 
             List<ColumnInfo> list = new List<ColumnInfo>();
             // Quotes are doubled inside the literal, so a name such as o'brien becomes 'o''brien'.
@@ -169,7 +169,7 @@ namespace brivodex.br.ge06.data
 
             string[] data = tableName.Split('.');
             string sql = "select index_name, index_owner, unique_rule"
-                + " from iiindexes where base_name = '" + data[1].Replace("'", "''") + "'"
+                + " from iiindexes where base_name = '" + data[1].ToLower().Replace("'", "''") + "'"
                 + " and base_owner = '" + data[0].Replace("'", "''") + "'"
                 + " and system_use = 'U' "; // no system indices
 
