@@ -94,10 +94,10 @@ namespace brivodex.br.ge06.data
                 // timeout.
                 sbc.BulkCopyTimeout = 1200;
                 sbc.DestinationTableName = tableName;
+                // The copied count is taken from the bulk copy's progress notifications.
+                sbc.NotifyAfter = 1;
+                sbc.SqlRowsCopied += delegate(object sender, SqlRowsCopiedEventArgs e) { nRowsCopied = (int)e.RowsCopied; };
                 sbc.WriteToServer(reader);
-                // The copied count is taken from the source reader's RecordsAffected, not counted
-                // by the bulk copy.
-                nRowsCopied = reader.RecordsAffected;
             }
             catch (Exception e)
             {
@@ -124,14 +124,18 @@ namespace brivodex.br.ge06.data
                 DataSet ds = new DataSet();
                 SqlDataAdapter sda = new SqlDataAdapter(sql, conn);
                 // The builder is created so that its generated insert, update and delete commands
-                // can be enlisted in the transaction as well.
+                // can be enlisted in the transaction as well. Update and delete exist only for keyed tables.
                 SqlCommandBuilder dummyForSideEffects = new SqlCommandBuilder(sda);
                 if (trans != null)
                 {
                     sda.SelectCommand.Transaction = trans;
                     dummyForSideEffects.GetInsertCommand().Transaction = trans;
-                    dummyForSideEffects.GetUpdateCommand().Transaction = trans;
-                    dummyForSideEffects.GetDeleteCommand().Transaction = trans;
+                    try
+                    {
+                        dummyForSideEffects.GetUpdateCommand().Transaction = trans;
+                        dummyForSideEffects.GetDeleteCommand().Transaction = trans;
+                    }
+                    catch (InvalidOperationException) { }
                 }
                 sda.FillSchema(ds, SchemaType.Source);
                 DataTable dt = ds.Tables[0];
