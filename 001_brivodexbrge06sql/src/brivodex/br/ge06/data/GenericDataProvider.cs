@@ -755,6 +755,11 @@ namespace brivodex.br.ge06.data
 				query = tableNameOrQuery;
 			}
 			TCmd oCmd = GenericDataUtils.InstantiateCommand<TCmd, TConn, TTrans>(cmdName, conn, trans, query);
+			if(trans == null && conn.State == ConnectionState.Closed)
+			{
+				conn.Open();
+				return oCmd.ExecuteReader(CommandBehavior.CloseConnection);
+			}
 			return oCmd.ExecuteReader();
 		}
 		#endregion
