@@ -75,8 +75,8 @@ namespace brivodex.br.ge06.utils
 			comparers = new System.Collections.IComparer[fields.Count];
 			for (int p = 0; p < fields.Count; p++)
 			{
-				// Registered comparers are looked up by the raw field string. A "-" or "+" prefix
-				// is not stripped here, and a field with no comparer gives a null entry.
+				// Registered comparers are looked up by the raw field string; the row classes register
+				// "f", "+f" and "-f". A field with no comparer gives a null entry, which Compare skips.
 				comparers[p] = (System.Collections.IComparer)h[(string)fields[p]];
 			}
 		}
@@ -109,7 +109,14 @@ namespace brivodex.br.ge06.utils
 			{
 				// Comparers run in field order. The first nonzero result decides, and later fields
 				// only break ties.
-				for (int i = 0; i < comparers.Length && rez == 0; rez = comparers[i].Compare(x, y), i++);
+				for (int i = 0; i < comparers.Length && rez == 0; i++)
+				{
+					if (comparers[i] == null)
+					{
+						continue;
+					}
+					rez = comparers[i].Compare(x, y);
+				}
 			}
 
 			return rez;
