@@ -235,7 +235,7 @@ namespace brivodex.br.ge06.utils
             {
                 // Width is compared after rounding to 8 decimals, so 478.0 - 470.0 counts even
                 // with small floating-point noise.
-                string dif = (_freqMax - _freqMin).ToString("F8");
+                string dif = (_freqMax - _freqMin).ToString("F8", System.Globalization.CultureInfo.InvariantCulture);
                 return dif == "8.00000000";
             }
         }
