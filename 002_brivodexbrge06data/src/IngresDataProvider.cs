@@ -171,8 +171,9 @@ namespace brivodex.br.ge06.data
 		public override DataSet GetSummaryTableForWebNoticesUnderTreatement(WebSelectionParamFilter webSelPar)
 		{
 			// Unlike retrieveDigitalAllotDetails, this method always starts its own transaction,
-			// even when one is open. The commit below is skipped if any query throws.
+			// even when one is open. The finally block commits it even if a query throws.
 			this.m_dataRetriever.StartTransaction();
+			try {
 			DataSet ds=new DataSet();
 			string	query =this.m_sqlQuery.GetQueryForWebSummaryTableNoticesUnderTreatementAnalogue(webSelPar);
 			DateTime  startQuery0=DateTime.Now;
@@ -227,11 +228,14 @@ namespace brivodex.br.ge06.data
 					ds.Tables.Add(dt1);
 				}
 			}
-			this.m_dataRetriever.CommitTransaction();
 			// Timings for the analogue query, the temporary table build and the coordination
 			// query. The last two stay zero when their query did not run.
 			this.TimeElapsed="query0: "+ts0.ToString()+" query1: "+ts1.ToString()+" query2: "+ts2.ToString();
 			return ds;
+			}
+			finally {
+				this.m_dataRetriever.CommitTransaction();
+			}
 
 		}
 		#endregion
