@@ -129,9 +129,8 @@ namespace brivodex.br.ge06.data
 
 
              // extraWhereOnTerra starts with the " t" alias and the WHERE keyword, so
-             // filter_adm_terra must begin with " and". In the Art4-and-Art5 branches the
-             // top-level OR is not bracketed. Because AND binds tighter than OR, the appended adm
-             // condition attaches only to the last OR term.
+             // filter_adm_terra must begin with " and". Wherever there is a top-level OR it is
+             // bracketed as a whole, so the appended adm condition applies to every OR term.
              if (includeAnalog)
              {
                  if (isArt4AndArt5)
@@ -139,10 +138,10 @@ namespace brivodex.br.ge06.data
                      // NTFD_RR records pass only if they fall in the digital band filter or the
                      // analogue band filter, and are in region 1 or IRN, and lie between -40 and
                      // 170 degrees longitude. GE06D and GE06A records pass with no band test.
-                     extraWhereOnTerra = " t where (t.fragment = 'NTFD_RR' and  (   (" + FILTER_BANDA5 + "   ) or " +
+                     extraWhereOnTerra = " t where ((t.fragment = 'NTFD_RR' and  (   (" + FILTER_BANDA5 + "   ) or " +
                                                    "  (" + FILTER_BANDA5_ANALOG + "   ) ) and  (t.region = '1'  OR t.adm = 'IRN' ) and " +
                                                     " (t.long_dec >= -40.0 and t.long_dec <= 170.0) " +
-                                                     " ) or t.fragment = 'GE06D' or t.fragment = 'GE06A'";
+                                                     " ) or t.fragment = 'GE06D' or t.fragment = 'GE06A')";
                  }
                  else if (isArt5)
                  {
@@ -152,16 +151,16 @@ namespace brivodex.br.ge06.data
                  }
                  else
                  {
-                     extraWhereOnTerra = " t where t.fragment = 'GE06D' or t.fragment = 'GE06A'";
+                     extraWhereOnTerra = " t where (t.fragment = 'GE06D' or t.fragment = 'GE06A')";
                  }
              }
              else
              {
                  if (isArt4AndArt5)
                  {
-                     extraWhereOnTerra = " t where (t.fragment = 'NTFD_RR' and (" + FILTER_BANDA5 + ")  and  " +
+                     extraWhereOnTerra = " t where ((t.fragment = 'NTFD_RR' and (" + FILTER_BANDA5 + ")  and  " +
                                                     "(t.region = '1'  OR t.adm = 'IRN' ) and  (t.long_dec >= -40.0 and t.long_dec <= 170.0)) or " +
-                                                 " t.fragment = 'GE06D' ";
+                                                 " t.fragment = 'GE06D') ";
                  }
                  else if (isArt5)
                  {
