@@ -258,7 +258,7 @@ namespace brivodex.br.ge06.data
 			StreamReader reader = null;
 			try
 			{
-                stream = new FileStream(file, System.IO.FileMode.Open);
+                stream = new FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 reader = new StreamReader(stream, Encoding.Default);
 
 				while (reader.Peek() > -1)
