@@ -280,9 +280,9 @@ namespace brivodex.br.ge06.data
 				object ADM_unused_terrakeyasInt = null;
 				int nb_of_allot_noticesBySFNIdFiltered = all_si_de_It.Rows.Count;
 
-				// At most three allotment rows are accepted for this administration and reference.
-				// Four or more throws.
-				if(nb_of_allot_noticesBySFNIdFiltered < 4) //safety
+				// One to three allotment rows are accepted for this administration and reference.
+				// None, or four or more, throws.
+				if(nb_of_allot_noticesBySFNIdFiltered > 0 && nb_of_allot_noticesBySFNIdFiltered < 4) //safety
 				{
 					ADM_allot_sfnid_asString = all_si_de_It.Rows[0]["sfn_id"];
 					ADM_unused_terrakeyasInt = all_si_de_It.Rows[0]["terrakey"];
@@ -703,7 +703,7 @@ namespace brivodex.br.ge06.data
             {
                 // Notices already held for PEX review are excluded.
                 sqltxt = "(t.fragment = 'GE06D' and assgn_code = 'C' and (t.stage = 'VALIDATED' or t.stage = 'WAITING')  and (t.intent <> 'SUPPRESS' and t.intent <>'WITHDRAW' )and t.is_notice='TRUE'  and " +
-                                            "t.terrakey not in ( select distinct terrakey from fmtv_status  where status_typ = 'PEX' and status = 'REVIEW')   )" +
+                                            "t.terrakey not in ( select distinct terrakey from " + m_sqlQuery.m_fmtv_status + "  where status_typ = 'PEX' and status = 'REVIEW')   )" +
                                             " ORDER by t.d_rcv ASC, t.notice_typ DESC";
             }
             else
