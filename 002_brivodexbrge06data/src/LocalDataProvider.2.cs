@@ -430,8 +430,8 @@ namespace brivodex.br.ge06.data
                                                            specSecFilterInclude,
                                                            specSecFilterExclude);
 
-            // The scalar result of the query is returned as the record count for the section.
-            return m_dataRetriever.GetScalarNoException(sql);
+            // The number of rows returned by the query is the record count for the section.
+            return m_dataRetriever.FillListOfInt(sql).Count;
         }
 
         public override ArrayList GetOSPlan(String filter)
