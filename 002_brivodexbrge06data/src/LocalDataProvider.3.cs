@@ -640,12 +640,12 @@ namespace brivodex.br.ge06.data
                 }
                 m_dataRetriever.Delete(m_sqlQuery.m_pub, pubs);
 
-                // This deletes by pub_no alone, with no prefix or circular filter. When
+                // This deletes by pub_no and the GE06 prefix, with no circular filter. When
                 // spscArgeNombre is -1, the filter is pub_no = -1.
-                query = "DELETE FROM " + m_sqlQuery.m_fmtv_pub_hist + " WHERE pub_no = " + spscArgeNombre;
+                query = "DELETE FROM " + m_sqlQuery.m_fmtv_pub_hist + " WHERE pub_no = " + spscArgeNombre + " AND pub_prefix = 'GE06' ";
                 m_dataRetriever.Execute(query);
 
-                query = "DELETE FROM " + m_sqlQuery.m_pub_totals + " WHERE pub_no = " + spscArgeNombre;
+                query = "DELETE FROM " + m_sqlQuery.m_pub_totals + " WHERE pub_no = " + spscArgeNombre + " AND pub_prefix = 'GE06' ";
                 m_dataRetriever.Execute(query);
 
                 if (toUpdate)
