@@ -105,9 +105,12 @@ namespace brivodex.br.ge06.data
                     foreach (DataRow dataRow in dataTable.Rows)
                     {
                         terrakey = (int)dataRow["terrakey"];
-                        pub_no = (int)dataRow["pub_no"];
-                        pub_part = ((string)dataRow["pub_part"]).Trim();
-                        util.AddItemToDictionaryForFlaggingRowsWhichNeedsToBeDeletedFromDataTableAffectedForPortal(rowIndexAndPubNumbers, ind, pub_no, pub_part, terrakey);
+                        if (dataRow["pub_no"] != System.DBNull.Value)
+                        {
+                            pub_no = (int)dataRow["pub_no"];
+                            pub_part = ((string)dataRow["pub_part"]).Trim();
+                            util.AddItemToDictionaryForFlaggingRowsWhichNeedsToBeDeletedFromDataTableAffectedForPortal(rowIndexAndPubNumbers, ind, pub_no, pub_part, terrakey);
+                        }
                         ind++;
                     }
                     util.DeleteRowsWhichNeedsToBeDeletedFromDataTableAffectedForPortal(rowIndexAndPubNumbers, dataTable, n);
@@ -142,9 +145,9 @@ namespace brivodex.br.ge06.data
                         {
                             pub_no = (int)dataRow["pub_no"];
                             util.AddItemToDictionaryForFlaggingRowsWhichNeedsToBeDeletedFromDataTableAffectedForPortal(rowIndexAndPubNumbers, ind, pub_no, terrakey);
-                            ind++;
                         }
                     }
+                    ind++;
                 }
 
                 util.DeleteRowsWhichNeedsToBeDeletedFromDataTableAffectedForPortal(rowIndexAndPubNumbers, dataTable);
@@ -189,8 +192,8 @@ namespace brivodex.br.ge06.data
                     {
                         pub_no = (int)o;
                         util.AddItemToDictionaryForFlaggingRowsWhichNeedsToBeDeletedFromDataTableAffectedForPortal(rowIndexAndPubNumbers, ind, pub_no, terrakey);
-                        ind++;
                     }
+                    ind++;
                 }
 
                 util.DeleteRowsWhichNeedsToBeDeletedFromDataTableAffectedForPortal(rowIndexAndPubNumbers, dataTable);
