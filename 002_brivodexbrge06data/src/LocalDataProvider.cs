@@ -350,6 +350,8 @@ namespace brivodex.br.ge06.data
 		/// </summary>
 		public override void UpdateTargetDataForAdministrativeAmendmentsAssign(List<CoordData> NewCoord, List<FmtvRemarksData> fmtvRmksData, BakFmtvTerraGxData assgnData, string site_name, int terrakey)
 		{
+			try
+			{
 			m_dataRetriever.StartTransaction();
 			DeleteFmtvCoordsAndInsertNewOnes(NewCoord);
 			DeleteFmtvRemarksOfAssignmentTypAndInsertNewOnes(fmtvRmksData);
@@ -363,6 +365,17 @@ namespace brivodex.br.ge06.data
                 UpdateStringField<BakFmtvTerraGx1Consumer, BakFmtvTerraGx1Data>(terrakey, "site_name", site_name);
 			}
 			m_dataRetriever.CommitTransaction();
+			}
+			catch
+			{
+				try
+				{
+					m_dataRetriever.RollBackTransaction();
+				}
+				catch
+				{ }
+				throw;
+			}
 		}
 
 		/// <summary>
@@ -371,6 +384,8 @@ namespace brivodex.br.ge06.data
 		/// </summary>
 		public override void UpdateTargetDataForAdministrativeAmendmentsAllot(List<CoordData> NewCoord, List<FmtvRemarksData> fmtvRmksData, BakFmtvTerraGxData assgnData, string allot_name, int terrakey)
 		{
+			try
+			{
 			m_dataRetriever.StartTransaction();
 			DeleteFmtvCoordsAndInsertNewOnes(NewCoord);
 			DeleteFmtvRemarksOfAssignmentTypAndInsertNewOnes(fmtvRmksData);
@@ -385,6 +400,17 @@ namespace brivodex.br.ge06.data
 				m_dataRetriever.Execute(updateQuery);
 			}
 			m_dataRetriever.CommitTransaction();
+			}
+			catch
+			{
+				try
+				{
+					m_dataRetriever.RollBackTransaction();
+				}
+				catch
+				{ }
+				throw;
+			}
 		}
 
         public override DataTable GetTerRaKeyAndIntent(string adm_ref_id) {
