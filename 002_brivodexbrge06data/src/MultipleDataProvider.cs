@@ -827,9 +827,8 @@ namespace brivodex.br.ge06.data
             }
         }
         /// <summary>
-        /// Database findings are added first. fdgs.Add throws on a terrakey already present, so an
-        /// in-memory CONFORM PLAN finding for a notice that also has one in a database, or a second
-        /// such finding in memory, aborts the call.
+        /// Database findings are added first. An in-memory CONFORM PLAN finding then replaces any
+        /// entry already present for its terrakey, and the last such finding in memory wins.
         /// </summary>
         public override void PopulateFmtvFdgLookup(bool isConformity, Dictionary<int, bool> fdgs)
         {
@@ -846,7 +845,7 @@ namespace brivodex.br.ge06.data
                         // Only conformity lookups are supported when in-memory findings exist.
                         if (!isConformity) throw new NotImplementedException(" waiting for the other shoe to drop ");
                         if (data.fdg_type == "CONFORM PLAN")
-                            fdgs.Add(kvp.Key, data.is_favorbl == "TRUE");
+                            fdgs[kvp.Key] = data.is_favorbl == "TRUE";
                     }
                 }
             }
