@@ -231,9 +231,9 @@ namespace brivodex.br.ge06
                     {
                         System.IO.File.Delete(file);
                     }
-                    System.IO.Directory.Delete(folder);
+                    System.IO.Directory.Delete(folder, true);
                 }
-                System.IO.Directory.Delete(myFolder);
+                System.IO.Directory.Delete(myFolder, true);
             }
 
         }
@@ -1055,7 +1055,8 @@ namespace brivodex.br.ge06
             int sec = int.Parse(_from.Substring(_from.Length-2));
             int mins = int.Parse(_from.Substring(_from.Length - 4, 2));
             int degs = int.Parse(_from.Substring(0, _from.Length - 4));
-            return degs + (((double)mins) * 1) / 60 + (((double)sec) * 1) / 3600;
+            Double res = Math.Abs(degs) + (((double)mins) * 1) / 60 + (((double)sec) * 1) / 3600;
+            return _from.TrimStart().StartsWith("-") ? -res : res;
         }
 
 
