@@ -20,8 +20,8 @@ namespace brivodex.br.ge06.utils
 		private static int VHF_MULTI_COLOR = 62;
 
 		/// <summary>
-		/// These arrays are static, so every new instance refills them. The band of the most
-		/// recently built instance sets the length of UINT_COLORS.
+		/// These arrays are static, so every new instance refills them. UINT_COLORS always holds
+		/// the whole palette, whatever the band of the instance.
 		/// </summary>
 		private static uint[] UINT_COLORS;
 		private static uint[] SIMPLE_UINT_COLORS;
@@ -121,10 +121,10 @@ namespace brivodex.br.ge06.utils
 			COLORS[61] = Color.HotPink;
 			COLORS[62] = Color.Blue;
 	
-			// Only entries 0 through the band's multi index are converted, so UHF uses 50 entries
-			// and VHF uses 63.
-			UINT_COLORS = new uint[ (isUHF?UHF_MULTI_COLOR:VHF_MULTI_COLOR) + 1 ];
-			for( int i = 0; i <= (isUHF?UHF_MULTI_COLOR:VHF_MULTI_COLOR); i++ ) 
+			// Every entry is converted, so instances of either band can share the array; UHF uses
+			// 50 entries and VHF uses 63.
+			UINT_COLORS = new uint[ COLORS.Length ];
+			for( int i = 0; i < COLORS.Length; i++ ) 
 				UINT_COLORS[i] = Convert.ToUInt32(ColorTranslator.ToOle( COLORS[i] ));
 			SIMPLE_UINT_COLORS = new uint[NUM_SIMPLE_COLORS];
 			for( int i = 0; i < NUM_SIMPLE_COLORS; i++ ) 
