@@ -405,9 +405,8 @@ namespace brivodex.br.ge06.utils
 				throw new System.ArgumentException();
 
 			// Compare
-			double norm_calc=calc>180?360-calc:calc;
-			double norm_expected=expected>180?360-expected:expected;
-			return Math.Abs(norm_calc-norm_expected);
+			double diff=Math.Abs(calc-expected);
+			return diff>180?360-diff:diff;
 		}
 		#endregion
 	}
