@@ -262,9 +262,9 @@ namespace brivodex.br.ge06.utils {
                         break;
 
                     case LINKED_NON_SFN:
-                        // The DP count of non-SFN failures goes into sfn_failureDP, while NS and
-                        // NA go into the non_sfn counters.
-                        ++stats.sfn_failureDP[idx];
+                        // The DP, NS and NA counts of non-SFN failures go into the non_sfn
+                        // counters.
+                        ++stats.non_sfn_failureDP[idx];
                         if (isUHF) {
                             if (lqs[i].bitmapAvailableUHF > 0)
                                 ++stats.non_sfn_failureNS[idx];
