@@ -285,6 +285,10 @@ namespace MSAccessLib
 				{
 					throw new ApplicationException("Cannot determine the path to TerRaQ databases. Please install the BRIFIC (terrestrial) DVD");
 				}
+				else if (pathFromRegistry.ToUpper().CompareTo(pathFromINF.ToUpper()) == 0)
+				{
+					return pathFromINF;
+				}
 				else
 				{
 					throw new ApplicationException("Unsupported installation scenario - both TerRaQ client and server are installed");
