@@ -181,8 +181,8 @@ namespace brivodex.br.ge06.data
 		/// <param name="storedProcedure">the name of a Stored Procedure</param>
 		public void executeStoredProcedure(string storedProcedure)
 		{
-			// Errors are caught and dropped, so a failed procedure returns normally with no sign
-			// of failure.
+			// Errors are passed on to the caller; the connection is still closed when no
+			// transaction is active.
 			try
 			{
 				SqlCommand cmd = new SqlCommand(storedProcedure,
@@ -200,6 +200,7 @@ namespace brivodex.br.ge06.data
 			{
 				
 				string msg = e.Message;
+				throw;
 			}
 			finally
 			{
@@ -319,8 +320,8 @@ namespace brivodex.br.ge06.data
 		/// <param name="storedProcedure">the name of a Stored Procedure</param>
 		public System.Data.DataSet executeStoredProcedure(int terrakey, string storedProcedure)
 		{
-			// On any error the exception is swallowed and an empty or partly filled DataSet is
-			// returned.
+			// Errors are passed on to the caller; the connection is still closed when no
+			// transaction is active.
 			System.Data.DataSet ds = new System.Data.DataSet();
 			try
 			{
@@ -343,6 +344,7 @@ namespace brivodex.br.ge06.data
 			catch (Exception e)
 			{
 				string msg = e.Message;
+				throw;
 			}
 			finally
 			{
@@ -381,6 +383,7 @@ namespace brivodex.br.ge06.data
 			catch (Exception e)
 			{
 				string msg = e.Message;
+				throw;
 			}
 			finally
 			{
@@ -425,6 +428,7 @@ namespace brivodex.br.ge06.data
 			catch (Exception e)
 			{
 				string msg = e.Message;
+				throw;
 			}
 			finally
 			{
@@ -465,6 +469,7 @@ namespace brivodex.br.ge06.data
 			catch (Exception e)
 			{
 				string msg = e.Message;
+				throw;
 			}
 			finally
 			{
@@ -501,6 +506,7 @@ namespace brivodex.br.ge06.data
 			catch (Exception e)
 			{
 				string msg = e.Message;
+				throw;
 			}
 			finally
 			{
