@@ -21,9 +21,8 @@ namespace GE06UtilLib
         }
 
         /// <summary>
-        /// The switch is on the argument's type. Only the POINT case checks that this instance has
-        /// the same type; the other cases read this instance's matching field directly, which
-        /// throws if that field is null.
+        /// The switch is on the argument's type. Each case checks that this instance has the same
+        /// type before reading this instance's matching field.
         /// </summary>
         public bool isIdentical(GeoSite geoSite)
         {
@@ -48,7 +47,7 @@ namespace GE06UtilLib
                     List<GeoPoint> multiPointX = geoSite.m_multiPoint;
                     // Points are compared in order, so the same points in a different order count
                     // as different.
-                    if (multiPointX.Count != this.m_multiPoint.Count)
+                    if (this.m_geoType != GeoType.MULTIPOINT || multiPointX.Count != this.m_multiPoint.Count)
                     {
                         result = false;
                     }
@@ -71,7 +70,7 @@ namespace GE06UtilLib
                 case GeoType.CIRCLE:
                     #region condition 3
                     Circle circleX = geoSite.m_circle;
-                    if (!circleX.isIdentical(this.m_circle))
+                    if (this.m_geoType != GeoType.CIRCLE || !circleX.isIdentical(this.m_circle))
                     {
                         result = false;
                     }
@@ -82,7 +81,7 @@ namespace GE06UtilLib
                     // Zones are compared after trimming, so surrounding spaces are ignored and the
                     // comparison is case sensitive.
                     string zoneX = geoSite.m_zone.Trim();
-                    string zone = this.m_zone.Trim();
+                    string zone = this.m_geoType == GeoType.ZONE ? this.m_zone.Trim() : null;
                     if (zoneX != zone)
                     {
                         result = false;
