@@ -5,27 +5,38 @@ namespace GE06UtilLib
 {
     public static class RandomName
     {
+        private static readonly Random sharedRandom = new Random();
+
+        private static double NextSharedDouble()
+        {
+            lock (sharedRandom)
+            {
+                return sharedRandom.NextDouble();
+            }
+        }
+
         /// <summary>
-        /// Each call seeds a new Random from the clock, so calls made close together can return the
-        /// same value. max is exclusive, so 1000..9999 yields at most 9998.
+        /// Each call draws from one shared Random, so calls made close together do not repeat a
+        /// seed. max is exclusive, so 1000..9999 yields at most 9998.
         /// </summary>
         public static int RandomNumber(int min, int max)
         {
-            Random random = new Random();
-            return random.Next(min, max);
+            lock (sharedRandom)
+            {
+                return sharedRandom.Next(min, max);
+            }
         }
 
         // builds a string of random upper case letters A-Z
         public static string RandomString(int size, bool lowerCase)
         {
             StringBuilder builder = new StringBuilder();
-            Random random = new Random();
             char ch;
             for (int i = 0; i < size; i++)
             {
                 // Maps NextDouble's [0,1) onto character codes 65..90, which are 'A' to 'Z'. The
                 // lowerCase flag is applied only after the whole string is built.
-                ch = Convert.ToChar(Convert.ToInt32(Math.Floor(26 * random.NextDouble() + 65)));
+                ch = Convert.ToChar(Convert.ToInt32(Math.Floor(26 * NextSharedDouble() + 65)));
                 builder.Append(ch);
             }
             if (lowerCase)
@@ -37,7 +48,7 @@ namespace GE06UtilLib
 
         /// <summary>
         /// Four lower case letters, a four digit number and two upper case letters, for example
-        /// "abcd1234XY". Because each part reseeds, the parts can share a seed.
+        /// "abcd1234XY". All parts draw from one shared Random.
         /// </summary>
         public static string GetFileName()
         {
