@@ -842,7 +842,7 @@ public class Idwm {
         int IVAL = 1;
         float[] ARRAY = new float[4];
         ARRAY[0] = (float)rLon;
-        ARRAY[2] = (float)rLat;
+        ARRAY[1] = (float)rLat;
         int IRANGE = radius;
 
         GEOMAP(ref IVAL, ARRAY, ref IRANGE);
