@@ -154,8 +154,7 @@ namespace PlanningExerciseLib
 					newLineOS.Append(this.formatDateObject(tmpRow["d_inuse"], 20) );
 
 					// The line ends with a 6-character pair of system types. If a terrakey has
-					// more than two system types, nothing is written here, so every field after
-					// this point shifts left on that line.
+					// more than two system types, only the first two are written here.
 					ArrayList systemsList = (ArrayList)ht_sys[terrakey];
 					int systemsInArray = systemsList.Count;
 					String sys = "";
@@ -164,11 +163,13 @@ namespace PlanningExerciseLib
 						newLineOS.Append(this.formatStringObject(sys, 3) );
 						// Pads the unused second system slot so that pwr_ant keeps its column.
 						newLineOS.Append("   ");						
-					} else if(systemsInArray == 2){
+					} else if(systemsInArray >= 2){
 						sys = (String)systemsList[0];
                         newLineOS.Append(this.formatStringObject(sys, 3));
 						sys = (String)systemsList[1];
                         newLineOS.Append(this.formatStringObject(sys, 3));
+					} else {
+						newLineOS.Append("      ");
 					}
 					newLineOS.Append(this.formatDoubleObject(tmpRow["pwr_ant"], 20, 2) );
 					outFileOS.Write(newLineOS);
@@ -304,6 +305,7 @@ namespace PlanningExerciseLib
 			ArrayList backAl = new ArrayList();
 			int listSize = al.Count;
 			for(int i=0; i<listSize; i++){
+				if(al[i] == null) continue;
 				String wrrRespTo = ((ServiceTypeMap)al[i]).with_respect_to;
 				if(wrrRespTo == "T"){
 					backAl.Insert(0,((ServiceTypeMap)al[i]).system_type_for_calc);
