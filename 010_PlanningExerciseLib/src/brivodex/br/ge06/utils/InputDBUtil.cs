@@ -170,22 +170,28 @@ namespace brivodex.br.ge06.utils
             int lastContourKey = -1;
             // --------- GENERATE MIN MAX --------- 
             //Create first row
-            DataRow contourRow = contourTable.Rows[0];
+            DataRow contourRow = rowCount > 0 ? contourTable.Rows[0] : null;
             // The first row seeds both the last keys and the min/max values. Because of this, the
             // loop's first pass (i = 0) falls into the "same group" branch and does not emit an
             // empty group.
-            int lastContourkey = (int)contourRow["contourkey"];
+            int lastContourkey = -1;
+            double longDec = 0, latDec = 0;
+            terrakey = lastTerrakey;
+            if (rowCount > 0)
+            {
+            lastContourkey = (int)contourRow["contourkey"];
             dummy = UtilsGIS.GetDegreesDecimal((int)contourRow["long_deg"],
                 ((   string   )contourRow["long_ew"]).Trim(),
                 contourRow["long_min"],
                 contourRow["long_sec"] );
-            double longDec = UtilsGIS.GetRadians(dummy);
+            longDec = UtilsGIS.GetRadians(dummy);
             dummy = UtilsGIS.GetDegreesDecimal((int)contourRow["lat_deg"],
             ((string)contourRow["lat_ns"]).Trim(),
             contourRow["lat_min"],
             contourRow["lat_sec"]);
-            double latDec = UtilsGIS.GetRadians(dummy);
+            latDec = UtilsGIS.GetRadians(dummy);
             terrakey = (int)contourRow["terrakey"];
+            }
             lastTerrakey = terrakey;
             double newLongMin = longDec;
             double newLongMax = longDec;
@@ -259,10 +265,11 @@ namespace brivodex.br.ge06.utils
             }
 
             //Add a the last row
+            if (rowCount > 0)
+            {
             contourRow = shapeTable.NewRow();
             // The final group is flushed here because the loop only writes a group when the next
-            // key differs. If the query returns no rows, Rows[0] above throws before this point,
-            // so at least one contour point is required.
+            // key differs. If the query returns no rows, there is no group and nothing is flushed.
             contourRow["terrakey"] = terrakey;
             contourRow["contourkey"] = contourkey;
             contourRow["long_min_rdn"] = newLongMin;
@@ -270,6 +277,7 @@ namespace brivodex.br.ge06.utils
             contourRow["lat_min_rdn"] = newLatMin;
             contourRow["lat_max_rdn"] = newLatMax;
             shapeTable.Rows.Add(contourRow);
+            }
             //Finished step 1
 
 
