@@ -1815,6 +1815,7 @@ namespace brivodex.br.ge06 {
         bool useVerticalSeparator, out int onlyIn1, out int changed, out int same, out int onlyIn2) {
             string[] files1 = Directory.GetFiles(dir, filter1);
             string[] files2 = Directory.GetFiles(dir, filter2);
+	    commonRoot = EscapeTableNameForFileSystem(commonRoot);
 	    string[] oldFiles = Directory.GetFiles(dir, commonRoot + ".diff*");
 	    onlyIn1 = 0;
 	    changed = 0;
@@ -2959,7 +2960,7 @@ namespace brivodex.br.ge06 {
         string dir, string table, string orig_table, List<string> colsPK, List<string> colsOther,
 	Txt2dbSpec2 spec1, Txt2dbSpec2 spec2,
     bool useVerticalSeparator, bool forceNullStringToSpace, bool isTimeIgnored) {
-        string[] files = Directory.GetFiles(dir, table + ".diffModify");
+        string[] files = Directory.GetFiles(dir, EscapeTableNameForFileSystem(table) + ".diffModify");
 	Dictionary<string, Txt2dbColumn2> colSpecDict1 = new Dictionary<string, Txt2dbColumn2>();
 	foreach (Txt2dbColumn2 colSpec in spec1.Cols) {
 	    colSpecDict1.Add(colSpec.FieldName, colSpec);
@@ -3007,7 +3008,7 @@ namespace brivodex.br.ge06 {
         string dir, string table, string orig_table, List<string> colsPK, List<string> colsOther,
         Txt2dbSpec2 spec, bool useVerticalSeparator, bool forceNullStringToSpace, bool isTimeIgnored) {
 
-        string[] files = Directory.GetFiles(dir, table + ".diffAdd");
+        string[] files = Directory.GetFiles(dir, EscapeTableNameForFileSystem(table) + ".diffAdd");
 	Dictionary<string, Txt2dbColumn2> colSpecDict = new Dictionary<string, Txt2dbColumn2>();
 	foreach (Txt2dbColumn2 colSpec in spec.Cols) {
 	    colSpecDict.Add(colSpec.FieldName, colSpec);
@@ -4108,7 +4109,7 @@ namespace brivodex.br.ge06 {
 		return false;
 	    }
 	    if (col1.DataType == Txt2db2.DataTypes.Memo || col1.DataType == Txt2db2.DataTypes.Text) {
-		if (col2.DataType == Txt2db2.DataTypes.Memo) return true;
+		if (col2.DataType == Txt2db2.DataTypes.Memo) continue;
 	    }
 	    return false;
 	}
