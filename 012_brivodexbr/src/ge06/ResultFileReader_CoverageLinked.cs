@@ -23,7 +23,9 @@ namespace brivodex.br.ge06
 			lookup = _lookup;
 			// These assignments replace static fields, so they also change the queries for every
 			// other ResultFileReader_Coverage subclass in the process.
-			SHP_OBJ_CREATE_QUERY_2 = " (idx int, area double, tx_pts_obj image, rx_shps_obj image, long_min_rdn double, long_max_rdn double, lat_min_rdn double, lat_max_rdn double) ";
+			SHP_OBJ_CREATE_QUERY_2 = _isMSDE
+				? " (idx int NOT NULL, area float, tx_pts_obj image, rx_shps_obj image, long_min_rdn float, long_max_rdn float, lat_min_rdn float, lat_max_rdn float) "
+				: " (idx int, area double, tx_pts_obj image, rx_shps_obj image, long_min_rdn double, long_max_rdn double, lat_min_rdn double, lat_max_rdn double) ";
 			SHP_OBJ_SELECT_QUERY_1 = "SELECT idx, area, tx_pts_obj, rx_shps_obj, long_min_rdn, long_max_rdn, lat_min_rdn, lat_max_rdn FROM  ";
 			LAYER = new string[]{ "rrc_result_cov_linked_v", "rrc_result_cov_linked_u"};
 			PK = "idx";
@@ -47,12 +49,15 @@ namespace brivodex.br.ge06
 			foreach(LinkedServiceArea areaData in areas) {
 				DataRow row = dt.NewRow();
 				row["idx"] = areaData.linked_idx;
+				// A group without a receiver member has no receiving area, so no area and no extent.
+				if(areaData.rx_shps != null) {
                 row["area"] = UtilitiesGIS.CalculateAreaSize(areaData.rx_shps, ll);
 				LocationExtent extent = UtilitiesGIS.GetLocationExtent(areaData.rx_shps);
 				row["long_min_rdn"] = extent.longMin_rdn;
 				row["long_max_rdn"] = extent.longMax_rdn;
 				row["lat_min_rdn"] = extent.latMin_rdn;
 				row["lat_max_rdn"] = extent.latMax_rdn;
+				}
 				switch(areaData.linked_type) {
 					case RadiolinkAssignments.TERRESTRIAL_TRANSMITTER_RECEIVER_CG: //terrestrial_transmitter_receiver
 					case RadiolinkAssignments.TERRESTRIAL_TRANSMITTER_RECEIVER_BC: //terrestrial_transmitter_receiver
@@ -198,10 +203,14 @@ namespace brivodex.br.ge06
 						linkedArea.tx_pts = UtilitiesGIS.Pack(tx_pts);
 						break;
 					case RadiolinkAssignments.TERRESTRIAL_TRANSMITTER_RECEIVER_CG: //terrestrial_transmitter_receiver_compatibility_group
-						// The array has room for every member except one, which assumes exactly
-						// one receiver member. With more receivers, the trailing slots stay null.
-						// With no receiver, i runs past the end and the code throws.
-						tx_pts = new DoublesAndBytes[areasArrayByLinkedIdx[linkedIdx].Count - 1];
+						// The array has room for exactly the transmitter members.
+						int txCount = 0;
+						foreach(DigitalGeo geo in areasArrayByLinkedIdx[linkedIdx]) {
+							if(geo.notice_type == 3 || geo.notice_type == 1) {
+								txCount++;
+							}
+						}
+						tx_pts = new DoublesAndBytes[txCount];
 						i = 0;
 						foreach(DigitalGeo geo in areasArrayByLinkedIdx[linkedIdx]) {
 							if(geo.notice_type == 3 || geo.notice_type == 1) {
