@@ -497,7 +497,7 @@ namespace brivodex.br.ge06
 
                 // The SortedList holds at most one pending line per chunk, keyed by the line text,
                 // with the chunk index as the value. The smallest key is written next.
-                SortedList<String, int> slist = new SortedList<String, int>();
+                SortedList<String, int> slist = new SortedList<String, int>(new DuplicateKeyComparer());
                 bool[] needsReload = new bool[chunks];
                 for (idx = 0; idx < chunks; ++idx)
                 {
@@ -508,8 +508,8 @@ namespace brivodex.br.ge06
                 {
                     if (srs[idx].Peek() > -1)
                     {
-                        // SortedList.Add throws on a duplicate key, so the same line text pending
-                        // from two chunks at once raises an ArgumentException.
+                        // The comparer never reports two keys as equal, so the same line text
+                        // pending from two chunks at once is held as two separate entries.
                         slist.Add(srs[idx].ReadLine(), idx);
                     }
                     else
@@ -562,6 +562,15 @@ namespace brivodex.br.ge06
                     // The temp chunk files are removed even when the merge fails.
                     File.Delete(fileNames[i]);
                 }
+            }
+        }
+
+        private class DuplicateKeyComparer : IComparer<String>
+        {
+            public int Compare(String x, String y)
+            {
+                int result = Comparer<String>.Default.Compare(x, y);
+                return result == 0 ? 1 : result;
             }
         }
 
@@ -618,12 +627,12 @@ namespace brivodex.br.ge06
                 // beyond the int range overflow.
                 int iDbl = (int)System.Math.Round(dbl * DECIMALS_XPLIER[decimals], 0, MidpointRounding.AwayFromZero);
                 String fraction = "" + (Math.Abs(iDbl) % DECIMALS_DIVISOR[decimals]);
-                part = "" + (iDbl / DECIMALS_DIVISOR[decimals]) + ".";
+                part = "" + (iDbl / DECIMALS_DIVISOR[decimals]) + (decimals > 0 ? "." : "");
                 for (int j = 0; j < decimals - fraction.Length; ++j)
                 {
                     part += "0";
                 }
-                part += fraction;
+                if (decimals > 0) part += fraction;
                 // Values between -1 and 0 give an integer part of 0 with no sign. For example,
                 // -0.5 with 1 decimal gives "0.5", so the minus sign is added back here.
                 if (wasNeg && !part.StartsWith("-"))
