@@ -75,9 +75,9 @@ namespace brivodex.br.ge06
                     reachedEnd = true;
                 }
 
-                // VHF lines shorter than 12 characters are skipped, because the count field at
-                // columns 8 to 11 would be missing. UHF lines are not checked.
-                if (isUHF || line.Length >= 12)
+                // Lines shorter than 12 characters are skipped, because the count field at
+                // columns 8 to 11 would be missing.
+                if (line.Length >= 12)
                 {
                     // Only lines with a digit in the last column of the index field are rewritten.
                     if (!line.Substring(6, 1).Equals(" "))
