@@ -624,7 +624,7 @@ namespace brivodex.br.ge06
 								
 								if (!getRemarks)
 								{
-									if (remarkRxOverlap == false && !isIndirectIncompat && !isAdmDecla)
+									if (lqs != null && remarkRxOverlap == false && !isIndirectIncompat && !isAdmDecla)
 									{						
 										if (lqs[dr1.linkedIdx].incompatsDigitalAdmsHard == null)
 					       				{
@@ -659,7 +659,7 @@ namespace brivodex.br.ge06
 								
 								if (!getRemarks)
 								{
-									if (remarkRxOverlap == false && !isIndirectIncompat && !isAdmDecla)
+									if (lqs != null && remarkRxOverlap == false && !isIndirectIncompat && !isAdmDecla)
 									{						
 										if (lqs[dr1.linkedIdx].incompatsOSAdmsHard == null)
 					       				{
@@ -857,7 +857,7 @@ namespace brivodex.br.ge06
 		
 		/// <summary>
 		/// Maps each 8-digit ref id to its admin and ranging index; returns null when no file
-		/// matches. Lines shorter than 36 characters are ignored.
+		/// matches. Lines shorter than 39 characters are ignored.
 		/// </summary>
 		public static Hashtable GetSynthAdditions(	string dir
 												, string filter
@@ -882,7 +882,7 @@ namespace brivodex.br.ge06
 					while (sr.Peek() > -1)
 					{
 						string line = sr.ReadLine();
-						if (line.Length >= 36)
+						if (line.Length >= 39)
 						{
 							string admRefId = line.Substring(0,8);
 							string r = line.Substring(11, 3).Trim();
