@@ -77,6 +77,8 @@ namespace brivodex.br.ge06
 				sw.Write('.');
 				if (d.Day < 10) sw.Write('0');
 				sw.Write(d.Day);
+				if (width > 10)
+					sw.Write(Txt2db2.SPACES(width - 10));
 			}
 			else {  // dd.mm.yyyy or dd.mm.yyyy hh:mm:ss
 				// Workaround: previously we wrote in the format MM/DD/YYYY because this format works 
