@@ -551,6 +551,7 @@ namespace brivodex.br.ge06.forms
 			this.btnBrowseTatukTemplateDB.Name = "btnBrowseTatukTemplateDB";
 			this.btnBrowseTatukTemplateDB.Size = new System.Drawing.Size(24, 24);
 			this.btnBrowseTatukTemplateDB.TabIndex = 55;
+			this.btnBrowseTatukTemplateDB.Click += new System.EventHandler(this.btnBrowseTatukTemplateDB_Click);
 			// 
 			// GISAnalog
 			// 
@@ -731,6 +732,15 @@ namespace brivodex.br.ge06.forms
 			{
 				// return the pathname
 				this.lblResultDataBase.Text = ofdResultDataBase.FileName;
+			}
+		}
+
+		private void btnBrowseTatukTemplateDB_Click(object sender, System.EventArgs e)
+		{
+			if (ofdTatukTemplateDataBase.ShowDialog() == DialogResult.OK)
+			{
+				// return the pathname
+				this.lblTatukTemplateDB.Text = ofdTatukTemplateDataBase.FileName;
 			}
 		}
 
