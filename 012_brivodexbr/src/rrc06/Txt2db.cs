@@ -36,10 +36,11 @@ namespace brivodex.br.rrc06
 		public enum IndexTypes { None=0, DuplicatesOK=1, NoDuplicates=2 };
 
 		/// <summary>
-		/// Process-wide flag. Once set, the import-spec system tables are not created again for any
-		/// later database in the same process.
+		/// Process-wide flag, set once the import-spec system tables have been created in a
+		/// database. The databases that already have them are tracked by path.
 		/// </summary>
 		public static bool hasSystemTables = false;
+		private static Hashtable systemTablesDbs = new Hashtable();
 
 		public Txt2db()
 		{
@@ -141,12 +142,12 @@ namespace brivodex.br.rrc06
 			};
 
 		/// <summary>
-		/// Used for the MIG tables themselves. Both mig_idx and size are declared unique.
+		/// Used for the MIG tables themselves. mig_idx is declared unique; size may repeat.
 		/// </summary>
 		private static Txt2dbColumn[] MIG =
 			{
 				new Txt2dbColumn(DataTypes.Integer4, "mig_idx", IndexTypes.NoDuplicates, 1, 7),
-				new Txt2dbColumn(DataTypes.Integer4, "size", IndexTypes.NoDuplicates, 8, 7),
+				new Txt2dbColumn(DataTypes.Integer4, "size", IndexTypes.DuplicatesOK, 8, 7),
 				new Txt2dbColumn(DataTypes.Double, "rsd", IndexTypes.None, 15, 10),
 				new Txt2dbColumn(DataTypes.Double, "spect_av", IndexTypes.None, 25, 11),
 				new Txt2dbColumn(DataTypes.Double, "spect_wa", IndexTypes.None, 36, 8)
@@ -1225,15 +1226,16 @@ namespace brivodex.br.rrc06
 			if(useAccess)
 			{
 				// These are the system tables in which the database application keeps saved import
-				// specifications. They are created once per process, as tracked by the static
-				// flag, not once per database.
-				if(hasSystemTables == false)
+				// specifications. They are created once per database, as tracked by the
+				// database path.
+				if(hasSystemTables == false || !systemTablesDbs.ContainsKey(db))
 				{
 					string sqlMSysIMEXColumns = "CREATE TABLE MSysIMEXColumns (Attributes int, DataType smallint, FieldName text(64), IndexType byte, SkipColumn bit, SpecID int, Start smallint, Width smallint, CONSTRAINT PrimaryKey PRIMARY KEY (SpecID, FieldName))";
 					DBUtil.createTable(sqlMSysIMEXColumns, connStr, false);
 					string sqlMSysIMEXSpecs = "CREATE TABLE MSysIMEXSpecs (DateDelim text(2), DateFourDigitYear bit, DateLeadingZeros bit, DateOrder smallint, DecimalPoint text(2), FieldSeparator text(2), FileType smallint, SpecID counter, SpecName text(64), SpecType byte, StartRow int, TextDelim text(2), TimeDelim text(2), CONSTRAINT PrimaryKey PRIMARY KEY (SpecName) )";
 					DBUtil.createTable(sqlMSysIMEXSpecs, connStr, false);
 					hasSystemTables = true;
+					systemTablesDbs[db] = true;
 				}
 
 				string [] specs = new string[tables.Length];
@@ -1322,7 +1324,7 @@ namespace brivodex.br.rrc06
 			string connStr = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db;
 			OleDbConnection conn = new OleDbConnection(connStr);
 
-			// Advances once per table that is actually loaded, and selects the matching entry in
+			// Advances once per entry in tables, and selects the matching entry in
 			// files.
 			int index = 0;
 			try
@@ -1358,7 +1360,7 @@ namespace brivodex.br.rrc06
 							// BeginLoadData suspends notifications and index upkeep while many
 							// rows are added. EndLoadData restores them.
 							ds.Tables[0].BeginLoadData();
-							AppendToDataTableFromFile(files[index++], ds.Tables[0], spec.Cols);
+							AppendToDataTableFromFile(files[index], ds.Tables[0], spec.Cols);
 							ds.Tables[0].EndLoadData();
 				
 							// The command builder attaches itself to the adapter and derives the
@@ -1370,6 +1372,7 @@ namespace brivodex.br.rrc06
 						}
 						conn.Close();
 					}
+					index++;
 				}
 			}
 			catch(Exception ex)
@@ -1460,11 +1463,11 @@ namespace brivodex.br.rrc06
 						switch(cols[j].DataType)
 						{
 							// Numeric fields that are blank after trimming are left unset, not
-							// stored as zero. Parsing follows the current culture's number format.
+							// stored as zero. Parsing uses the invariant number format.
 							case DataTypes.Double: 
 								if (str.Length > 0)
 								{							
-									double value = Convert.ToDouble(str);
+									double value = Convert.ToDouble(str, System.Globalization.CultureInfo.InvariantCulture);
 									row[cols[j].FieldName] = value;
 								}
 								break;
@@ -1505,10 +1508,10 @@ namespace brivodex.br.rrc06
 			}
 			catch(Exception e)
 			{
-				// A parse or read error ends the loop. Rows already added stay in the table and
-				// are still written by the caller.
+				// A parse or read error ends the loop and is passed on to the caller.
 				string sss = e.ToString();
                 int length = sss.Length;
+				throw;
 			}
 		}
 	}
