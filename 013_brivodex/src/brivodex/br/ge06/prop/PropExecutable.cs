@@ -114,9 +114,12 @@ namespace brivodex.br.ge06.prop
         {
 
             // The false argument truncates any existing file. Numbers are turned into text with
-            // the current culture, so the decimal separator in the file follows the thread
-            // culture.
+            // the invariant culture, so the decimal separator in the file is always a point.
             System.IO.TextWriter exeIn = new System.IO.StreamWriter(inputFileName, false);
+            System.Globalization.CultureInfo savedCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            try
+            {
             exeIn.WriteLine("trace = " + logging);
             exeIn.WriteLine("method = " + 5);
             exeIn.WriteLine("rplng = " + rplng_deg);
@@ -238,6 +241,11 @@ namespace brivodex.br.ge06.prop
             exeIn.WriteLine("freq = " + freq_);
             exeIn.WriteLine("rxanthgt = " + rxanthgt_);
             exeIn.WriteLine("rxtype = " + rxtype_);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = savedCulture;
+            }
 
 
 
@@ -259,6 +267,10 @@ namespace brivodex.br.ge06.prop
         {
 
             System.IO.TextWriter exeIn = new System.IO.StreamWriter(inputFileName, false);
+            System.Globalization.CultureInfo savedCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            try
+            {
             exeIn.WriteLine("trace = " + logging);
             exeIn.WriteLine("method = " + 7);
             exeIn.WriteLine("rplng = " + rplng_deg);
@@ -387,6 +399,11 @@ namespace brivodex.br.ge06.prop
             exeIn.WriteLine("iaereo = " + iaereo_);
             exeIn.WriteLine("iscoord = " + iscoord_);
             exeIn.WriteLine("nrpt = " + nprt_);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = savedCulture;
+            }
 
 
 
@@ -655,6 +672,10 @@ namespace brivodex.br.ge06.prop
 
 
             System.IO.TextWriter exeIn = new System.IO.StreamWriter(inputFileName, false);
+            System.Globalization.CultureInfo savedCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            try
+            {
             exeIn.WriteLine("trace = " + logging);
             exeIn.WriteLine("method = " + 8);
             exeIn.WriteLine("rplng = " + rplng_deg);
@@ -693,6 +714,11 @@ namespace brivodex.br.ge06.prop
             exeIn.WriteLine("rxtype = " + rxtype);
             exeIn.WriteLine("idig_ana  = " + idig_ana);
             exeIn.WriteLine("percLoc  = " + perlLoc);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = savedCulture;
+            }
 
             exeIn.Close();
 
@@ -741,6 +767,10 @@ namespace brivodex.br.ge06.prop
 
 
             System.IO.TextWriter exeIn = new System.IO.StreamWriter(inputFileName, false);
+            System.Globalization.CultureInfo savedCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            try
+            {
             exeIn.WriteLine("trace = " + logging);
             exeIn.WriteLine("method = " + 4);
             exeIn.WriteLine("rplng = " + rplng_deg);
@@ -793,6 +823,11 @@ namespace brivodex.br.ge06.prop
             exeIn.WriteLine("freq = " + freq);
             exeIn.WriteLine("rxanthgt = " + rxanthgt);
             exeIn.WriteLine("rxtype = " + rxtype);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = savedCulture;
+            }
 
 
 
@@ -835,6 +870,10 @@ namespace brivodex.br.ge06.prop
 
 
             System.IO.TextWriter exeIn = new System.IO.StreamWriter(inputFileName, false);
+            System.Globalization.CultureInfo savedCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            try
+            {
             exeIn.WriteLine("trace = " + logging);
             exeIn.WriteLine("method = " + 6);
             exeIn.WriteLine("rplng = " + rplng_deg);
@@ -887,6 +926,11 @@ namespace brivodex.br.ge06.prop
             exeIn.WriteLine("freq = " + freq);
             exeIn.WriteLine("rxanthgt = " + rxanthgt);
             exeIn.WriteLine("rxtype = " + rxtype);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = savedCulture;
+            }
 
 
 
@@ -923,6 +967,10 @@ namespace brivodex.br.ge06.prop
         {
 
         System.IO.TextWriter exeIn = new System.IO.StreamWriter(inputFileName, false);
+        System.Globalization.CultureInfo savedCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+        try
+        {
         exeIn.WriteLine("trace = " + logging);
         exeIn.WriteLine("method = " + 2);
         // Method 2 writes the transmitter position as txlng/txlat, where the other methods write
@@ -960,6 +1008,11 @@ namespace brivodex.br.ge06.prop
         exeIn.WriteLine("idig_ana = " + idig_ana);
         exeIn.WriteLine("tcaAng = " + tcaAng);
         exeIn.WriteLine("percLoc = " + percLoc);
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = savedCulture;
+        }
 
 
 
