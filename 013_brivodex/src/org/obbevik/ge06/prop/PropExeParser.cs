@@ -140,6 +140,8 @@ namespace brivodex.br.ge06.prop
             int indexLat = 0;
             bool calcOk = false;
             int runningNumberForAssigConform = 0; // measure1-azimuth1 measure1-azimuth2 measure1-azimuth3 measure2-azimuth1 ... measure2-azimuth3
+            try
+            {
             while ((s = sr.ReadLine()) != null)   //parse line by line
             {
                 // Any line containing "version" is skipped entirely, even if it also holds a
@@ -236,6 +238,11 @@ namespace brivodex.br.ge06.prop
 
                 }
             }//while
+            }
+            finally
+            {
+                sr.Close();
+            }
 
         //Common checkings for all methods
             
