@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using brivodex.br.ge06.utils;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace brivodex.br.ge06.sql
@@ -222,17 +223,21 @@ namespace brivodex.br.ge06.sql
                 sb.Append(" Not In (");
                 foreach (int iS in idxs)
                 {
+                    // At most 501 ids go in one list; further ids start another Not In list.
+                    if (loopCounter == 501)
+                    {
+                        sb.Append(") and ");
+                        sb.Append(field);
+                        sb.Append(" Not In (");
+                        fl = true;
+                        loopCounter = 0;
+                    }
                     if (!fl)
                     {
                         sb.Append(",");
                     }
                     sb.Append(iS);
                     fl = false;
-                    // At most 501 ids are written, so any further ids are not excluded.
-                    if (loopCounter == 500)
-                    {
-                        break;
-                    }
                     loopCounter++;
                 }
                 sb.Append(")) ");
@@ -269,8 +274,12 @@ namespace brivodex.br.ge06.sql
         {
             StringBuilder sb = new StringBuilder();
             bool fl = true;
+            // An empty channel list matches no record.
+            if (currCh.Count == 0)
+            {
+                return " (1 = 0) ";
+            }
             sb.Append(" (");
-            // An empty channel list with no multi field gives " () ", which is not valid SQL.
             foreach (int iS in currCh)
             {
                 if (fl)
@@ -499,13 +508,12 @@ namespace brivodex.br.ge06.sql
             int len1 = 12;
             string freq1 = filter.Substring(pos1 + len1, pos2 - pos1 - len1);
 
-            // Double.Parse uses the current culture, so a comma decimal setting would misread
-            // "174.5".
-            double freqVal1 = Double.Parse(freq1.Trim());
+            // The SQL text always uses a dot as decimal separator, so it is parsed invariantly.
+            double freqVal1 = Double.Parse(freq1.Trim(), CultureInfo.InvariantCulture);
             int len2 = 17;
             string freq2 = filter.Substring(pos5 + len2, filter.IndexOf("))", pos5) - pos5 - len2);
 
-            double freqVal2 = Double.Parse(freq2.Trim());
+            double freqVal2 = Double.Parse(freq2.Trim(), CultureInfo.InvariantCulture);
 
             if (part1.Length == 0 && part2.Length == 0)
             {
