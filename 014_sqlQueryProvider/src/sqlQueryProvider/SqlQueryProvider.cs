@@ -105,7 +105,7 @@ namespace sqlQueryProvider
 
 			if (DoesWeHaveExtraFilter)
 			{
-				query_from = query_from.Replace("SELECT", "SELECT distinct");
+				query_from = "SELECT distinct" + query_from.Substring("SELECT".Length);
 			}
 
 			return query_from;
