@@ -500,7 +500,7 @@ namespace sqlQueryProvider
             if (this.DoesWeHaveExtraFilter) 
             { 
                 query += this.EXTRAFILTER;
-                query += this.EXTRAFILTER.Replace("t", "g");
+                query += this.EXTRAFILTER.Replace("t.", "g.");
             }
             query += " group by t.adm";
             return query;
