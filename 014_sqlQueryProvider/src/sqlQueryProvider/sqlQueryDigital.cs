@@ -34,9 +34,8 @@ namespace sqlQueryProvider
             // the same list.
             setPartialFilter(filters, sp);
 
-            // A null Prov is not equal to "", so it passes this test and adds a clause that
-            // matches an empty province; the ?? only keeps Replace from throwing.
-            if (sp.Prov != "")
+            // A null or empty Prov adds no clause; the ?? only keeps Replace from throwing.
+            if (!string.IsNullOrEmpty(sp.Prov))
             {
                 // Doubling single quotes keeps a province name such as O'Neil inside the SQL
                 // literal.
