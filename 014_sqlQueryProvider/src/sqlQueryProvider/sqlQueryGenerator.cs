@@ -353,7 +353,7 @@ namespace sqlQueryProvider
                     string MMdd = date2.ToString("M/d/yyyy",dtfi);
                     sb.Append("#");
                     sb.Append(MMdd);
-                    sb.Append("#");
+                    sb.Append(" 23:59:59#");
                 }
                 else {
                     sb.Append(" date('");
