@@ -466,7 +466,7 @@ namespace sqlQueryProvider
 
         public string GetQueryIsTB3OrAmend()
         {
-            return "SELECT DISTINCT t.terrakey, t.rmk_text FROM " + m_fmtv_rmks + " t WHERE t.rmk_text = 'PartB_RevQ_Amend' or t.rmk_text = 'PartB_RevQ_TB3' or t.rmk_text = 'PartB_RevQ_Objection' and t.terrakey in " +
+            return "SELECT DISTINCT t.terrakey, t.rmk_text FROM " + m_fmtv_rmks + " t WHERE (t.rmk_text = 'PartB_RevQ_Amend' or t.rmk_text = 'PartB_RevQ_TB3' or t.rmk_text = 'PartB_RevQ_Objection') and t.terrakey in " +
                             " ( select terrakey from " + m_fmtv_status +
                             " where status = 'REVIEW' and status_typ = 'COORDCHK')";
         }
