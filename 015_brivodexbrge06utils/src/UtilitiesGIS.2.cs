@@ -178,8 +178,11 @@ namespace brivodex.br.ge06.utils
 				return (TGIS_Extent) ctryExtents[adm.Trim()];
 			}
 			
-			// An unknown code reads null from the Hashtable, and the cast to the TGIS_Extent value
-			// type then throws rather than returning an empty extent.
+			// An unknown code is in neither table and yields an empty extent.
+			if (!admExtents.ContainsKey(adm.Trim()))
+			{
+				return TGIS_Utils.GisNoWorld();
+			}
 			return (TGIS_Extent) admExtents[adm.Trim()];
 		}
 

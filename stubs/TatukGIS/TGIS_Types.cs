@@ -96,6 +96,12 @@ namespace TatukGIS.NDK
 			return new TGIS_Extent(-WholeWorldLimit, -WholeWorldLimit, WholeWorldLimit, WholeWorldLimit);
 		}
 
+		/// <summary>The empty extent (minimum above maximum): it holds no shape, and GisMaxExtent with it keeps the other extent.</summary>
+		public static TGIS_Extent GisNoWorld()
+		{
+			return new TGIS_Extent(WholeWorldLimit, WholeWorldLimit, -WholeWorldLimit, -WholeWorldLimit);
+		}
+
 		/// <summary>The smallest extent holding both.</summary>
 		public static TGIS_Extent GisMaxExtent(TGIS_Extent e1, TGIS_Extent e2)
 		{
