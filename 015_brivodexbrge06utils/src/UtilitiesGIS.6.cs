@@ -133,7 +133,7 @@ namespace brivodex.br.ge06.utils
         public static void SetFieldsOS(TatukGIS.NDK.TGIS_Shape shp, OSData osFull) 
         {
             shp.SetField("Terrakey", osFull.px.terrakey);
-            shp.SetField("NoticeType", osFull.px.terrakey);
+            shp.SetField("NoticeType", osFull.px.notice_typ);
             // If the noNull form of the frequency is empty, 0 is stored, so the field is never
             // written from a missing value.
             shp.SetField("freq_min", osFull.px.freq_min_noNull.Length>0?osFull.px.freq_min:0);
@@ -263,12 +263,12 @@ namespace brivodex.br.ge06.utils
                     while (shp != null)
                     {
 
-                        // Only polygon shapes are taken. If several polygons match the index, Add
-                        // throws on the second one because the key is already in the dictionary.
+                        // Only polygon shapes are taken. If several polygons match the index, the
+                        // last one found is kept in the dictionary.
                         if (shp.ShapeType == TatukGIS.NDK.TGIS_ShapeType.Polygon)
                         {
                             ctryShapeUID = shp.Uid;
-                            m_ctryShpUID.Add(ctry, ctryShapeUID);
+                            m_ctryShpUID[ctry] = ctryShapeUID;
                         }
                         shp = sqlLayer.FindNext();
                     }
