@@ -168,11 +168,10 @@ namespace brivodex.br.ge06.utils {
                 if (0 >= (count--)) {
                     List<GeoPoint> new_contour = new List<GeoPoint>();
                     int idx = 0;
-                    // Rebuilds the remaining outline in V order up to the entry that maps to the
-                    // last contour index. If that index was already clipped, idx runs past V.
+                    // Rebuilds the remaining outline in V order from the nv entries still in V.
                     while (true) {
                         new_contour.Add(contour[V[idx]]);
-                        if (V[idx] == contour.Count - 1) {
+                        if (idx >= nv - 1) {
                             break;
                         }
                         idx++;
