@@ -529,7 +529,7 @@ namespace brivodex.br.ge06.utils {
 
                 double _dc = calculated > 180 ? 360 - calculated : calculated;
                 double _de = expected > 180 ? 360 - expected : expected;
-                return Math.Abs(_dc - _de);
+                return _dc + _de;
             } else {
                 return Math.Abs(calculated - expected);
             }
