@@ -957,8 +957,13 @@ namespace brivodex.br.ge06.data
 			{
 				da.SelectCommand.Transaction           = trans;
 				cb.GetInsertCommand().Transaction      = trans;
-				cb.GetUpdateCommand().Transaction      = trans;
-				cb.GetDeleteCommand().Transaction      = trans;
+				// update and delete exist only for keyed tables
+				try
+				{
+					cb.GetUpdateCommand().Transaction  = trans;
+					cb.GetDeleteCommand().Transaction  = trans;
+				}
+				catch(InvalidOperationException) { }
 			}
 
 			da.FillSchema(ds, SchemaType.Source);
