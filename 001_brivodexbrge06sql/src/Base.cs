@@ -456,7 +456,7 @@ namespace brivodex.br.ge06.sql
             // columns sit after other columns in a wider select. Reordering the select list
             // without changing these indexes misreads columns or fails the casts.
             row.terrakey = (int)rdr.GetValue(0 + offset);
-            // adm, fragment, assgn_id, ctry, notice_typ, site_name, tv_chan, freq_assgn and intent
+            // adm, fragment, assgn_id, ctry, notice_typ, site_name, freq_assgn and intent
             // are read without a null check. A database null in any of them fails the cast,
             // because DBNull is not a string or double.
             row.adm = ((string)rdr.GetValue(1 + offset)).Trim();
@@ -474,7 +474,11 @@ namespace brivodex.br.ge06.sql
             row.ctry = ((string)rdr.GetValue(5 + offset)).Trim();
             row.notice_typ = ((string)rdr.GetValue(6 + offset)).Trim();
             row.site_name = ((string)rdr.GetValue(7 + offset)).Trim();
-            row.tv_chan = ((string)rdr.GetValue(8 + offset)).Trim();
+            value = rdr.GetValue(8 + offset);
+            if (!IsNull(value))
+            {
+                row.tv_chan = ((string)value).Trim();
+            }
 
             value = rdr.GetValue(9 + offset);
             if (!IsNull(value))
