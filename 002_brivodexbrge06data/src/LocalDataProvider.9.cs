@@ -351,6 +351,8 @@ namespace brivodex.br.ge06.data
             DataSet dataSet = null;
 
             m_dataRetriever.StartTransaction();
+            try
+            {
             if(webSelPar.PendingType != FmTvPendingType.CO_ALL)
             {
                 dataSet = GetSummaryTablePlanPending(webSelPar);
@@ -368,7 +370,11 @@ namespace brivodex.br.ge06.data
                     dataSet.Tables.Add(dataTable);
                 }
             }
-            m_dataRetriever.CommitTransaction();
+            }
+            finally
+            {
+                m_dataRetriever.CommitTransaction();
+            }
 
             return dataSet;
         }
