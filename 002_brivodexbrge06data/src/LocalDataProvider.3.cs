@@ -175,7 +175,7 @@ namespace brivodex.br.ge06.data
             try
             {
                 circ = m_dataRetriever.GetScalar(query);
-                query = "select pub_no from pub where circ_no = '" + circ + "'";
+                query = "select pub_no from " + m_sqlQuery.m_pub + " where circ_no = '" + circ + "'";
                 circ = m_dataRetriever.GetScalar(query);
             }
             catch (NoScalarFoundException)
