@@ -1912,8 +1912,7 @@ namespace brivodex.br.ge06
             return te;
         }
         /// <summary>
-        /// Deletes only top-level files, so a directory that has subfolders fails to delete and is
-        /// skipped silently.
+        /// Deletes each marked directory with its files and subfolders.
         /// </summary>
         public static void DeleteEmptyTempDirs(string _prefix)
         {
@@ -1932,7 +1931,7 @@ namespace brivodex.br.ge06
                     {
                         System.IO.File.Delete(thefile);
                     }
-                    System.IO.Directory.Delete(thedir);
+                    System.IO.Directory.Delete(thedir, true);
                 }
                 catch { } // since this not mission-critical, we will not handle/log exception
             }
