@@ -395,15 +395,15 @@ namespace brivodex.br.ge06
 					 		string ub1Str = line.Substring(139, 6).Trim();
 					 		string lb2Str = line.Substring(145, 6).Trim();
 					 		
-					 		dbDeltaPSD = Double.Parse(lb1Str);
-					 		dbDeltaPSD_MA = Double.Parse(ub1Str);
+					 		dbDeltaPSD = Double.Parse(lb1Str, System.Globalization.CultureInfo.InvariantCulture);
+					 		dbDeltaPSD_MA = Double.Parse(ub1Str, System.Globalization.CultureInfo.InvariantCulture);
 					 		if (lb2Str.Equals("Inf"))
 					 		{
 					 			dbDelta = double.PositiveInfinity;
 					 		}
 					 		else
 					 		{
-					 			dbDelta = Double.Parse(lb2Str);
+					 			dbDelta = Double.Parse(lb2Str, System.Globalization.CultureInfo.InvariantCulture);
 					 		}
 
 					 		hasDecimalPart = true;
@@ -534,7 +534,7 @@ namespace brivodex.br.ge06
 					 		l.Add(terrakey2);
 					 		double df1 = (Double) freqLookup[terrakey2];
 					 		string freq = line.Substring(99, 7);
-					 		double dfFile = Double.Parse(freq);
+					 		double dfFile = Double.Parse(freq, System.Globalization.CultureInfo.InvariantCulture);
 					 		
 					 		// The file frequency must match the looked-up value within 0.005,
 					 		// otherwise the line is rejected.
@@ -543,7 +543,7 @@ namespace brivodex.br.ge06
 					 			throw new Exception("ResultFileRewriter_" + direction + (isUHF ? "_UHF" : "_VHF") + ": freqency discrepancy at assgn_id: " + reference2);
 					 		}
 					 		
-				 			l.Add(df1.ToString("f4")); 
+				 			l.Add(df1.ToString("f4", System.Globalization.CultureInfo.InvariantCulture)); 
 				 			string fngCode = line.Substring(152,9).Trim();
 				 			l.Add(fngCode);
 				 		}
@@ -573,9 +573,9 @@ namespace brivodex.br.ge06
 				 		}
 				 		if (hasDecimalPart == true)
 				 		{
-				 			l.Add(dbDeltaPSD.ToString("f1"));
-				 			l.Add(dbDeltaPSD_MA.ToString("f1"));
-				 			l.Add(dbDelta.ToString("f2"));
+				 			l.Add(dbDeltaPSD.ToString("f1", System.Globalization.CultureInfo.InvariantCulture));
+				 			l.Add(dbDeltaPSD_MA.ToString("f1", System.Globalization.CultureInfo.InvariantCulture));
+				 			l.Add(dbDelta.ToString("f2", System.Globalization.CultureInfo.InvariantCulture));
 				 		}
 				 		else
 				 		{
@@ -588,8 +588,8 @@ namespace brivodex.br.ge06
 				 			if (hasDecimalPart == true)
 				 			{
 				 				string freqOffset = line.Substring(152,6).Trim();
-				 				double dFreqOffset = Double.Parse(freqOffset);
-				 				l.Add(dFreqOffset.ToString("f2"));
+				 				double dFreqOffset = Double.Parse(freqOffset, System.Globalization.CultureInfo.InvariantCulture);
+				 				l.Add(dFreqOffset.ToString("f2", System.Globalization.CultureInfo.InvariantCulture));
 				 			}
 				 			else
 				 			{
