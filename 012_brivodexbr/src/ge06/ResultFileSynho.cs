@@ -539,7 +539,7 @@ for VHF:
             {
                 // Frequencies are formatted to 4 decimals before padding, so for example 474.0
                 // becomes "474.0000" in an 8-wide field.
-                object[] objs = new object[] { id, aq.geo, d.FreqMin.ToString("f4"), d.FreqMax.ToString("f4") };
+                object[] objs = new object[] { id, aq.geo, d.FreqMin.ToString("f4", System.Globalization.CultureInfo.InvariantCulture), d.FreqMax.ToString("f4", System.Globalization.CultureInfo.InvariantCulture) };
                 sw.WriteLine("{0,8}{1,-3}{2,8}{3,8}", objs);
             }
         }
