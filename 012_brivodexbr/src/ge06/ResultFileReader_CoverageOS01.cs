@@ -448,9 +448,9 @@ namespace brivodex.br.ge06
                         {
                             s = sr.ReadLine();
                             String latDec_rdns = s.Substring(9, 9).Trim();
-                            double latDec_rdn = double.Parse(latDec_rdns);
+                            double latDec_rdn = double.Parse(latDec_rdns, System.Globalization.CultureInfo.InvariantCulture);
                             String longDec_rdns = s.Substring(18, 9).Trim();
-                            double longDec_rdn = double.Parse(longDec_rdns);
+                            double longDec_rdn = double.Parse(longDec_rdns, System.Globalization.CultureInfo.InvariantCulture);
 
                             xs[xsi] = new DoublesAndBytes();
                             // The first parsed number, from columns 9-17, is stored in lon and the
@@ -537,9 +537,9 @@ namespace brivodex.br.ge06
                         {
                             s = sr.ReadLine();
                             string latDec_rdns = s.Substring(9, 9).Trim();
-                            double latDec_rdn = double.Parse(latDec_rdns);
+                            double latDec_rdn = double.Parse(latDec_rdns, System.Globalization.CultureInfo.InvariantCulture);
                             string longDec_rdns = s.Substring(18, 9).Trim();
-                            double longDec_rdn = double.Parse(longDec_rdns);
+                            double longDec_rdn = double.Parse(longDec_rdns, System.Globalization.CultureInfo.InvariantCulture);
 
                             xs[xsi] = new DoublesAndBytes();
                             // The first parsed number, from columns 9-17, is stored in lon and the
