@@ -93,10 +93,10 @@ namespace brivodex.br.ge06
                             // On each coordinate line, columns 9 to 17 hold the longitude and
                             // columns 18 to 26 hold the latitude.
                             part = line.Substring(9, 9).Trim();
-                            double shp_coords_lon = double.Parse(part);
+                            double shp_coords_lon = double.Parse(part, System.Globalization.CultureInfo.InvariantCulture);
                             area.shp_coords[i, 0] = shp_coords_lon;
                             part = line.Substring(18, 9).Trim();
-                            double shp_coords_lat = double.Parse(part);
+                            double shp_coords_lat = double.Parse(part, System.Globalization.CultureInfo.InvariantCulture);
                             area.shp_coords[i, 1] = shp_coords_lat;
                             i++;
                         }
