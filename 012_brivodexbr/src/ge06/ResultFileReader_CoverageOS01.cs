@@ -30,6 +30,9 @@ namespace brivodex.br.ge06
             ", notice_rx_shps_obj image" +
             ", long_min_rdn double, long_max_rdn double" +
             ", lat_min_rdn double, lat_max_rdn double) ";
+            // SQL Server has no double type, and its primary key needs a NOT NULL column.
+            if (_isMSDE)
+                SHP_OBJ_CREATE_QUERY_2 = SHP_OBJ_CREATE_QUERY_2.Replace("terrakey int,", "terrakey int NOT NULL,").Replace(" double", " float");
 
             SHP_OBJ_SELECT_QUERY_1 = "SELECT terrakey, os_type, common_tx_pts_obj, common_tx_shps_obj, calculated_tx_pts_obj" +
             ", calculated_tx_shps_obj" +
