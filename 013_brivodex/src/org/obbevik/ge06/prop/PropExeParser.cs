@@ -53,7 +53,7 @@ namespace brivodex.br.ge06.prop
         private void ParseFsLine(string[] parts, int index)
         {
             //store value
-            float val = (float)Convert.ToDouble(parts[1]);
+            float val = (float)Convert.ToDouble(parts[1], System.Globalization.CultureInfo.InvariantCulture);
             //store index
             string strIndex = parts[0].Split(new Char[] { '(' }, 2)[1].Trim().TrimEnd(new Char[] { ')' });
             
@@ -68,7 +68,7 @@ namespace brivodex.br.ge06.prop
         private void ParseFsLineForAssignmentConformity(string[] parts, int runningNumber)
         {
             //store value
-            float val = (float)Convert.ToDouble(parts[1]);
+            float val = (float)Convert.ToDouble(parts[1], System.Globalization.CultureInfo.InvariantCulture);
             //store index
             string strIndex = parts[0].Split(new Char[] { '(' }, 2)[1].Trim().TrimEnd(new Char[] { ')' });
             parts = strIndex.Split(new Char[] { ',' });
@@ -87,7 +87,7 @@ namespace brivodex.br.ge06.prop
         private void ParseDistanceLine(string[] parts, int index)
         {
             //store value
-            float val = (float)Convert.ToDouble(parts[1]);
+            float val = (float)Convert.ToDouble(parts[1], System.Globalization.CultureInfo.InvariantCulture);
             //store index
             string strIndex = parts[0].Replace(matching,"").Trim();
             
@@ -100,7 +100,7 @@ namespace brivodex.br.ge06.prop
         private void ParseLonLine(string[] parts, int index)
         {
             //store value
-            float val = (float)Convert.ToDouble(parts[1]);
+            float val = (float)Convert.ToDouble(parts[1], System.Globalization.CultureInfo.InvariantCulture);
             //store index
             string strIndex = parts[0].Replace("Longitude (decimal degrees) of contour point", "").Trim();
             
@@ -113,7 +113,7 @@ namespace brivodex.br.ge06.prop
         private void ParseLatLine(string[] parts, int index)
         {
             //store value
-            float val = (float)Convert.ToDouble(parts[1]);
+            float val = (float)Convert.ToDouble(parts[1], System.Globalization.CultureInfo.InvariantCulture);
             //store index
             string strIndex = parts[0].Replace("Latitude (decimal degrees) of contour point", "").Trim();
             
