@@ -847,8 +847,7 @@ namespace PlanningExerciseLib
 		/// <summary>
 		/// Formats with signDigit fixed decimals and at least one integer digit. For example,
 		/// signDigit 2 gives the pattern "#0.00", so 0.5 becomes "0.50" and -3.456 becomes "-3.46".
-		/// The current culture's decimal separator is used, so the file can contain a comma on some
-		/// locales.
+		/// The decimal separator is always a point, whatever the current culture.
 		/// </summary>
 		private String formatDoubleObject(Object field, int length, int signDigit)
 		{
@@ -858,7 +857,7 @@ namespace PlanningExerciseLib
 
 			// A null value gives an all-space field. Any value must be a boxed double, because a
 			// decimal or single from the database would fail this cast.
-			String tmpString = (brivodex.br.ge06.data.GenericDataUtils.IsNull(field))?"":((double)(field)).ToString(format);
+			String tmpString = (brivodex.br.ge06.data.GenericDataUtils.IsNull(field))?"":((double)(field)).ToString(format, System.Globalization.CultureInfo.InvariantCulture);
 			String fieldString = formatString( tmpString, length);
 			return fieldString;
 		}
