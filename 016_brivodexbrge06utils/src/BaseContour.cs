@@ -138,8 +138,6 @@ namespace brivodex.br.ge06.utils {
             for (int i = 0; i < n_point; i++) {
                 float lon = (float)m_Contour[i].longitude;
                 float lat = (float)m_Contour[i].latitude;
-                lon /= rad;
-                lat /= rad;
                 _new_pathX.SetValue(lon, 0, i);
                 _new_pathX.SetValue(lat, 1, i);
             }
