@@ -166,17 +166,21 @@ namespace brivodex.br.ge06.sql
                 sb.Append(" In (");
                 foreach (int iS in idxs)
                 {
+                    // At most 501 ids go in one list; further ids start another In list.
+                    if (loopCounter == 501)
+                    {
+                        sb.Append(") or ");
+                        sb.Append(field);
+                        sb.Append(" In (");
+                        fl = true;
+                        loopCounter = 0;
+                    }
                     if (!fl)
                     {
                         sb.Append(",");
                     }
                     sb.Append(iS);
                     fl = false;
-                    // limit to 500
-                    if (loopCounter == 500)
-                    {
-                        break;
-                    }
                     loopCounter++;
                 }
                 sb.Append(")) ");
