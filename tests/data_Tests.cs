@@ -222,7 +222,8 @@ namespace GE06Tests
 				"CREATE TABLE pub_current_circ (circ_no INTEGER PRIMARY KEY, d_pub DATETIME)", "INSERT INTO pub_current_circ VALUES (2600, '2020-01-01 00:00:00')",
 				"CREATE TABLE pub (pub_no INTEGER, pub_prefix TEXT(50), circ_no INTEGER, addendum INTEGER, corrigendum INTEGER, PRIMARY KEY (pub_no, pub_prefix))",
 				"CREATE TABLE fmtv_pub_hist (terrakey INTEGER, pub_no INTEGER, pub_prefix TEXT(50), pub_part TEXT(50), addendum INTEGER, corrigendum INTEGER, PRIMARY KEY (terrakey, pub_no, pub_prefix, pub_part))",
-				"CREATE TABLE pub_totals (pub_no INTEGER, pub_prefix TEXT(50), pub_part TEXT(50), no_publish INTEGER, addendum INTEGER, corrigendum INTEGER, PRIMARY KEY (pub_no, pub_prefix, pub_part))");
+				"CREATE TABLE pub_totals (pub_no INTEGER, pub_prefix TEXT(50), pub_part TEXT(50), no_publish INTEGER, addendum INTEGER, corrigendum INTEGER, PRIMARY KEY (pub_no, pub_prefix, pub_part))",
+				"INSERT INTO pub_totals VALUES (5, 'NTFD_RR', '1', 3, NULL, NULL)");
 			// On Ingres the stand-in's database folder holds <user>.sqlite; the owner prefix lets the provider update by key.
 			string old = Environment.GetEnvironmentVariable("GE06_INGRES_DIR");
 			Environment.SetEnvironmentVariable("GE06_INGRES_DIR", Path.GetDirectoryName(Path.GetDirectoryName(db)));
@@ -242,6 +243,8 @@ namespace GE06Tests
 				dp.UnAssignCirc();
 				Assert.Equal(2600, dp.GetBRIFICNumber());
 				Assert.Equal(0L, Scalar(db, "SELECT count(*) FROM fmtv_pub_hist"));
+				// the NTFD_RR totals of the same number stay
+				Assert.Equal(1L, Scalar(db, "SELECT count(*) FROM pub_totals WHERE pub_prefix = 'NTFD_RR'"));
 			}
 			finally
 			{
@@ -436,6 +439,14 @@ namespace GE06Tests
 			Assert.Equal(1L, Scalar(target, "SELECT count(*) FROM fmtv_terra WHERE site_name = 'SITE2'"));
 			Assert.Equal(2L, Scalar(target, "SELECT count(*) FROM fmtv_ant_hgt"));
 			Assert.Equal(2L, Scalar(target, "SELECT count(*) FROM rrc_contour_pt"));
+
+			// adm F with the analogue plan too: adm D's GE06D notice stays out
+			dir = TestUtil.NewTempDir();
+			target = Path.Combine(dir, "ge06.mdb");
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templateDB", "blank_ge06.mdb"), target);
+			new DataProviderAccess(src).ExportMDBForDigitalBackwardCompatible(dir, target, "F", false, false, true, false, false, false);
+			Assert.Equal(0L, Scalar(target, "SELECT count(*) FROM fmtv_terra WHERE adm = 'D'"));
+			Assert.Equal(1L, Scalar(target, "SELECT count(*) FROM fmtv_terra WHERE terrakey = 1"));
 		}
 
 		/// <summary>A GE06D source: notices 1 (adm F) and 2 (adm D), each with an antenna height and a publication, and the tables the digital exports read.</summary>
@@ -516,6 +527,11 @@ namespace GE06Tests
 			new DataProviderAccess(src).ExportMDBForAnalog(Path.GetDirectoryName(mdb), mdb, sp);
 			Assert.Equal("1", Keys(mdb, "fmtv_terra"));
 			Assert.Equal("R1", Scalar(mdb, "SELECT group_concat(rmk_text) FROM fmtv_rmks"));
+
+			// the selection's record count: adm D has one notice (terrakey 2)
+			sp = new AnalogSelectionParams(new AdmGeo());
+			sp.AdmInclude.Add("D");
+			Assert.Equal(1, new DataProviderAccess(src).GetNumberOfRecordsForSpecialSection(sp));
 		}
 
 		[Fact]
@@ -859,6 +875,10 @@ namespace GE06Tests
 			// the coord-check review queue: an amendment and a TB3 notice go in ...
 			dp.SendNoticesInCoordCheckReviewQ(new List<int> { 1 }, new List<int> { 2 }, new List<int>());
 			Assert.Equal(new[] { 1, 2 }, Tks(dp.GetIsTB3OrAmendForWeb()));
+			// a TB3 remark of a notice that is not under coord-check review leaves it out
+			Exec(db, "INSERT INTO fmtv_rmks VALUES (3, 'GE06', NULL, 'PartB_RevQ_TB3', 2)");
+			Assert.Equal(new[] { 1, 2 }, Tks(dp.GetIsTB3OrAmendForWeb()));
+			Exec(db, "DELETE FROM fmtv_rmks WHERE terrakey = 3");
 			var w = new WebSelectionParamFilter();
 			w.Plan = BroadcastingPlan.GE06D;
 			w.ReviewQType = ReviewQType.AFFECTED;

@@ -52,6 +52,13 @@ namespace GE06Tests
 			ResultFileRewriter.SortAndRewriteResultFile(dir, "peuhf_read73.UHF");
 
 			Assert.Equal(new byte[] { (byte)'a', (byte)'a', 10, (byte)'b', 0xE9, 10, (byte)'z', (byte)'z', 10 }, File.ReadAllBytes(file));
+
+			// A file of three chunks (as over 100 MB) whose chunks hold the same line at the same time during the merge
+			var merged = new MemoryStream();
+			using (var sr = new StreamReader(new MemoryStream(Encoding.ASCII.GetBytes("b\na\nb\na\nb\na\n"))))
+			using (var sw = new StreamWriter(merged))
+				typeof(ResultFileRewriter).GetMethod("SortAndRewrite", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { sr, sw, 6, 300000000L });
+			Assert.Equal(new[] { "a", "a", "a", "b", "b", "b" }, Encoding.ASCII.GetString(merged.ToArray()).Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
 		}
 
 		/// <summary>Issue 12: two sorted dumps compared by key give the add/modify/delete files.</summary>
@@ -150,6 +157,13 @@ namespace GE06Tests
 			Assert.Equal(2, dt.Rows.Count);
 			AssertRow(dt.Rows[0], 100, 7, -9, 12.5, -44, 46);
 			AssertRow(dt.Rows[1], 200, -1, 19.282499313, 21.051942825, 39.651386261, 42.643054962);
+
+			// Allotments with geo areas only, no contour point at all
+			string geoOnly = Sqlite(Path.Combine(dir, "geo.mdb"), ddl.Substring(0, ddl.IndexOf("INSERT")) + "INSERT INTO rrc_allotment VALUES (2, 200, 'ALB');");
+			InputDBUtil.PrepareInputDBInsidePRILATRO(MdbConnection(geoOnly));
+			dt = new msAccessDataRetriever(geoOnly).GetDataTable("SELECT * FROM rrc_aux_contour_shape");
+			Assert.Equal(1, dt.Rows.Count);
+			AssertRow(dt.Rows[0], 200, -1, 19.282499313, 21.051942825, 39.651386261, 42.643054962);
 		}
 
 		private static void AssertRow(DataRow r, int terrakey, int contourkey, double longMin, double longMax, double latMin, double latMax)
@@ -326,6 +340,31 @@ namespace GE06Tests
 			var rows = new List<string>();
 			foreach (DataRow r in new msAccessDataRetriever(db).GetDataTable("SELECT terrakey, linked_idx FROM rrc_result_linked_lookup_u ORDER BY terrakey").Rows) rows.Add(r[0] + "|" + r[1]);
 			Assert.Equal(new[] { "101|1", "102|1", "205|2" }, rows);
+
+			// Decimal points read on a decimal-comma machine
+			var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			string db2 = Sqlite(Path.Combine(dir, "res2.mdb"), "CREATE TABLE other (x INTEGER);");
+			File.WriteAllText(file, "     101F  474.0000482.0000\r\n");
+			var freqMap = new Hashtable();
+			freqMap.Add("rrc_aux_freq_av", file);
+			try
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+				Assert.True(brivodex.br.rrc06.Txt2db.ImportFiles(db2, "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db2, freqMap, null, false, false,
+					new StringBuilderStringBuilder(), null, new ArrayList(), false));
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
+			Assert.Equal(474.0, Convert.ToDouble(TestUtil.Scalar(db2, "select freq_min from rrc_aux_freq_av")));
+
+			// A malformed number fails the import and keeps the file
+			string db3 = Sqlite(Path.Combine(dir, "res3.mdb"), "CREATE TABLE other (x INTEGER);");
+			File.WriteAllText(file, "     101       1\r\n     1x2       1\r\n");
+			Assert.False(brivodex.br.rrc06.Txt2db.ImportFiles(db3, "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db3, map, null, false, true,
+				new StringBuilderStringBuilder(), null, new ArrayList(), false));
+			Assert.True(File.Exists(file));
 		}
 
 		/// <summary>Issue 12: AppendToShadow copies the notice tables into the shadow and merges the publication totals.</summary>
@@ -452,6 +491,8 @@ namespace GE06Tests
 			string dir = TestUtil.NewTempDir();
 			string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/planning"));
 			string mdb = Sqlite(Path.Combine(dir, "pe.mdb"), PE_SCHEMA + PE_OS_SCHEMA);
+			// More than two system types, one of them unknown to the mapping
+			Sqlite(mdb, "INSERT INTO fxm_system_type VALUES (500, 'XG'); INSERT INTO fxm_system_type VALUES (500, 'AA'); INSERT INTO fxm_system_type VALUES (500, 'QQ');");
 			string baseFolder = dir + "\\svc\\";
 			Directory.CreateDirectory(Path.Combine(dir, "svc/PE"));
 			Directory.CreateDirectory(Path.Combine(dir, "svc/PEClient"));
@@ -464,6 +505,10 @@ namespace GE06Tests
 				string pe = Path.Combine(dir, "svc/PE");
 				Assert.Single(File.ReadAllLines(Path.Combine(pe, "tOS_rrc.txt")));
 				Assert.StartsWith("500        F  F  T11FBFXOS500", File.ReadAllLines(Path.Combine(pe, "tOS_rrc.txt"))[0]);
+				// The first two system types fill the 6-character pair, so pwr_ant keeps its column
+				string os = File.ReadAllLines(Path.Combine(pe, "tOS_rrc.txt"))[0];
+				Assert.Equal(673, os.Length);
+				Assert.Contains(os.Substring(647, 6), new[] { "NB XG ", "XG NB " });
 				Assert.Equal(new[] { "tOS_rrc.txt", "tReq_Coord_status_rrc.txt", "tReq_ant_diag_rrc.txt", "tReq_ant_hgt_rrc.txt", "tReq_contourpts_rrc.txt", "tReq_data_rrc.txt" },
 					File.ReadAllLines(Path.Combine(pe, "input.dat")));
 
@@ -853,6 +898,12 @@ namespace GE06Tests
 			foreach (string sql in new[] { "SELECT SpecName, FileType FROM MSysIMEXSpecs", "SELECT FieldName, Start FROM MSysIMEXColumns ORDER BY Start", "SELECT terrakey, linked_idx FROM rrc_result_linked_lookup_u ORDER BY terrakey" })
 				foreach (DataRow row in r.GetDataTable(sql).Rows) rows.Add(row[0] + "|" + row[1]);
 			Assert.Equal(new[] { "rrc_result_linked_lookup_u|1252", "terrakey|1", "linked_idx|9", "101|1", "205|2" }, rows);
+
+			// A second database in the same process gets its own import-spec tables
+			string db2 = Sqlite(Path.Combine(dir, "res2.mdb"), "CREATE TABLE other (x INTEGER);");
+			Assert.True(brivodex.br.rrc06.Txt2db.ImportFiles(db2, "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db2, map, null, true, false,
+				new StringBuilderStringBuilder(), null, new ArrayList(), false));
+			Assert.Equal(2L, TestUtil.Scalar(db2, "select count(*) from rrc_result_linked_lookup_u"));
 		}
 
 		/// <summary>Issue 12: Txt2db2.DiscoverSpecs reads a table's schema into a fixed-width spec: one column kind and width per type, key and indexes.</summary>

@@ -117,6 +117,17 @@ namespace GE06Tests
 			}
 			db.CommitTransaction();
 			Assert.Equal(new List<int> { 1, 2, 3 }, ids);
+
+			// Without a transaction the reader opens the idle connection, and closing it closes that again
+			ids.Clear();
+			using (DbDataReader r = db.GetDataReader("SELECT id FROM t ORDER BY id"))
+			{
+				while (r.Read())
+					ids.Add(Convert.ToInt32(r.GetValue(0)));
+			}
+			Assert.Equal(new List<int> { 1, 2, 3 }, ids);
+			db.StartTransaction();
+			db.CommitTransaction();
 		}
 
 		[Theory]
@@ -233,6 +244,14 @@ namespace GE06Tests
 			Assert.Equal(new List<string> { "eff_hgt", "remark" }, ix.ColNames);
 			Assert.False(ix.Unique);
 			Assert.Contains(idx, i => i is PKInfo && i.ColNames.Count == 2 && i.ColNames[0] == "terrakey");
+
+			// A table without a key is described inside a transaction too
+			db.StartTransaction();
+			Assert.Equal(new[] { "a" }, db.GetColumnInfos(pre + "other").ConvertAll(c => c.ColumnName).ToArray());
+			db.CommitTransaction();
+			// Ingres keeps table names in lower case; a name given in upper case finds its columns
+			if (kind == "ingres")
+				Assert.Equal(4, db.GetColumnInfos(pre + "FMTV_ANT_HGT").Count);
 		}
 
 		[Fact]

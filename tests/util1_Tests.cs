@@ -61,6 +61,8 @@ namespace GE06Tests
 			Assert.True(s1.isIdentical(s2));
 			c2.radius = 11;
 			Assert.False(s1.isIdentical(s2));
+			// a point site against a circle: different types, not identical
+			Assert.False(new GeoSite { m_geoType = GeoType.POINT, m_geoPoint = GeoPoint.fromDegrees(6, 46) }.isIdentical(s1));
 			Assert.Equal(-8, new StraightLine(470, -6, 790, -10).InterpolateAt(630), 9);
 		}
 
@@ -374,11 +376,16 @@ namespace GE06Tests
 
 			Hashtable stats = new Hashtable();
 			LinkedReq none = new LinkedReq(2, "D", 0, "D", "L2", ReqUtil.LINKED_NOT_LINKED_ASSIGNMENT, false, "6", 184.5, ChannelUtilVHF_DP.EmptyBitArray(), sys);
-			ReqUtil.PrepareStats(stats, new LinkedReq[] { null, lq, none }, new Dictionary<int, DigitalReq>(), false);
+			LinkedReq nonSfn = new LinkedReq(3, "D", 0, "D", "L3", ReqUtil.LINKED_NON_SFN, false, "6", 184.5, ChannelUtilVHF_DP.EmptyBitArray(), sys);
+			ReqUtil.PrepareStats(stats, new LinkedReq[] { null, lq, none, nonSfn }, new Dictionary<int, DigitalReq>(), false);
 			ReqStats s = (ReqStats)stats["D"];
 			Assert.Equal(2, s.assgn_unlinked_failureDP[0]);
 			Assert.Equal(1, s.assgn_unlinked_failureNS[0]);
 			Assert.Equal(1, s.assgn_unlinked_failureNA[0]);
+			// the non-SFN linked set fails in the non-SFN counters only
+			Assert.Equal(1, s.non_sfn_failureDP[0]);
+			Assert.Equal(1, s.non_sfn_failureNA[0]);
+			Assert.Equal(0, s.sfn_failureDP[0]);
 			Assert.Equal((int)ReqUtil.GEOS_TYPES.ZONE, new OSGeo(1, 2, 3, true, "F").geo_type);
 		}
 
@@ -391,6 +398,10 @@ namespace GE06Tests
 			Assert.NotEqual(c0, cc.getColorForChannelIndex(0));
 			cc.resetColors();
 			Assert.Equal(c0, cc.getColorForChannelIndex(0));
+			// a VHF palette made before a UHF one still gives its multi-channel colour, blue
+			ChannelColors vhf = new ChannelColors(false);
+			new ChannelColors(true);
+			Assert.Equal(Convert.ToUInt32(System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Blue)), vhf.getColorForChannelMulti());
 			BoolMatrix32 m = new BoolMatrix32(3, false);
 			m.setBit(0, 2);
 			Assert.True(m.getBit(0, 2));

@@ -585,6 +585,7 @@ namespace GE06Tests
 			TGIS_Shape area = rxl.GetShape(2);
 			Assert.Equal(TGIS_ShapeType.Polygon, area.ShapeType);
 			Assert.Equal(new object[] { 77, 9, 100.0, 0.0 }, new[] { area.GetField("Terrakey"), area.GetField("FsContourKey"), area.GetField("freq_min"), area.GetField("freq_max") });
+			Assert.Equal("G11", area.GetField("NoticeType"));
 			// the returned extent holds the transmitter and the 50 km receiver area around (12, 46)
 			LocationExtent around = UtilitiesGIS.GetLocationExtent(12, 46, 50);
 			Assert.Equal(10.0, ext.XMin, 6);
@@ -688,8 +689,8 @@ namespace GE06Tests
 			float[,] rows = (float[,])bc.getArrayForIDWM();
 			Assert.Equal(new[] { 0.2f, 0.8f }, new[] { rows[0, 1], rows[1, 1] });
 			Assert.Equal(UtilsGIS.GetDegree(0.7f), bc.getListInDegree()[0].latitude, 9);
-			float[,] toRad = (float[,])new BaseContour(new List<GeoPoint> { new GeoPoint(180, 90) }).getArrayForIDWMInDeg();
-			Assert.Equal((float)Math.PI, toRad[0, 0], 5);
+			float[,] toDeg = (float[,])new BaseContour(new List<GeoPoint> { Deg(180, 90) }).getArrayForIDWMInDeg();
+			Assert.Equal(180f, toDeg[0, 0], 3);
 		}
 
 		/// <summary>Issue 14 (016): a concave outline cut into spherical triangles (SphericalTriangle) whose areas add up to the outline's, each with its medians.</summary>
@@ -713,6 +714,14 @@ namespace GE06Tests
 			}
 			// 5 square degrees near the equator
 			double oneDegree = UtilsGIS.radius * Math.PI / 180;
+			Assert.InRange(sum, 5 * oneDegree * oneDegree * 0.99, 5 * oneDegree * oneDegree * 1.001);
+			// the same L with a thin spike that doubles back on its east edge: the retry drops the spike
+			sum = 0;
+			foreach (SphericalTriangle t in SphericalTriangle.triangulate(new List<GeoPoint> { Deg(0, 0), Deg(3, 0), Deg(3, 0.51), Deg(4.5, 2), Deg(3, 0.5), Deg(3, 1), Deg(1, 1), Deg(1, 3), Deg(0, 3) }))
+			{
+				t.calculate();
+				sum += t.area;
+			}
 			Assert.InRange(sum, 5 * oneDegree * oneDegree * 0.99, 5 * oneDegree * oneDegree * 1.001);
 			Assert.True(new SphericalTriangle(Deg(0, 0), Deg(1, 0), Deg(0, 1)).isInsideTriangle(Deg(0.2, 0.2)));
 		}
@@ -780,6 +789,22 @@ namespace GE06Tests
 			finally
 			{
 				Environment.CurrentDirectory = cwd;
+			}
+
+			// under a culture with a decimal comma the input file keeps the decimal point, and the output is read with it
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			try
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+				Assert.Equal(221f, RunMethod2(0f).distances[0]);
+				string inFile = Path.Combine(TestUtil.NewTempDir(), "de.in");
+				PropExecutable.PrepareInputFile2(inFile, 10f, 45f, 60f, new float[] { 0f, -99.9f }, new float[36], 50,
+					new float[72], 1, 150f, 300f, 0, 0f, 600f, 10f, 0, 1, 0f, 95f);
+				Assert.Contains("erp(2) = -99.9", File.ReadAllLines(inFile));
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 			}
 		}
 
