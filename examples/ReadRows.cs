@@ -1,4 +1,4 @@
-// The README's example of the library (issue 8): open an MDB through the library's generic data
+// The README's example of the library: open an MDB through the library's generic data
 // provider and read rows of a table into their row classes. Usage: ReadRows.exe <file.mdb>
 // (here an .mdb is an SQLite file, read through the program's Jet stand-in).
 using System;

@@ -18,7 +18,7 @@ namespace GE06Tests
 	/// <summary>Jobs of 012 (result files, dumps and diffs, text exports) and 010 (planning-exercise export).</summary>
 	public class results_Tests
 	{
-		/// <summary>Issue 11: the LF/MF upload files are reformatted column by column and sorted (the lost overload).</summary>
+		/// <summary>The LF/MF upload files are reformatted column by column and sorted (the lost overload).</summary>
 		[Fact]
 		public void SortAndReformatTabDelimitedColumns_ReformatsAndSorts()
 		{
@@ -61,7 +61,7 @@ namespace GE06Tests
 			Assert.Equal(new[] { "a", "a", "a", "b", "b", "b" }, Encoding.ASCII.GetString(merged.ToArray()).Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
 		}
 
-		/// <summary>Issue 12: two sorted dumps compared by key give the add/modify/delete files.</summary>
+		/// <summary>Two sorted dumps compared by key give the add/modify/delete files.</summary>
 		[Fact]
 		public void DiffWithPK_WritesAddModifyDelete()
 		{
@@ -78,7 +78,7 @@ namespace GE06Tests
 			Assert.Equal(new[] { "003  c" }, File.ReadAllLines(Path.Combine(dir, "t.diffDelete")));
 		}
 
-		/// <summary>Issue 12: the publication additions of an LF/MF upload are what is not yet in production.</summary>
+		/// <summary>The publication additions of an LF/MF upload are what is not yet in production.</summary>
 		[Fact]
 		public void CreatePubAddFilesForLfmf_WritesOnlyNewPublications()
 		{
@@ -92,7 +92,7 @@ namespace GE06Tests
 			Assert.Equal(new[] { "2650^GE75^A^1", "2651^GE75^B^1" }, File.ReadAllLines(Path.Combine(dir, "Pub_totalsAdd.txt")));
 		}
 
-		/// <summary>Issue 12: a table to fixed-width text with its spec discovered from the schema (Txt2db2 through ExportMDB).</summary>
+		/// <summary>A table to fixed-width text with its spec discovered from the schema (Txt2db2 through ExportMDB).</summary>
 		[Fact]
 		public void ExportMDB_WritesFixedWidthTextFromDiscoveredSpec()
 		{
@@ -112,7 +112,7 @@ namespace GE06Tests
 				File.ReadAllLines(Path.Combine(dir, "t_out.txt")));
 		}
 
-		/// <summary>Issue 12: two databases compared table by table, and the second synched from the first.</summary>
+		/// <summary>Two databases compared table by table, and the second synched from the first.</summary>
 		[Fact]
 		public void AreSame_WithSynch_AppliesAddModifyDelete()
 		{
@@ -138,7 +138,7 @@ namespace GE06Tests
 			Assert.Equal(new[] { "1|a", "2|b", "4|d" }, rows);
 		}
 
-		/// <summary>Issue 7: rrc_aux_contour_shape holds the extents in radians of the contours and of the geo areas.</summary>
+		/// <summary>rrc_aux_contour_shape holds the extents in radians of the contours and of the geo areas.</summary>
 		[Fact]
 		public void PrepareInputDBInsidePRILATRO_FillsAuxContourShape()
 		{
@@ -182,7 +182,7 @@ namespace GE06Tests
 			public void OpenDatabase(string filename, ArrayList frmsToClose) { Opened = filename; Forms = frmsToClose; }
 		}
 
-		/// <summary>Issue 11: the dialog opens with its resources and two map viewers; the second click hands the database to the opener.</summary>
+		/// <summary>The dialog opens with its resources and two map viewers; the second click hands the database to the opener.</summary>
 		[Fact]
 		public void ResultFileReaderForm_OpensAndHandsDatabaseToOpener()
 		{
@@ -235,7 +235,7 @@ namespace GE06Tests
 			"INSERT INTO fxm_geo VALUES (1, 'F', 'POINT', NULL, 'LYON', NULL); INSERT INTO fxm_geo_pt VALUES (1, 1, 45, 45, 'N', 0, 4, 'E', 50, 0, 200);" +
 			"INSERT INTO fxm_system_type VALUES (500, 'NB7');";
 
-		/// <summary>Issue 13: the fixed-width input files of the planning software and its work tables, from an MDB.</summary>
+		/// <summary>The fixed-width input files of the planning software and its work tables, from an MDB.</summary>
 		[Fact]
 		public void ExportPlanningExerciseFileDigital_WritesReqFiles()
 		{
@@ -261,7 +261,7 @@ namespace GE06Tests
 			Assert.Equal(new[] { "10", "20" }, planned);
 		}
 
-		/// <summary>Issue 11: GetAssignIdsForFootnote returns the footnote's OS assignments located in an acceptable adm/country (tx rows checked for the same pair).</summary>
+		/// <summary>GetAssignIdsForFootnote returns the footnote's OS assignments located in an acceptable adm/country (tx rows checked for the same pair).</summary>
 		[Fact]
 		public void GetAssignIdsForFootnote_ReturnsAcceptableAssignIds()
 		{
@@ -284,7 +284,7 @@ namespace GE06Tests
 			Assert.Equal(1, ids["OS1"]);
 		}
 
-		/// <summary>Issue 20: points without a country get it from the world map (the idwm stand-in's outlines file, named by
+		/// <summary>Points without a country get it from the world map (the idwm stand-in's outlines file, named by
 		/// GE06_IDWM_COUNTRIES), for a point (no country given) and a circle; a point in neither outline is refused.</summary>
 		[Fact]
 		public void GetAssignIdsForFootnote_CountryOfPointFromWorldMap()
@@ -321,7 +321,7 @@ namespace GE06Tests
 			}
 		}
 
-		/// <summary>Issue 12: rrc06.Txt2db creates the rrc_result_* tables by their specs and loads a fixed-width file row by row over OLE DB.</summary>
+		/// <summary>rrc06.Txt2db creates the rrc_result_* tables by their specs and loads a fixed-width file row by row over OLE DB.</summary>
 		[Fact]
 		public void Rrc06ImportFiles_LoadsFixedWidthRows()
 		{
@@ -367,7 +367,7 @@ namespace GE06Tests
 			Assert.True(File.Exists(file));
 		}
 
-		/// <summary>Issue 12: AppendToShadow copies the notice tables into the shadow and merges the publication totals.</summary>
+		/// <summary>AppendToShadow copies the notice tables into the shadow and merges the publication totals.</summary>
 		[Fact]
 		public void AppendToShadow_CopiesRowsAndMergesPubTotals()
 		{
@@ -389,7 +389,7 @@ namespace GE06Tests
 			Assert.Equal(new[] { "1|I", "3|F", "4|D", "2650|7", "2651|1" }, rows);
 		}
 
-		/// <summary>Issue 11: a digital coverage file (header + coordinate lines) into rrc_result_cov_digital_u (transmitter point and service-area polygon).</summary>
+		/// <summary>A digital coverage file (header + coordinate lines) into rrc_result_cov_digital_u (transmitter point and service-area polygon).</summary>
 		[Fact]
 		public void CoverageDigital_LoadsServiceAreaPolygons()
 		{
@@ -432,7 +432,7 @@ namespace GE06Tests
 					.Replace("geo_pt INTEGER, lat_deg", "geo_pt INTEGER, long_rdn DOUBLE, lat_rdn DOUBLE, lat_deg").Replace("VALUES (1, 1, 45", "VALUES (1, 1, 0.0843, 0.7985, 45");
 		}
 
-		/// <summary>Issue 11: ImportResults reads UHF read74 and read84 files (linked sets numbered by the synthesis index) against the requirements and other services of the MDB, writes the auxiliary text files and loads them (row by row).</summary>
+		/// <summary>ImportResults reads UHF read74 and read84 files (linked sets numbered by the synthesis index) against the requirements and other services of the MDB, writes the auxiliary text files and loads them (row by row).</summary>
 		[Fact]
 		public void ImportResults_Read74AndRead84IntoDatabase()
 		{
@@ -458,7 +458,7 @@ namespace GE06Tests
 				false, false, false, false, false, false, false, false, sb, ResultFileDefs.OptionsAD.NoAction, true, null, false, false, 0, false, false, false, false);
 
 			Assert.True(import(), sb.ToString());
-			// issue 20: a second import into the same MDB replaces the result tables
+			// A second import into the same MDB replaces the result tables
 			Assert.True(import(), sb.ToString());
 			Assert.Contains("Importing read84", sb.ToString());
 			Assert.True(File.Exists(Path.Combine(dir, "digital_incompat_UHF.txt")));
@@ -484,7 +484,7 @@ namespace GE06Tests
 			public Client(string baseFolder, int id, string command) : base(baseFolder, id, null) { ClientCommand = command; }
 		}
 
-		/// <summary>Issue 13: the replanning server exports the inputs and runs its batch (stand-in), the client runs the tool (stand-in) on a bin and collects its results.</summary>
+		/// <summary>The replanning server exports the inputs and runs its batch (stand-in), the client runs the tool (stand-in) on a bin and collects its results.</summary>
 		[Fact]
 		public void ReplanningExercise_ServerThenClient()
 		{
@@ -528,7 +528,7 @@ namespace GE06Tests
 			}
 		}
 
-		/// <summary>Issue 12: remarks dumped in the old fixed-width layout, long texts cut into 80-character lines numbered per terrakey and type.</summary>
+		/// <summary>Remarks dumped in the old fixed-width layout, long texts cut into 80-character lines numbered per terrakey and type.</summary>
 		[Fact]
 		public void DumpFmtvRmksForBackwardCompatible_NumbersAndSplitsRemarks()
 		{
@@ -546,7 +546,7 @@ namespace GE06Tests
 				File.ReadAllLines(file));
 		}
 
-		/// <summary>Issue 11: the acceptable channels of a read73 file (x3) checked against the requirements' own.</summary>
+		/// <summary>The acceptable channels of a read73 file (x3) checked against the requirements' own.</summary>
 		[Fact]
 		public void AcceptableChannels_X3_ValidatedAgainstRequirements()
 		{
@@ -565,7 +565,7 @@ namespace GE06Tests
 			Assert.Contains("Acceptable channels mismatch", ex.Message);
 		}
 
-		/// <summary>Issues 12, 19: SimpleImportFiles writes the import specs, creates the table and loads the text file by them.
+		/// <summary>SimpleImportFiles writes the import specs, creates the table and loads the text file by them.
 		/// A duplicate line is dropped beforehand, or, when the counts are checked, left to the unique index and reported.</summary>
 		[Fact]
 		public void SimpleImportFiles_LoadsTheFilesAndReportsCountsThatDiffer()
@@ -588,8 +588,8 @@ namespace GE06Tests
 			}
 		}
 
-		/// <summary>Issue 11: the linked coverage reader groups the service areas by linked set into rrc_result_cov_linked_u with its extent:
-		/// a single assignment (set 1) and, issue 20, an SFN of two assignments without an allotment (set 2: areas united, both transmitters).</summary>
+		/// <summary>The linked coverage reader groups the service areas by linked set into rrc_result_cov_linked_u with its extent:
+		/// a single assignment (set 1) and an SFN of two assignments without an allotment (set 2: areas united, both transmitters).</summary>
 		[Fact]
 		public void CoverageLinked_LoadsLinkedServiceAreas()
 		{
@@ -626,7 +626,7 @@ namespace GE06Tests
 			Assert.Equal(64, ((byte[])row["rx_shps_obj"]).Length);
 		}
 
-		/// <summary>Issue 12: tables of two provider types with a text key are dumped to sorted fixed-width files and diffed by key
+		/// <summary>Tables of two provider types with a text key are dumped to sorted fixed-width files and diffed by key
 		/// (DumpTable, DiffWithPK, headers and RTF report); SynchTable then applies the diff files to the second database.</summary>
 		[Fact]
 		public void AreSame_FileCompareThenSynchTable()
@@ -663,7 +663,7 @@ namespace GE06Tests
 			Assert.Equal(new[] { "A|a", "B|b", "D|d" }, rows);
 		}
 
-		/// <summary>Issue 12: SynchToShadow compares the plan tables of an MDB with its shadow, synchs them and rebuilds the shadow's plan remarks.</summary>
+		/// <summary>SynchToShadow compares the plan tables of an MDB with its shadow, synchs them and rebuilds the shadow's plan remarks.</summary>
 		[Fact]
 		public void SynchToShadow_SynchsPlanTablesAndRemarks()
 		{
@@ -710,7 +710,7 @@ namespace GE06Tests
 			return new string(l);
 		}
 
-		/// <summary>Issue 11: the requirements path (read44/54) with validation: the synthesis inputs 1 and 2 are rewritten and compared (Diff)
+		/// <summary>The requirements path (read44/54) with validation: the synthesis inputs 1 and 2 are rewritten and compared (Diff)
 		/// with what the import computes (available channels, read74 incompatibilities); a difference stops the import.</summary>
 		[Fact]
 		public void ImportResults_Read44Validated_ChecksSynthInputs()
@@ -732,13 +732,13 @@ namespace GE06Tests
 			Assert.Equal(File.ReadAllLines(Path.Combine(dir, "pe3uhf_synth_input2.UHF.txt")), File.ReadAllLines(Path.Combine(dir, "pe3uhf_synth_input2.UHF.test")));
 
 			File.WriteAllText(Path.Combine(dir, "peuhf_synth_input2.UHF"), "      1   0 \r\n      2   0 \r\n");
-			// issue 20: read74's check needs only the synthesis input 2 that it reads
+			// read74's check needs only the synthesis input 2 that it reads
 			File.Delete(Path.Combine(dir, "peuhf_synth_input1.UHF"));
 			var ex = Assert.Throws<Exception>(() => import());
 			Assert.Contains("difference found at line: 1", ex.Message);
 		}
 
-		/// <summary>Issue 11: the same on VHF (7 MHz channel 5, bitmaps of 70 channels, read74 with its frequency offset), loaded into the MDB.</summary>
+		/// <summary>The same on VHF (7 MHz channel 5, bitmaps of 70 channels, read74 with its frequency offset), loaded into the MDB.</summary>
 		[Fact]
 		public void ImportResults_VhfRead44Validated_IntoDatabase()
 		{
@@ -762,7 +762,7 @@ namespace GE06Tests
 			Assert.Equal("5|5|40|40|1", string.Join("|", av.ItemArray));
 		}
 
-		/// <summary>Issue 11: a read64 file (digital wanted, OS interfering) through the x4 rewriter: the OS incompatibility is loaded and
+		/// <summary>A read64 file (digital wanted, OS interfering) through the x4 rewriter: the OS incompatibility is loaded and
 		/// takes the requirement's only acceptable channel out of its available channels (available-channel writer, into the MDB).</summary>
 		[Fact]
 		public void ImportResults_Read64RemovesAvailableChannel()
@@ -788,7 +788,7 @@ namespace GE06Tests
 			Assert.Equal("1|F  FR1|1|F|1|-1", string.Join("|", linked.ItemArray));
 		}
 
-		/// <summary>Issue 11: the synthesis index file gives each terrakey its index, and each index its requirement (checked against the lookup).</summary>
+		/// <summary>The synthesis index file gives each terrakey its index, and each index its requirement (checked against the lookup).</summary>
 		[Fact]
 		public void SynthIndex1_LooksUpIndexesAndRequirements()
 		{
@@ -812,7 +812,7 @@ namespace GE06Tests
 			Assert.Contains("Idx mismatch", Assert.Throws<Exception>(() => new ResultFileReader_synth_index1(digital).PrepareSynthIndexLookup(dir, "*uhf_synth_index1.UHF", idxByTk)).Message);
 		}
 
-		/// <summary>Issue 11: the OS coordination file: per terrakey the required administrations, then the notified ones from column 267.</summary>
+		/// <summary>The OS coordination file: per terrakey the required administrations, then the notified ones from column 267.</summary>
 		[Fact]
 		public void ResultFileWriterOSCoord_WritesRequiredThenNotified()
 		{
@@ -829,7 +829,7 @@ namespace GE06Tests
 			Assert.Equal(new[] { "          3I", "          7" + "F,D".PadRight(255) + "SUI", "          9" + new string(' ', 255) + "AUT" }, File.ReadAllLines(file));
 		}
 
-		/// <summary>Issue 11: other-service coverage: a calculated transmitter contour from the file, a point transmitter with its receiver point
+		/// <summary>Other-service coverage: a calculated transmitter contour from the file, a point transmitter with its receiver point
 		/// and a receiving zone (its country's contour from the borders file), into rrc_result_cov_OS01_u with their extents (the VHF station is left out).</summary>
 		[Fact]
 		public void CoverageOS01_LoadsOtherServiceShapes()
@@ -877,7 +877,7 @@ namespace GE06Tests
 			return d;
 		}
 
-		/// <summary>Issue 12: rrc06.Txt2db.ImportFiles through the Access application (stand-in): the import specs go to the MSysIMEX* tables and the fixed-width file is loaded by them.</summary>
+		/// <summary>rrc06.Txt2db.ImportFiles through the Access application (stand-in): the import specs go to the MSysIMEX* tables and the fixed-width file is loaded by them.</summary>
 		[Fact]
 		public void Rrc06ImportFiles_ThroughAccessWithSpecs()
 		{
@@ -906,7 +906,7 @@ namespace GE06Tests
 			Assert.Equal(2L, TestUtil.Scalar(db2, "select count(*) from rrc_result_linked_lookup_u"));
 		}
 
-		/// <summary>Issue 12: Txt2db2.DiscoverSpecs reads a table's schema into a fixed-width spec: one column kind and width per type, key and indexes.</summary>
+		/// <summary>Txt2db2.DiscoverSpecs reads a table's schema into a fixed-width spec: one column kind and width per type, key and indexes.</summary>
 		[Fact]
 		public void DiscoverSpecs_FromSchema()
 		{
@@ -923,7 +923,7 @@ namespace GE06Tests
 			Assert.Equal(new[] { "h" }, spec.indicesNonUnique[0]);
 		}
 
-		/// <summary>Issue 12: the databases the verification can compare are named by the tables_*.csv lists in the program's templateDB folder.</summary>
+		/// <summary>The databases the verification can compare are named by the tables_*.csv lists in the program's templateDB folder.</summary>
 		[Fact]
 		public void GetMDBsNames_FromTemplateTableLists()
 		{

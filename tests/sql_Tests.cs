@@ -15,7 +15,7 @@ using Xunit;
 namespace GE06Tests
 {
 	/// <summary>
-	/// The jobs of 001 (issue 8): the generic data provider on the MDB stand-in (DataProviderForAccess)
+	/// The jobs of 001: the generic data provider on the MDB stand-in (DataProviderForAccess)
 	/// and on the Ingres stand-in (DataProviderForIngres2), the row classes and their comparers, the
 	/// connection strings and saved server lists.
 	/// </summary>
@@ -201,7 +201,7 @@ namespace GE06Tests
 			Assert.Equal(new List<string> { "", null, null, "x" }, db.FillListOfString("SELECT s FROM dest ORDER BY id", false, false));
 		}
 
-		/// <summary>Issue 22: with Clone the target rows keep the source's autonumber values.</summary>
+		/// <summary>With Clone the target rows keep the source's autonumber values.</summary>
 		[Fact]
 		public void CopyTo_CloneKeepsAutonumberValues()
 		{

@@ -68,7 +68,7 @@ namespace GE06Tests
 
 		// ---------- 008 command-line modes (child process) ----------
 
-		/// <summary>Issue 3: `GE06PrepareDB.exe &lt;mdb&gt;` fills the derived fields of the notices.</summary>
+		/// <summary>`GE06PrepareDB.exe &lt;mdb&gt;` fills the derived fields of the notices.</summary>
 		[Fact]
 		public void CommandLine_FillBlankFields()
 		{
@@ -78,7 +78,7 @@ namespace GE06Tests
 			AssertFilled(mdb);
 		}
 
-		/// <summary>Issue 3: `&lt;mdb&gt; strToSpace` fills, then turns NULL and empty strings into a space; an unknown option exits 5.</summary>
+		/// <summary>`&lt;mdb&gt; strToSpace` fills, then turns NULL and empty strings into a space; an unknown option exits 5.</summary>
 		[Fact]
 		public void CommandLine_SubstituteStringFields()
 		{
@@ -102,7 +102,7 @@ namespace GE06Tests
 		}
 
 		/// <summary>
-		/// Issues 5, 19: `&lt;mdb&gt; createDummyCols` rebuilds the tables with a dummy text column before each run of
+		/// `&lt;mdb&gt; createDummyCols` rebuilds the tables with a dummy text column before each run of
 		/// double columns, adds ge06_target and compacts the file in place.
 		/// </summary>
 		[Fact]
@@ -173,7 +173,7 @@ namespace GE06Tests
 		}
 
 		/// <summary>
-		/// Issues 5, 19: `&lt;src.mdb&gt; &lt;targetDir&gt; newToOld [adm]`: exit codes 2, 4 and 5 as the code has them; the export
+		/// `&lt;src.mdb&gt; &lt;targetDir&gt; newToOld [adm]`: exit codes 2, 4 and 5 as the code has them; the export
 		/// writes targetDir/ge06.mdb from templateDB/blank_ge06.mdb with the source's notices, only the adm's when one is given.
 		/// </summary>
 		[Fact]
@@ -318,7 +318,7 @@ namespace GE06Tests
 		}
 
 		/// <summary>
-		/// Issue 3: Fill blank fields, on the tables of the chooser's prefix, shows the preview and changes nothing on
+		/// Fill blank fields, on the tables of the chooser's prefix, shows the preview and changes nothing on
 		/// Cancel; on OK it fills. With "Refresh derived values for all" only the coordinates are computed again.
 		/// </summary>
 		[Fact]
@@ -350,7 +350,7 @@ namespace GE06Tests
 			PreferencesUtil.WriteBool("MRU_HAS_PREFIX_MDB.txt1", false);
 		}
 
-		/// <summary>Issue 3: Substitute String Fields "To Empty" + Go: preview, then NULL strings become empty.</summary>
+		/// <summary>Substitute String Fields "To Empty" + Go: preview, then NULL strings become empty.</summary>
 		[Fact]
 		public void Button_SubstituteStringFields_ToEmpty()
 		{
@@ -367,7 +367,7 @@ namespace GE06Tests
 			}
 		}
 
-		/// <summary>Issue 3: Create Primary Keys in MDB adds the listed keys, which the schema then reads back.</summary>
+		/// <summary>Create Primary Keys in MDB adds the listed keys, which the schema then reads back.</summary>
 		[Fact]
 		public void Button_CreatePrimaryKeys()
 		{
@@ -397,7 +397,7 @@ namespace GE06Tests
 			Assert.Equal(2L, Scalar(mdb, "select count(*) from fmtv_ant_hgt"));
 		}
 
-		/// <summary>Issue 3: the Unicode compression report counts the characters of the text columns per table.</summary>
+		/// <summary>The Unicode compression report counts the characters of the text columns per table.</summary>
 		[Fact]
 		public void Button_UnicodeCompressionReport()
 		{
@@ -419,7 +419,7 @@ namespace GE06Tests
 		}
 
 		/// <summary>
-		/// Issue 14 (Form1's side): Distance to Ref Pt reports the FS contour points whose stored azimuth
+		/// Distance to Ref Pt reports the FS contour points whose stored azimuth
 		/// differs from the one computed from their group's reference point (FillInDistToRefPt).
 		/// </summary>
 		[Fact]
@@ -482,7 +482,7 @@ namespace GE06Tests
 				&& site.Equals(Scalar(Path.Combine(d, target), "select max(site_name) from fmtv_terra")));
 		}
 
-		/// <summary>Issues 5, 19: the dev-only button "Export to Backward Compatible", GE06 and remarks ticked, writes the F notices and their remarks into ge06.mdb.</summary>
+		/// <summary>The dev-only button "Export to Backward Compatible", GE06 and remarks ticked, writes the F notices and their remarks into ge06.mdb.</summary>
 		[Fact]
 		public void Button_ExportBackwardCompatible_FromIngresProd()
 		{
@@ -495,7 +495,7 @@ namespace GE06Tests
 			Directory.Delete(export, true);
 		}
 
-		/// <summary>Issues 19, 25: with NTFD_RR ticked alone (and remarks) the button writes the F notices of NTFD_RR, their targets, operating periods and remarks into ntfdrr.mdb.</summary>
+		/// <summary>With NTFD_RR ticked alone (and remarks) the button writes the F notices of NTFD_RR, their targets, operating periods and remarks into ntfdrr.mdb.</summary>
 		[Fact]
 		public void Button_ExportBackwardCompatible_NtfdRr()
 		{
@@ -516,7 +516,7 @@ namespace GE06Tests
 		}
 
 		/// <summary>
-		/// Issue 4 (Form1's side): on the Ingres tab the chooser gives an IngresConnection for the chosen server entry
+		/// On the Ingres tab the chooser gives an IngresConnection for the chosen server entry
 		/// (the Ingres stand-in's node::db folder, the user's tables), and Fill blank fields and Substitute string fields work on it as on an MDB.
 		/// </summary>
 		[Fact]
@@ -564,7 +564,7 @@ namespace GE06Tests
 			}
 		}
 
-		/// <summary>Issue 4 (Form1's side) / 7: Prepare Digital Aux Tables refuses an Ingres connection with the code's own message.</summary>
+		/// <summary>Prepare Digital Aux Tables refuses an Ingres connection with the code's own message.</summary>
 		[Fact]
 		public void Button_PrepareAuxTables_RefusesIngres()
 		{
@@ -580,7 +580,7 @@ namespace GE06Tests
 		// ---------- 011 DBMS chooser, its dialogs and preferences ----------
 
 		/// <summary>
-		/// Issue 6: with no file to choose, the chooser says so; two Browse picks leave both files in the MDB list; the connection
+		/// With no file to choose, the chooser says so; two Browse picks leave both files in the MDB list; the connection
 		/// is the Jet one, read-only for a read-only file; the prefix typed is remembered by the next chooser.
 		/// </summary>
 		[Fact]
@@ -653,7 +653,7 @@ namespace GE06Tests
 			return true;
 		}
 
-		/// <summary>Issue 6: New... on the SQL Server tab opens the dialog; the entry entered is listed, saved, and gives the connection string.</summary>
+		/// <summary>New... on the SQL Server tab opens the dialog; the entry entered is listed, saved, and gives the connection string.</summary>
 		[Fact]
 		public void Chooser_NewSqlServerEntry()
 		{
@@ -701,7 +701,7 @@ namespace GE06Tests
 			ServerPreferences.SetConnectionParamsForSQLServer(saved);
 		}
 
-		/// <summary>Issue 6: the Ingres dialog gives back the values it was filled with (New from this...), and refuses a description in use.</summary>
+		/// <summary>The Ingres dialog gives back the values it was filled with (New from this...), and refuses a description in use.</summary>
 		[Fact]
 		public void IngresDialog_ValuesComeBack()
 		{
@@ -743,7 +743,7 @@ namespace GE06Tests
 			}
 		}
 
-		/// <summary>Issue 6: the read-only check box shows what the code sets and ignores the user's clicks.</summary>
+		/// <summary>The read-only check box shows what the code sets and ignores the user's clicks.</summary>
 		[Fact]
 		public void ReadOnlyCheckBox_IgnoresClicks()
 		{
@@ -774,7 +774,7 @@ namespace GE06Tests
 			}
 		}
 
-		/// <summary>Issue 6: a FormWithPreferences saves the preferences of its PreferenceSaver children when it closes.</summary>
+		/// <summary>A FormWithPreferences saves the preferences of its PreferenceSaver children when it closes.</summary>
 		[Fact]
 		public void FormWithPreferences_SavesChildrenOnClose()
 		{
@@ -791,7 +791,7 @@ namespace GE06Tests
 			Assert.Equal(value, PreferencesUtil.ReadString("UI_TEST_SAVED.txt"));
 		}
 
-		/// <summary>Issue 6: localize loads RunTimeSettings.RunTimeSetting, so the texts 003 and 015 read come back.</summary>
+		/// <summary>localize loads RunTimeSettings.RunTimeSetting, so the texts 003 and 015 read come back.</summary>
 		[Fact]
 		public void LanguageSetting_LocalizeLoadsTexts()
 		{

@@ -26,7 +26,7 @@ namespace GE06Tests
 			return new List<GeoPoint> { Deg(lon0, lat0 + size), Deg(lon0 + size, lat0 + size), Deg(lon0 + size, lat0), Deg(lon0, lat0) };
 		}
 
-		/// <summary>Issue 14 (009): distance/azimuth, destination point and point-in-polygon reach the native world-map stand-in.</summary>
+		/// <summary>Distance/azimuth, destination point and point-in-polygon reach the native world-map stand-in.</summary>
 		[Fact]
 		public void Idwm_DistanceAzimuthDestinationPointInPolygon()
 		{
@@ -46,7 +46,7 @@ namespace GE06Tests
 			Assert.Equal(" ", Idwm.GEOPLC(UtilsGIS.GetRadians(11), UtilsGIS.GetRadians(41)));
 		}
 
-		/// <summary>Issue 14 (016): centre of gravity of an allotment, its area and orientation on the sphere.</summary>
+		/// <summary>Centre of gravity of an allotment, its area and orientation on the sphere.</summary>
 		[Fact]
 		public void UtilsGIS_CenterOfGravityAreaAndOrientation()
 		{
@@ -60,7 +60,7 @@ namespace GE06Tests
 			Assert.Equal(Math.Pow(UtilsGIS.GetRadians(2), 2), UtilsGIS.GetArea(square), 9);
 		}
 
-		/// <summary>Issue 14 (016) and issue 8: coordinates formatted by the formatter factory, as the 001 consumers call it.</summary>
+		/// <summary>Coordinates formatted by the formatter factory, as the 001 consumers call it.</summary>
 		[Fact]
 		public void UtilsGIS_FormatCoordinate_UsesCurrentFormat()
 		{
@@ -70,7 +70,7 @@ namespace GE06Tests
 			Assert.Equal(-10.51, UtilsGIS.GetDegreesDecimal(10, "S", 30, 36), 6);
 		}
 
-		/// <summary>Issue 14/7 (015): the extent of a geographical area from the table of country extents; an unknown one fails.</summary>
+		/// <summary>The extent of a geographical area from the table of country extents; an unknown one fails.</summary>
 		[Fact]
 		public void UtilitiesGIS_GetExtentForGeoArea()
 		{
@@ -80,7 +80,7 @@ namespace GE06Tests
 			Assert.Throws<NullReferenceException>(() => UtilitiesGIS.GetExtentForGeoArea("XXX"));
 		}
 
-		/// <summary>Issue 14 (015): extents stretched by a share or by a distance, and the extent of a contour or of a point with a radius.</summary>
+		/// <summary>Extents stretched by a share or by a distance, and the extent of a contour or of a point with a radius.</summary>
 		[Fact]
 		public void UtilitiesGIS_Extents()
 		{
@@ -103,7 +103,7 @@ namespace GE06Tests
 			Assert.Equal(UtilsGIS.GetRadians(46.0), around.latMax_rdn, 9);
 		}
 
-		/// <summary>Issue 14 (015): a layer made and styled for analog contours, a contour drawn into it with its fields, then found and flashed by its terrakey.</summary>
+		/// <summary>A layer made and styled for analog contours, a contour drawn into it with its fields, then found and flashed by its terrakey.</summary>
 		[Fact]
 		public void UtilitiesGIS_LayerDrawnAndFlashedByTerrakey()
 		{
@@ -141,7 +141,7 @@ namespace GE06Tests
 			Assert.Equal(before.Y, after.Y, 9);
 		}
 
-		/// <summary>Issue 14 (015): overlapping contours combined into one polygon (CombineShapesPoly).</summary>
+		/// <summary>Overlapping contours combined into one polygon (CombineShapesPoly).</summary>
 		[Fact]
 		public void UtilitiesGIS_CombineShps_UnitesOverlappingContours()
 		{
@@ -158,7 +158,7 @@ namespace GE06Tests
 			Assert.InRange(area, 2.2 * areaA, 2.95 * areaA);
 		}
 
-		/// <summary>Issue 14 (015): crossing coverage areas split into pieces counted by how many areas cover them (IntersectOverlappingShapesPoly).</summary>
+		/// <summary>Crossing coverage areas split into pieces counted by how many areas cover them (IntersectOverlappingShapesPoly).</summary>
 		[Fact]
 		public void UtilitiesGIS_GetIsoAreas_CountsOverlaps()
 		{
@@ -179,7 +179,7 @@ namespace GE06Tests
 			Assert.Equal(new[] { 1, 1, 2 }, counts.ToArray());
 		}
 
-		/// <summary>Issue 22 (015): nested coverage areas split into rings, each counted by the areas around it (IntersectAWithinBShapesPoly).</summary>
+		/// <summary>Nested coverage areas split into rings, each counted by the areas around it (IntersectAWithinBShapesPoly).</summary>
 		[Fact]
 		public void UtilitiesGIS_GetIsoAreas_CountsNestedAreas()
 		{
@@ -199,7 +199,7 @@ namespace GE06Tests
 			Assert.InRange(areas[1] / areas[3], 0.95 * (100 * 100 - 60 * 60) / 900.0, 1.05 * (100 * 100 - 60 * 60) / 900.0);
 		}
 
-		/// <summary>Issue 14 (015): a contour limited to a country polygon read from the country layer (ctry\idwm.mdb).</summary>
+		/// <summary>A contour limited to a country polygon read from the country layer (ctry\idwm.mdb).</summary>
 		[Fact]
 		public void UtilitiesGIS_LimitToCtry_ClipsToCountry()
 		{
@@ -236,7 +236,7 @@ namespace GE06Tests
 			Assert.Equal(new[] { 5.0, 10.0, 45.0, 50.0 }, new[] { Math.Round(minLon, 6), Math.Round(maxLon, 6), Math.Round(minLat, 6), Math.Round(maxLat, 6) });
 		}
 
-		/// <summary>Issue 14 (015): the map's toolbar and menu on a viewer: zoom and pan modes, and measuring opens FormMeasure with the two points' distance and bearings.</summary>
+		/// <summary>The map's toolbar and menu on a viewer: zoom and pan modes, and measuring opens FormMeasure with the two points' distance and bearings.</summary>
 		[Fact]
 		public void ContextMenuGIS_ModesAndMeasure()
 		{
@@ -329,7 +329,7 @@ namespace GE06Tests
 			return outer.XMin <= inner.XMin + e && outer.XMax >= inner.XMax - e && outer.YMin <= inner.YMin + e && outer.YMax >= inner.YMax - e;
 		}
 
-		/// <summary>Issue 14 (015): the right-click menu's station entries: Identify flashes the station's shape into view, Show details opens the digital, analog or OS details form through the host's launcher.</summary>
+		/// <summary>The right-click menu's station entries: Identify flashes the station's shape into view, Show details opens the digital, analog or OS details form through the host's launcher.</summary>
 		[Fact]
 		public void ContextMenuGIS_IdentifyAndShowDetails()
 		{
@@ -395,7 +395,7 @@ namespace GE06Tests
 			frm.Dispose();
 		}
 
-		/// <summary>Issue 14 (015): the conformity calculation points as a monospace table in the map's menu.</summary>
+		/// <summary>The conformity calculation points as a monospace table in the map's menu.</summary>
 		[Fact]
 		public void ContextMenuGIS_ConformityPointTable()
 		{
@@ -426,7 +426,7 @@ namespace GE06Tests
 			Assert.True(menu.MenuItems[before + 3].OwnerDraw);
 		}
 
-		/// <summary>Issue 14 (015): the coordinate tooltip follows the mouse; while measuring it adds the distance and bearing from point A and draws the line to the cursor every 2 km.</summary>
+		/// <summary>The coordinate tooltip follows the mouse; while measuring it adds the distance and bearing from point A and draws the line to the cursor every 2 km.</summary>
 		[Fact]
 		public void ContextMenuGIS_CoordinateTooltip()
 		{
@@ -478,7 +478,7 @@ namespace GE06Tests
 			}
 		}
 
-		/// <summary>Issue 14 (015): the map saved as an image where the user picks it in the save dialog (closed by a timer, as a user would), sized from the view's aspect, and the folder remembered.</summary>
+		/// <summary>The map saved as an image where the user picks it in the save dialog (closed by a timer, as a user would), sized from the view's aspect, and the folder remembered.</summary>
 		[Fact]
 		public void ContextMenuGIS_SaveImage()
 		{
@@ -538,7 +538,7 @@ namespace GE06Tests
 			Assert.Equal(dir, PreferencesUtil.ReadString("CONTEXT_MENU_GIS_SAVE_DIR.txt"));
 		}
 
-		/// <summary>Issue 14 (015): layers made and styled for the provider's records: a UHF results layer with a contour record's fields, and an OS record's point, receiver area and link line.</summary>
+		/// <summary>Layers made and styled for the provider's records: a UHF results layer with a contour record's fields, and an OS record's point, receiver area and link line.</summary>
 		[Fact]
 		public void UtilitiesGIS_LayersFromProviderRecords()
 		{
@@ -593,7 +593,7 @@ namespace GE06Tests
 			Assert.Equal(around.longMax_deg, ext.XMax, 2);
 		}
 
-		/// <summary>Issue 14 (015): a country's border contours read from the borders file, its sub-areas packed into one shape per country and drawn as one polygon of as many parts, with its fields.</summary>
+		/// <summary>A country's border contours read from the borders file, its sub-areas packed into one shape per country and drawn as one polygon of as many parts, with its fields.</summary>
 		[Fact]
 		public void UtilitiesGIS_BorderSubAreasDrawnAsOneShape()
 		{
@@ -616,7 +616,7 @@ namespace GE06Tests
 			Assert.Null(UtilitiesGIS.GetBordersAsContourShps(file + ".none"));
 		}
 
-		/// <summary>Issue 14 (015): contours packed as bytes (DoublesAndBytes), several in one blob, split and read back, and the extent of all of them grown by another (LocationExtent).</summary>
+		/// <summary>Contours packed as bytes (DoublesAndBytes), several in one blob, split and read back, and the extent of all of them grown by another (LocationExtent).</summary>
 		[Fact]
 		public void DoublesAndBytes_PackedContoursAndTheirExtent()
 		{
@@ -640,7 +640,7 @@ namespace GE06Tests
 			Assert.Equal(UtilsGIS.GetRadians(20), le.longMax_rdn, 12);
 		}
 
-		/// <summary>Issue 14 (016): the formatter the factory hands out for the chosen code, used by every coordinate shown.</summary>
+		/// <summary>The formatter the factory hands out for the chosen code, used by every coordinate shown.</summary>
 		[Fact]
 		public void CoordinateFormatterFactory_CurrentCodeFormatsCoordinates()
 		{
@@ -669,7 +669,7 @@ namespace GE06Tests
 			}
 		}
 
-		/// <summary>Issue 14 (016): points on the sphere (GeoPoint: cartesian form, cross product, closeness) and a contour's coordinate arrays for the world-map library (BaseContour).</summary>
+		/// <summary>Points on the sphere (GeoPoint: cartesian form, cross product, closeness) and a contour's coordinate arrays for the world-map library (BaseContour).</summary>
 		[Fact]
 		public void GeoPointAndBaseContour_Conversions()
 		{
@@ -693,7 +693,7 @@ namespace GE06Tests
 			Assert.Equal(180f, toDeg[0, 0], 3);
 		}
 
-		/// <summary>Issue 14 (016): a concave outline cut into spherical triangles (SphericalTriangle) whose areas add up to the outline's, each with its medians.</summary>
+		/// <summary>A concave outline cut into spherical triangles (SphericalTriangle) whose areas add up to the outline's, each with its medians.</summary>
 		[Fact]
 		public void SphericalTriangle_TriangulatesConcaveOutline()
 		{
@@ -726,7 +726,7 @@ namespace GE06Tests
 			Assert.True(new SphericalTriangle(Deg(0, 0), Deg(1, 0), Deg(0, 1)).isInsideTriangle(Deg(0.2, 0.2)));
 		}
 
-		/// <summary>Issue 15 (013): the field strength of a transmitter/receiver pair through PropDirect (the propagation DLL's stand-in).</summary>
+		/// <summary>The field strength of a transmitter/receiver pair through PropDirect (the propagation DLL's stand-in).</summary>
 		[Fact]
 		public void PropDirect_FieldStrengthForTxRxPair()
 		{
@@ -761,7 +761,7 @@ namespace GE06Tests
 			}
 		}
 
-		/// <summary>Issue 15 (013): the same through PropExecutable: input file, the executable's stand-in, output parsed by PropExeParser, including its error code.</summary>
+		/// <summary>The same through PropExecutable: input file, the executable's stand-in, output parsed by PropExeParser, including its error code.</summary>
 		[Fact]
 		public void PropExecutable_Method2_ParsedWithEngineErrorCode()
 		{
@@ -808,7 +808,7 @@ namespace GE06Tests
 			}
 		}
 
-		/// <summary>Issue 15 (013): field strengths of an SFN given by its variables (VariablesSFN) at calculation points.</summary>
+		/// <summary>Field strengths of an SFN given by its variables (VariablesSFN) at calculation points.</summary>
 		[Fact]
 		public void PropDirect_SFNVariables_FieldStrengthAtPoints()
 		{
