@@ -201,11 +201,9 @@ namespace brivodex.br.ge06.utils {
                     stats = (ReqStats)statsObj;
                 }
 
-                // Cases 1 and 2 match LINKED_NOT_LINKED_ASSIGNMENT and
-                // LINKED_NOT_LINKED_ALLOTMENT. LINKED_UNKNOWN and any other value fall through
-                // without counting anything.
+                // LINKED_UNKNOWN and any other value fall through without counting anything.
                 switch (lqs[i].type) {
-                    case 1: //Assignment
+                    case LINKED_NOT_LINKED_ASSIGNMENT: //Assignment
                         // Every failure adds one to DP. It then adds one to NS if some channel was
                         // still available, otherwise to NA, so DP equals NS plus NA per slot.
                         ++stats.assgn_unlinked_failureDP[idx];
@@ -225,7 +223,7 @@ namespace brivodex.br.ge06.utils {
                         ++stats.total_assgn_unlinked;
                         break;
 
-                    case 2: //Allotment
+                    case LINKED_NOT_LINKED_ALLOTMENT: //Allotment
                         ++stats.allot_unlinked_failureDP[idx];
                         if (isUHF) {
                             if (lqs[i].bitmapAvailableUHF > 0)
