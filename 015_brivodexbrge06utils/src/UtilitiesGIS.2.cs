@@ -236,7 +236,7 @@ namespace brivodex.br.ge06.utils
 			{
 				// The view is adjusted before flashing so the flash is visible on screen.
 				PrepareExtentForFlashing(gis, shp);
-				shp.Flash(4,FLASH_DURATION_MS);
+				shp.Flash(FLASH_COUNT,FLASH_DURATION_MS);
 			}
 		}
 
@@ -253,7 +253,7 @@ namespace brivodex.br.ge06.utils
 			if (shp != null)
 			{
 				PrepareExtentForFlashing(GIS1, shp);
-				shp.Flash(4,FLASH_DURATION_MS); 
+				shp.Flash(FLASH_COUNT,FLASH_DURATION_MS); 
 			}
 		}
 

@@ -35,7 +35,7 @@ namespace brivodex.br.ge06.utils
             {
                 // The view is set up before the flash so the shape can be seen while it blinks.
                 PrepareExtentForFlashing(GIS1, s);
-                s.Flash(4, FLASH_DURATION_MS);
+                s.Flash(FLASH_COUNT, FLASH_DURATION_MS);
                 return true;
             }
             if (ll2 != null)
@@ -44,7 +44,7 @@ namespace brivodex.br.ge06.utils
                 if (s != null)
                 {
                     PrepareExtentForFlashing(GIS1, s);
-                    s.Flash(4, FLASH_DURATION_MS);
+                    s.Flash(FLASH_COUNT, FLASH_DURATION_MS);
                     return true;
                 }
             }
