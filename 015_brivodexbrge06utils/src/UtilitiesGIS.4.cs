@@ -648,8 +648,8 @@ namespace brivodex.br.ge06.utils
         public static bool HasTxArea(DigitalContourData sd)
         {
             // True for linked type 2, or for linked type 3 when the notice type is 2 or 4.
-            return (sd.linked_type == 2) 
-                    || ((sd.linked_type == 3) && ((sd.notice_type == 4 || sd.notice_type == 2)));
+            return (sd.linked_type == ReqUtil.LINKED_NOT_LINKED_ALLOTMENT) 
+                    || ((sd.linked_type == ReqUtil.LINKED_SFN) && ((sd.notice_type == 4 || sd.notice_type == 2)));
         }
         
         public static void DrawShapesMIG(byte[] b, TatukGIS.NDK.TGIS_LayerVector ll, int linked_idx, double rsd)

@@ -83,7 +83,7 @@ namespace brivodex.br.ge06.utils {
                 if(! isAssignment) {
                     throw new ApplicationException("calling isLinked for an allotment MAY give an incorrect result, in the case of LINKED_SFN");
                 }
-                return linkedType == 4 || linkedType == 3 || linkedType == 5;
+                return linkedType == ReqUtil.LINKED_NON_SFN || linkedType == ReqUtil.LINKED_SFN || linkedType == ReqUtil.LINKED_SFN_NO_ALLOTMENT;
             }
         }
 

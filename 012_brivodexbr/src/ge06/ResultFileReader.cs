@@ -535,7 +535,7 @@ namespace brivodex.br.ge06 {
             Hashtable sfnLookup, Hashtable linkedAllotmentLookup,
             Dictionary<int, int> terrakeyToLinkedIdxLookup, int linkedIdx, Hashtable allotIdLookupAll) {
             bool isExisting = false;
-            dq.linkedType = (dq.notice_typ_code == 1 || dq.notice_typ_code == 3) ? 1 : 2;
+            dq.linkedType = (dq.notice_typ_code == 1 || dq.notice_typ_code == 3) ? ReqUtil.LINKED_NOT_LINKED_ASSIGNMENT : ReqUtil.LINKED_NOT_LINKED_ALLOTMENT;
             dq.linkedId = dq.admRefId;
             if (dq.sfnId != null) {
                 // Requirements with the same sfnId share the linkedIdx of the first one seen in
@@ -551,9 +551,9 @@ namespace brivodex.br.ge06 {
                     terrakeyToLinkedIdxLookup.Add(dq.terrakey, linkedIdx);
                 }
                 if ((dq.notice_typ_code == 1 || dq.notice_typ_code == 3) && dq.admAllotId == null) {
-                    dq.linkedType = 5;
+                    dq.linkedType = ReqUtil.LINKED_SFN_NO_ALLOTMENT;
                 } else {
-                    dq.linkedType = 3;
+                    dq.linkedType = ReqUtil.LINKED_SFN;
                 }
                 dq.linkedId = dq.sfnId;
             } else if (dq.notice_typ_code == 2 || dq.notice_typ_code == 4) {
@@ -570,7 +570,7 @@ namespace brivodex.br.ge06 {
                         linkedAllotmentLookup.Add(dq.admRefId, linkedIdx);
                         terrakeyToLinkedIdxLookup.Add(dq.terrakey, linkedIdx);
                     }
-                    dq.linkedType = 4;
+                    dq.linkedType = ReqUtil.LINKED_NON_SFN;
                 } else {
                     terrakeyToLinkedIdxLookup.Add(dq.terrakey, linkedIdx);
                 }
@@ -590,7 +590,7 @@ namespace brivodex.br.ge06 {
                     linkedAllotmentLookup.Add(dq.admAllotId, linkedIdx);
                     terrakeyToLinkedIdxLookup.Add(dq.terrakey, linkedIdx);
                 }
-                dq.linkedType = 4;
+                dq.linkedType = ReqUtil.LINKED_NON_SFN;
                 dq.linkedId = dq.admAllotId;
             } else {
                 terrakeyToLinkedIdxLookup.Add(dq.terrakey, linkedIdx);
@@ -1340,18 +1340,18 @@ namespace brivodex.br.ge06 {
             foreach (DigitalReq dq in dqi.digLookupByTerrakey.Values) {
                 admRefId = dq.admRefId;
                 switch (dq.linkedType) {
-                    case 4:
+                    case ReqUtil.LINKED_NON_SFN:
                         if ((dq.notice_typ_code != 4) && (dq.notice_typ_code != 2)) {
                             continue;
                         }
                         break;
-                    case 3:
+                    case ReqUtil.LINKED_SFN:
                         if ((dq.notice_typ_code != 4) && (dq.notice_typ_code != 2)) {
                             continue;
                         }
                         admRefId = dq.sfnId;
                         break;
-                    case 5:
+                    case ReqUtil.LINKED_SFN_NO_ALLOTMENT:
                         if (lqs[dq.linkedIdx] != null) continue;
                         admRefId = dq.sfnId;
                         break;
