@@ -649,7 +649,7 @@ namespace brivodex.br.ge06.utils
         {
             // True for linked type 2, or for linked type 3 when the notice type is 2 or 4.
             return (sd.linked_type == ReqUtil.LINKED_NOT_LINKED_ALLOTMENT) 
-                    || ((sd.linked_type == ReqUtil.LINKED_SFN) && ((sd.notice_type == 4 || sd.notice_type == 2)));
+                    || ((sd.linked_type == ReqUtil.LINKED_SFN) && ((sd.notice_type == ReqUtil.NOTICE_TYPE_DS2 || sd.notice_type == ReqUtil.NOTICE_TYPE_DT2)));
         }
         
         public static void DrawShapesMIG(byte[] b, TatukGIS.NDK.TGIS_LayerVector ll, int linked_idx, double rsd)

@@ -52,7 +52,7 @@ namespace brivodex.br.ge06.utils
                 bitmapAcVHF = (BitArray)dq.bitmapAcceptableVHF.Clone();
                 bitmapAvailableVHF = (BitArray)dq.bitmapAvailableVHF.Clone();
                 // Notice types 3 and 4 count as DAB.
-                isDAB = (dq.notice_typ_code == 4 || dq.notice_typ_code == 3);
+                isDAB = (dq.notice_typ_code == ReqUtil.NOTICE_TYPE_DS2 || dq.notice_typ_code == ReqUtil.NOTICE_TYPE_DS1);
 
                 sys = dq.sys;
             }

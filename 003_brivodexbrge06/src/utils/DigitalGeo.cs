@@ -11,7 +11,7 @@ namespace brivodex.br.ge06.utils {
         public bool isDAB;
 
         public DigitalGeo(int tk, bool _isDAB, int _linked_type, double _longDec, double _latDec) {
-            notice_type = _isDAB ? 3:1;
+            notice_type = _isDAB ? ReqUtil.NOTICE_TYPE_DS1:ReqUtil.NOTICE_TYPE_DT1;
             terrakey = tk;
             isDAB = _isDAB;
             longDec = _longDec;
@@ -20,7 +20,7 @@ namespace brivodex.br.ge06.utils {
         }
 
         public DigitalGeo(int tk, bool _isDAB, int _linked_type) {
-            notice_type = _isDAB ? 4 : 2;
+            notice_type = _isDAB ? ReqUtil.NOTICE_TYPE_DS2 : ReqUtil.NOTICE_TYPE_DT2;
             terrakey = tk;
             isDAB = _isDAB;
             linked_type = _linked_type;
@@ -30,7 +30,7 @@ namespace brivodex.br.ge06.utils {
         public double LongDec {
             get {
                 // Coordinates exist only for assignments and throw for allotments.
-                if(notice_type != 3 && notice_type != 1) {
+                if(notice_type != ReqUtil.NOTICE_TYPE_DS1 && notice_type != ReqUtil.NOTICE_TYPE_DT1) {
                     throw new InvalidOperationException();
                 }
                 return longDec;
@@ -40,7 +40,7 @@ namespace brivodex.br.ge06.utils {
         private double latDec;
         public double LatDec {
             get {
-                if (notice_type != 3 && notice_type != 1) {
+                if (notice_type != ReqUtil.NOTICE_TYPE_DS1 && notice_type != ReqUtil.NOTICE_TYPE_DT1) {
                     throw new InvalidOperationException();
                 }
                 return latDec;

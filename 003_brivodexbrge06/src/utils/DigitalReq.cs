@@ -70,10 +70,10 @@ namespace brivodex.br.ge06.utils {
         /// </summary>
         public bool isAssignment {
             get {
-                if (notice_typ_code != 3 && notice_typ_code != 4 && notice_typ_code != 1 && notice_typ_code != 2) {
+                if (notice_typ_code != ReqUtil.NOTICE_TYPE_DS1 && notice_typ_code != ReqUtil.NOTICE_TYPE_DS2 && notice_typ_code != ReqUtil.NOTICE_TYPE_DT1 && notice_typ_code != ReqUtil.NOTICE_TYPE_DT2) {
                     throw new ApplicationException("unsupported notice type");
                 }
-                return notice_typ_code == 3 || notice_typ_code == 1;
+                return notice_typ_code == ReqUtil.NOTICE_TYPE_DS1 || notice_typ_code == ReqUtil.NOTICE_TYPE_DT1;
             }
         }
         public bool isLinked {

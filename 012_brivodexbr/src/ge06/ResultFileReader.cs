@@ -535,7 +535,7 @@ namespace brivodex.br.ge06 {
             Hashtable sfnLookup, Hashtable linkedAllotmentLookup,
             Dictionary<int, int> terrakeyToLinkedIdxLookup, int linkedIdx, Hashtable allotIdLookupAll) {
             bool isExisting = false;
-            dq.linkedType = (dq.notice_typ_code == 1 || dq.notice_typ_code == 3) ? ReqUtil.LINKED_NOT_LINKED_ASSIGNMENT : ReqUtil.LINKED_NOT_LINKED_ALLOTMENT;
+            dq.linkedType = (dq.notice_typ_code == ReqUtil.NOTICE_TYPE_DT1 || dq.notice_typ_code == ReqUtil.NOTICE_TYPE_DS1) ? ReqUtil.LINKED_NOT_LINKED_ASSIGNMENT : ReqUtil.LINKED_NOT_LINKED_ALLOTMENT;
             dq.linkedId = dq.admRefId;
             if (dq.sfnId != null) {
                 // Requirements with the same sfnId share the linkedIdx of the first one seen in
@@ -550,13 +550,13 @@ namespace brivodex.br.ge06 {
                     sfnLookup.Add(dq.sfnId, linkedIdx);
                     terrakeyToLinkedIdxLookup.Add(dq.terrakey, linkedIdx);
                 }
-                if ((dq.notice_typ_code == 1 || dq.notice_typ_code == 3) && dq.admAllotId == null) {
+                if ((dq.notice_typ_code == ReqUtil.NOTICE_TYPE_DT1 || dq.notice_typ_code == ReqUtil.NOTICE_TYPE_DS1) && dq.admAllotId == null) {
                     dq.linkedType = ReqUtil.LINKED_SFN_NO_ALLOTMENT;
                 } else {
                     dq.linkedType = ReqUtil.LINKED_SFN;
                 }
                 dq.linkedId = dq.sfnId;
-            } else if (dq.notice_typ_code == 2 || dq.notice_typ_code == 4) {
+            } else if (dq.notice_typ_code == ReqUtil.NOTICE_TYPE_DT2 || dq.notice_typ_code == ReqUtil.NOTICE_TYPE_DS2) {
                 // An allotment notice (2 or 4) starts or joins a set only when some row names its
                 // admRefId as an associated allotment. Otherwise it stays alone.
                 if (allotIdLookupAll[dq.admRefId] != null) {
@@ -1341,12 +1341,12 @@ namespace brivodex.br.ge06 {
                 admRefId = dq.admRefId;
                 switch (dq.linkedType) {
                     case ReqUtil.LINKED_NON_SFN:
-                        if ((dq.notice_typ_code != 4) && (dq.notice_typ_code != 2)) {
+                        if ((dq.notice_typ_code != ReqUtil.NOTICE_TYPE_DS2) && (dq.notice_typ_code != ReqUtil.NOTICE_TYPE_DT2)) {
                             continue;
                         }
                         break;
                     case ReqUtil.LINKED_SFN:
-                        if ((dq.notice_typ_code != 4) && (dq.notice_typ_code != 2)) {
+                        if ((dq.notice_typ_code != ReqUtil.NOTICE_TYPE_DS2) && (dq.notice_typ_code != ReqUtil.NOTICE_TYPE_DT2)) {
                             continue;
                         }
                         admRefId = dq.sfnId;
@@ -1363,7 +1363,7 @@ namespace brivodex.br.ge06 {
                     admRefId, dq.linkedType, dq.channel, dq.freq_assgn, dq.bitmapAcceptableUHF);
 		} else {
                 lqs[dq.linkedIdx] = new LinkedReq(dq.linkedIdx, dq.adm, dq.admIdx, dq.ctry,
-                    admRefId, dq.linkedType, dq.notice_typ_code == 4 || dq.notice_typ_code == 3, 
+                    admRefId, dq.linkedType, dq.notice_typ_code == ReqUtil.NOTICE_TYPE_DS2 || dq.notice_typ_code == ReqUtil.NOTICE_TYPE_DS1, 
 		    dq.channel, dq.freq_assgn, 
 		    (BitArray)dq.bitmapAcceptableVHF.Clone(), dq.sys);
 		}

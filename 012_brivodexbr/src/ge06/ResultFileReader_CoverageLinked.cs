@@ -132,7 +132,7 @@ namespace brivodex.br.ge06
 						area.reqs = 1;
 						area.linked_idx = req.linkedIdx;
 						area.linked_type = req.linkedType;
-						area.isDAB = req.notice_typ_code == 3 || req.notice_typ_code == 4;
+						area.isDAB = req.notice_typ_code == ReqUtil.NOTICE_TYPE_DS1 || req.notice_typ_code == ReqUtil.NOTICE_TYPE_DS2;
 						area.rx_shps = info.shpFromFile;
 						if(req.linkedType == RadiolinkAssignments.TERRESTRIAL_TRANSMITTER_RECEIVER_BC) {
 							area.tx_pts = UtilitiesGIS.Pack(info.LongDec, info.LatDec);
@@ -148,7 +148,7 @@ namespace brivodex.br.ge06
 							area = new LinkedServiceArea();
 							area.linked_idx = req.linkedIdx;
 							area.linked_type = req.linkedType;
-							area.isDAB = req.notice_typ_code == 3 || req.notice_typ_code == 4;
+							area.isDAB = req.notice_typ_code == ReqUtil.NOTICE_TYPE_DS1 || req.notice_typ_code == ReqUtil.NOTICE_TYPE_DS2;
 							areaByLinkedIdx.Add(req.linkedIdx, area);
 							areasArrayByLinkedIdx.Add(req.linkedIdx, new List<DigitalGeo>(new DigitalGeo[]{info}));
 						}
@@ -176,7 +176,7 @@ namespace brivodex.br.ge06
 							// Notice types 1 and 3 are treated as transmitters, and every other
 							// type as the receiver area. If there are several of either, the last
 							// one wins.
-							if(geo.notice_type == 3 || geo.notice_type == 1) {
+							if(geo.notice_type == ReqUtil.NOTICE_TYPE_DS1 || geo.notice_type == ReqUtil.NOTICE_TYPE_DT1) {
 								linkedArea.tx_pts = UtilitiesGIS.Pack(geo.LongDec, geo.LatDec);
 							} else {
 								linkedArea.rx_shps = geo.shpFromFile;
@@ -206,14 +206,14 @@ namespace brivodex.br.ge06
 						// The array has room for exactly the transmitter members.
 						int txCount = 0;
 						foreach(DigitalGeo geo in areasArrayByLinkedIdx[linkedIdx]) {
-							if(geo.notice_type == 3 || geo.notice_type == 1) {
+							if(geo.notice_type == ReqUtil.NOTICE_TYPE_DS1 || geo.notice_type == ReqUtil.NOTICE_TYPE_DT1) {
 								txCount++;
 							}
 						}
 						tx_pts = new DoublesAndBytes[txCount];
 						i = 0;
 						foreach(DigitalGeo geo in areasArrayByLinkedIdx[linkedIdx]) {
-							if(geo.notice_type == 3 || geo.notice_type == 1) {
+							if(geo.notice_type == ReqUtil.NOTICE_TYPE_DS1 || geo.notice_type == ReqUtil.NOTICE_TYPE_DT1) {
 								tx_pts[i] = new DoublesAndBytes();
 								tx_pts[i].lon = geo.LongDec;
 								tx_pts[i].lat = geo.LatDec;

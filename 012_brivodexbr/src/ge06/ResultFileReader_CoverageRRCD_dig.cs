@@ -68,7 +68,7 @@ namespace brivodex.br.ge06
                         // The subarea is read only for notice type codes 2 and 4, from the last
                         // character of columns 20 to 39. A blank there gives 0, and every other
                         // type keeps -1.
-                        if (req.notice_typ_code == 4 || req.notice_typ_code == 2)
+                        if (req.notice_typ_code == ReqUtil.NOTICE_TYPE_DS2 || req.notice_typ_code == ReqUtil.NOTICE_TYPE_DT2)
                         {
                             String subareaStr = line.Substring(20, 20);
                             String tmp = subareaStr.Substring(19);

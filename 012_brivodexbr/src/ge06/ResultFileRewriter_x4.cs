@@ -776,7 +776,7 @@ namespace brivodex.br.ge06
 					                {
 					                	// Notice types 3 and 4 take their channel index with
 					                	// system 14 instead of the station's own system.
-					                	if ( !(dr1.notice_typ_code == 3 || dr1.notice_typ_code == 4))
+					                	if ( !(dr1.notice_typ_code == utils.ReqUtil.NOTICE_TYPE_DS1 || dr1.notice_typ_code == utils.ReqUtil.NOTICE_TYPE_DS2))
 					                	{
 					                		chIdx = utils.ChannelUtilVHF_DP.GetChannelIndex(((utils.AnalogReq)dr1).sys, freq1);	
 					                	}

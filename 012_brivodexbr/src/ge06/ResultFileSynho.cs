@@ -233,7 +233,7 @@ for VHF:
                 row["terrakey"] = d.terrakey;
                 // Only notice types 1 and 3 have a transmitter point; for other types tx_pt_obj is
                 // left unset (DBNull).
-                if (d.notice_type == 3 || d.notice_type == 1)
+                if (d.notice_type == ReqUtil.NOTICE_TYPE_DS1 || d.notice_type == ReqUtil.NOTICE_TYPE_DT1)
                 {
                     row["tx_pt_obj"] = UtilitiesGIS.Pack(d.LongDec, d.LatDec);
                 }
@@ -323,7 +323,7 @@ for VHF:
                         // no coordinates.
                         lat = longdec = -200;
                         // only NT03 and NT01 entries have geographical coordinates
-                        if (v == 3 || v == 1)
+                        if (v == ReqUtil.NOTICE_TYPE_DS1 || v == ReqUtil.NOTICE_TYPE_DT1)
                         {
                             // The stored coordinates are in radians; for example, 0.5236 rad × 180
                             // / π ≈ 30.0°.
@@ -336,16 +336,16 @@ for VHF:
                         switch (v)
                         {
                             // if the aprox bounding area is requested
-                            case 1:
-                            case 3:
+                            case ReqUtil.NOTICE_TYPE_DT1:
+                            case ReqUtil.NOTICE_TYPE_DS1:
                                 // The boolean is true for notice type 3 and false for type 1; in
                                 // the area cases it is true for type 4.
-                                g = new DigitalGeo(terrakey, v == 3, linkedType, longdec, lat);
+                                g = new DigitalGeo(terrakey, v == ReqUtil.NOTICE_TYPE_DS1, linkedType, longdec, lat);
                                 break;
                             //if the service area overlays (SHAPE type is used in GIS)
-                            case 2:
-                            case 4:
-                                g = new DigitalGeo(terrakey, v == 4, linkedType);
+                            case ReqUtil.NOTICE_TYPE_DT2:
+                            case ReqUtil.NOTICE_TYPE_DS2:
+                                g = new DigitalGeo(terrakey, v == ReqUtil.NOTICE_TYPE_DS2, linkedType);
                                 break;
                         }
                         // Dictionary.Add throws if fmtv_terra holds the same terrakey twice.
