@@ -16,7 +16,7 @@ namespace brivodex.br.ge06.utils {
         public double freq_max = -200;
 
         public OSGeo(int tk, int _geo_key, int _ant_key, bool _isTx, string _ctry) {
-            geo_type = 4;
+            geo_type = ReqUtil.GEO_ZONE;
             terrakey = tk;
             geo_key = _geo_key;
             ant_key = _ant_key;
@@ -28,7 +28,7 @@ namespace brivodex.br.ge06.utils {
         /// Site: country, name, point and coordinates.
         /// </summary>
         public OSGeo(int tk, int _geo_key, int _ant_key, bool _isTx, int _geo_pt, string _ctry, string _site_name, double _longDec, double _latDec) {
-            geo_type = 1;
+            geo_type = ReqUtil.GEO_POINT;
             terrakey = tk;
             geo_key = _geo_key;
             ant_key = _ant_key;
@@ -44,7 +44,7 @@ namespace brivodex.br.ge06.utils {
         /// Point: coordinates with no country or name.
         /// </summary>
         public OSGeo(int tk, int _geo_key, int _ant_key, bool _isTx, int _geo_pt, double _longDec, double _latDec) {
-            geo_type = 2;
+            geo_type = ReqUtil.GEO_MULTIPOINT;
             terrakey = tk;
             geo_key = _geo_key;
             ant_key = _ant_key;
@@ -58,7 +58,7 @@ namespace brivodex.br.ge06.utils {
         /// Circle: a point plus a radius.
         /// </summary>
         public OSGeo(int tk, int _geo_key, int _ant_key, bool _isTx, int _geo_pt, double _radius, double _longDec, double _latDec) {
-            geo_type = 3;
+            geo_type = ReqUtil.GEO_CIRCLE;
             terrakey = tk;
             geo_key = _geo_key;
             ant_key = _ant_key;
@@ -75,7 +75,7 @@ namespace brivodex.br.ge06.utils {
         {
             get
             {
-                if (geo_type != 3)
+                if (geo_type != ReqUtil.GEO_CIRCLE)
                 {
                     throw new InvalidOperationException();
                 }
@@ -89,7 +89,7 @@ namespace brivodex.br.ge06.utils {
         private string site_name;
         public string SiteName {
             get {
-                if(geo_type != 1) {
+                if(geo_type != ReqUtil.GEO_POINT) {
                     throw new InvalidOperationException();
                 }
                 return site_name;
@@ -100,7 +100,7 @@ namespace brivodex.br.ge06.utils {
         public string Ctry {
             get {
                 // Country is set only for types 1 and 4.
-                if (geo_type != 4 && geo_type != 1) {
+                if (geo_type != ReqUtil.GEO_ZONE && geo_type != ReqUtil.GEO_POINT) {
                     throw new InvalidOperationException();
                 }
                 return ctry;
@@ -112,7 +112,7 @@ namespace brivodex.br.ge06.utils {
         /// </summary>
         public double LongDec {
             get {
-                if (geo_type == 4) {
+                if (geo_type == ReqUtil.GEO_ZONE) {
                     throw new InvalidOperationException();
                 }
                 return longDec;
@@ -121,7 +121,7 @@ namespace brivodex.br.ge06.utils {
 
         public double LatDec {
             get {
-                if (geo_type == 4) {
+                if (geo_type == ReqUtil.GEO_ZONE) {
                     throw new InvalidOperationException();
                 }
                 return latDec;
@@ -135,7 +135,7 @@ namespace brivodex.br.ge06.utils {
         private int geo_pt;
         public int GeoPt {
             get {
-                if (geo_type == 4) {
+                if (geo_type == ReqUtil.GEO_ZONE) {
                     throw new InvalidOperationException();
                 }
                 return geo_pt;

@@ -1429,14 +1429,14 @@ namespace brivodex.br.ge06 {
                 double longUsed = -200;
                 double latUsed = -200;
                 string adm = ((string)dr[12]).Trim();
-                if (geoTypeInt == -1)
+                if (geoTypeInt == ReqUtil.GEO_UNKNOWN)
                 {
                     throw new System.Exception("Unknown geo_type: " + geoType);
                 }
                 string ctry = null;
                 switch (geoTypeInt)
                 {
-                    case 1:
+                    case ReqUtil.GEO_POINT:
                         if (!GenericDataUtils.IsNullOrZeroLengthOrSpacesString(dr[5]))
                         {
                             ctry = ((string)dr[5]).Trim();
@@ -1453,8 +1453,8 @@ namespace brivodex.br.ge06 {
                             }
                         }
                         break;
-                    case 2:
-                    case 3:
+                    case ReqUtil.GEO_MULTIPOINT:
+                    case ReqUtil.GEO_CIRCLE:
                         longUsed = (double)dr[10];
                         latUsed = (double)dr[11];
                         ctry = Idwm.GEOPLC(longUsed, latUsed);
@@ -1463,7 +1463,7 @@ namespace brivodex.br.ge06 {
                             throw new ApplicationException("pt is in sea");
                         }
                         break;
-                    case 4:
+                    case ReqUtil.GEO_ZONE:
                         // Geo type 4 uses the country code, or else the zone id in its place.
                         if (!GenericDataUtils.IsNullOrZeroLengthOrSpacesString(dr[5]))
                         {

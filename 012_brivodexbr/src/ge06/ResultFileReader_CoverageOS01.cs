@@ -691,7 +691,7 @@ namespace brivodex.br.ge06
                     double lon = -200;
                     double lat = -200;
 
-                    if (geo_type == -1) throw new Exception("Unknown geo_type: " + geo_type_s);
+                    if (geo_type == ReqUtil.GEO_UNKNOWN) throw new Exception("Unknown geo_type: " + geo_type_s);
                     String ctry = null;
                     String zone_id = "";
                     switch (geo_type)
