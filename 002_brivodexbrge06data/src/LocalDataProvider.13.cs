@@ -126,7 +126,7 @@ namespace brivodex.br.ge06.data
                     Dictionary<string, string> tableNames = new Dictionary<string, string>();
                     Dictionary<string, string> tblsWithFrag = new Dictionary<string, string>();
                     Dictionary<String, Dictionary<String, String>> oras = new Dictionary<string, Dictionary<string, string>>();
-                    Dictionary<String, brivodex.br.ge06.Txt2db2.CustomDump> adefcvar = new Dictionary<string, brivodex.br.ge06.Txt2db2.CustomDump>();
+                    Dictionary<String, brivodex.br.ge06.Txt2db2.CustomDump> customDumps = new Dictionary<string, brivodex.br.ge06.Txt2db2.CustomDump>();
                     
                     // Non-Ingres servers embed the terrakey query in the fragment properties.
                     // Ingres instead loads it into session temp tables that the fragments join.
@@ -259,7 +259,7 @@ namespace brivodex.br.ge06.data
                     else
                     {
                         tblsWithFrag.Add(tablename, "select ee.terrakey, ee.rmk_type, ee.rmk_code, ee.rmk_text from " + m_sqlQuery.m_fmtv_rmks + " ee " + sqlQueryForDigital.TERRAKEY_QUERY_FRAGMENT_FOR_EXPORT + " order by ee.terrakey, ee.rmk_type, ee.rmk_code DESC");
-                        adefcvar.Add(tablename, PrepareDataUtil.DumpFmtvRmksForBackwardCompatible);
+                        customDumps.Add(tablename, PrepareDataUtil.DumpFmtvRmksForBackwardCompatible);
 
                         if (destTablesAndSpecs.ContainsKey("fmtv_rmks"))
                             destTablesAndSpecs.Remove("fmtv_rmks");
@@ -436,7 +436,7 @@ namespace brivodex.br.ge06.data
                     // can create them before the export and drop them afterwards.
                     PrepareDataUtil.ExportMDB((IGenericDataProvider)this.m_dataRetriever,
                         destTablesAndSpecs, dir, tableNames, tblsWithFrag, oras,
-                        createTempTables, deleteTempTables, (append || i != 0), onlyPubCirc, adefcvar);
+                        createTempTables, deleteTempTables, (append || i != 0), onlyPubCirc, customDumps);
                     
                 }
         }

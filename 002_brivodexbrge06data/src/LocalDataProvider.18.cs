@@ -273,24 +273,24 @@ namespace brivodex.br.ge06.data
 
 			DataSet ds=this.GetDataSet(sqltxt);
 
-			DataTable all_si_de_It= ds.Tables[0];
-			if(all_si_de_It != null)
+			DataTable allotRows= ds.Tables[0];
+			if(allotRows != null)
 			{
 				object ADM_allot_sfnid_asString = null;
-				object ADM_unused_terrakeyasInt = null;
-				int nb_of_allot_noticesBySFNIdFiltered = all_si_de_It.Rows.Count;
+				object ADM_allot_terrakey = null;
+				int nb_of_allot_noticesBySFNIdFiltered = allotRows.Rows.Count;
 
 				// One to three allotment rows are accepted for this administration and reference.
 				// None, or four or more, throws.
 				if(nb_of_allot_noticesBySFNIdFiltered > 0 && nb_of_allot_noticesBySFNIdFiltered < 4) //safety
 				{
-					ADM_allot_sfnid_asString = all_si_de_It.Rows[0]["sfn_id"];
-					ADM_unused_terrakeyasInt = all_si_de_It.Rows[0]["terrakey"];
+					ADM_allot_sfnid_asString = allotRows.Rows[0]["sfn_id"];
+					ADM_allot_terrakey = allotRows.Rows[0]["terrakey"];
 					// Every row must carry the same trimmed sfn_id as the first; any difference
 					// throws.
-					for(int i2 = 1; i2 < all_si_de_It.Rows.Count; i2++)
+					for(int i2 = 1; i2 < allotRows.Rows.Count; i2++)
 					{
-						object ADM_other_sfnid_asString = all_si_de_It.Rows[i2]["sfn_id"];
+						object ADM_other_sfnid_asString = allotRows.Rows[i2]["sfn_id"];
 						if((((string)ADM_allot_sfnid_asString).Trim()) != (((string)ADM_other_sfnid_asString).Trim()))
 						{
 							throw new ApplicationException();
@@ -317,11 +317,11 @@ namespace brivodex.br.ge06.data
 				{
 					// This field update runs before, and outside, the transaction that writes the
 					// log entry below.
-					this.UpdateStringField<BakFmtvTerraGxConsumer,BakFmtvTerraGxData>((int)ADM_unused_terrakeyasInt, "sfn_id" ,AssocAllotSfnId);
+					this.UpdateStringField<BakFmtvTerraGxConsumer,BakFmtvTerraGxData>((int)ADM_allot_terrakey, "sfn_id" ,AssocAllotSfnId);
 
 					GE06logData ge06LogData = new GE06logData(true,
 						0,
-						(int)ADM_unused_terrakeyasInt,
+						(int)ADM_allot_terrakey,
 						"GE06Processing",
 						"Updating allotment sfn_id:"+AssocAllotSfnId,
 						DateTime.Now );
