@@ -82,7 +82,7 @@ namespace brivodex.br.ge06.data
             // The specs are read from the target Access database, so each view named here must
             // already exist in that mdb.
             Dictionary<string, Txt2dbSpec2> specs = Txt2db2.DiscoverSpecs(msAccessDataRetriever, assgn_views, genId);
-            Dictionary<string, ITxt2dbSpec2> ccc = new Dictionary<string, ITxt2dbSpec2>();
+            Dictionary<string, ITxt2dbSpec2> writtenSpecs = new Dictionary<string, ITxt2dbSpec2>();
             Dictionary<string, List<string>> datacoll = new Dictionary<string, List<string>>();
 
             // Single quotes are doubled so that an administration code containing a quote stays
@@ -586,14 +586,14 @@ namespace brivodex.br.ge06.data
                 }
                 // Every key in datacoll must also be in assgn_views, or the specs lookup throws
                 // KeyNotFoundException. Each table gets its own text file in dir, and its spec is
-                // collected into ccc so only tables that were actually written get imported.
+                // collected into writtenSpecs so only tables that were actually written get imported.
                 foreach (KeyValuePair<string, List<string>> pair in datacoll)
                 {
                     Txt2db2 db = new Txt2db2(dir, specs[pair.Key], false, false, genId);
                     db.Init();
                     m_dataRetriever.FillReaderConsumer(db, pair.Value);
                     db.DeInit();
-                    ccc.Add(pair.Key, specs[pair.Key]);
+                    writtenSpecs.Add(pair.Key, specs[pair.Key]);
                 }
 
                 if (includeRmks)
@@ -663,12 +663,12 @@ namespace brivodex.br.ge06.data
 
             // The import starts only after the finally block has committed, so the Ingres
             // transaction is never held open during the Access import.
-            List<ITxt2dbSpec2> speclist = GenericUtils.GetGenericList<string, ITxt2dbSpec2>(ccc.Values);
+            List<ITxt2dbSpec2> speclist = GenericUtils.GetGenericList<string, ITxt2dbSpec2>(writtenSpecs.Values);
             List<ITxt2dbSpec2Additional> listadditional = null;
             if (spaceInsteadOfNull)
             {
                 listadditional = new List<ITxt2dbSpec2Additional>();
-                Dictionary<string, List<ITxt2dbSpec2Additional>> xx = PrepareDataUtil.PrepareAdditionalSpecsForSpaceInsteadOfNull(dir, ccc);
+                Dictionary<string, List<ITxt2dbSpec2Additional>> xx = PrepareDataUtil.PrepareAdditionalSpecsForSpaceInsteadOfNull(dir, writtenSpecs);
                 foreach (List<ITxt2dbSpec2Additional> dd in xx.Values)
                 {
                     listadditional.AddRange(dd);

@@ -206,17 +206,17 @@ namespace brivodex.br.ge06.data
             // check spec sec GE06
             if (specSecGE06 > 0)
             {
-                int spscArge = -1;
+                int maxSpecSecGE06 = -1;
                 try
                 {
                     // An empty pub table yields no scalar and maps to -1, so any positive
                     // specSecGE06 passes the check below.
-                    spscArge = m_dataRetriever.GetScalar("SELECT max(pub_no) FROM " + m_sqlQuery.m_pub + " WHERE pub_prefix = 'GE06' ");
+                    maxSpecSecGE06 = m_dataRetriever.GetScalar("SELECT max(pub_no) FROM " + m_sqlQuery.m_pub + " WHERE pub_prefix = 'GE06' ");
                 }
-                catch (NoScalarFoundException) {spscArge = -1;}
+                catch (NoScalarFoundException) {maxSpecSecGE06 = -1;}
                 // Special section numbers only move forward. The check is skipped when specSecGE06
                 // is zero or negative, which leaves only the per-row check to enforce it.
-                if (spscArge >= specSecGE06) throw new ApplicationException("This GE06 Special Section Number or a higher number has already been assigned");
+                if (maxSpecSecGE06 >= specSecGE06) throw new ApplicationException("This GE06 Special Section Number or a higher number has already been assigned");
             }
 
             List<NoticeInPubQueueData> A1list = new List<NoticeInPubQueueData>();
@@ -574,14 +574,14 @@ namespace brivodex.br.ge06.data
             BRIFICInfo info = BRIFICUtil.GetInfo(prevBRIFICNum);
             DateTime prev_pub_date = info.published;
 
-            int spscArgeNombre = -1;
+            int currentSpecSecGE06 = -1;
             try
             {
                 // If the current circular has no GE06 special section, the value is -1. That is
                 // allowed only when no notices are queued, as checked after the loop.
-                spscArgeNombre = m_dataRetriever.GetScalar("SELECT pub_no FROM " + m_sqlQuery.m_pub + " WHERE circ_no = " + currentBRIFICNum + " AND pub_prefix = 'GE06' ");
+                currentSpecSecGE06 = m_dataRetriever.GetScalar("SELECT pub_no FROM " + m_sqlQuery.m_pub + " WHERE circ_no = " + currentBRIFICNum + " AND pub_prefix = 'GE06' ");
             }
-            catch (NoScalarFoundException) { spscArgeNombre = -1; }
+            catch (NoScalarFoundException) { currentSpecSecGE06 = -1; }
 
             List<NoticeInPubQueueData> A1list = new List<NoticeInPubQueueData>();
             List<NoticeInPubQueueData> B1list = new List<NoticeInPubQueueData>();
@@ -596,7 +596,7 @@ namespace brivodex.br.ge06.data
             {
                 // Queued notices must belong to the special section being withdrawn. When none was
                 // found, any queued notice fails here, because its pub_no cannot be -1.
-                if (data1.pub_no != spscArgeNombre) throw new ApplicationException(" pub_no mismatch ");
+                if (data1.pub_no != currentSpecSecGE06) throw new ApplicationException(" pub_no mismatch ");
                 if (data1.pub_part == "A1") A1list.Add(data1);
                 else if (data1.pub_part == "B1") B1list.Add(data1);
                 else if (data1.pub_part == "C1") C1list.Add(data1);
@@ -609,7 +609,7 @@ namespace brivodex.br.ge06.data
             bool toUpdate = allRows.Count > 0;
             // Selected notices without an assigned special section cannot be withdrawn, so the
             // call stops before the transaction starts.
-            if (toUpdate && spscArgeNombre < 0) throw new ApplicationException(" spec sec GE06 has not been assigned??? ");
+            if (toUpdate && currentSpecSecGE06 < 0) throw new ApplicationException(" spec sec GE06 has not been assigned??? ");
 
             bool success = false;
             try
@@ -634,25 +634,25 @@ namespace brivodex.br.ge06.data
                 {
                     PubData pubData = new PubData();
                     pubData.circ_no = currentBRIFICNum;
-                    pubData.pub_no = spscArgeNombre;
+                    pubData.pub_no = currentSpecSecGE06;
                     pubData.pub_prefix = "GE06";
                     pubs.Add(pubData);
                 }
                 m_dataRetriever.Delete(m_sqlQuery.m_pub, pubs);
 
                 // This deletes by pub_no and the GE06 prefix, with no circular filter. When
-                // spscArgeNombre is -1, the filter is pub_no = -1.
-                query = "DELETE FROM " + m_sqlQuery.m_fmtv_pub_hist + " WHERE pub_no = " + spscArgeNombre + " AND pub_prefix = 'GE06' ";
+                // currentSpecSecGE06 is -1, the filter is pub_no = -1.
+                query = "DELETE FROM " + m_sqlQuery.m_fmtv_pub_hist + " WHERE pub_no = " + currentSpecSecGE06 + " AND pub_prefix = 'GE06' ";
                 m_dataRetriever.Execute(query);
 
-                query = "DELETE FROM " + m_sqlQuery.m_pub_totals + " WHERE pub_no = " + spscArgeNombre + " AND pub_prefix = 'GE06' ";
+                query = "DELETE FROM " + m_sqlQuery.m_pub_totals + " WHERE pub_no = " + currentSpecSecGE06 + " AND pub_prefix = 'GE06' ";
                 m_dataRetriever.Execute(query);
 
                 if (toUpdate)
                 {
                     // Notices that an earlier publication already made public keep is_public. Only
                     // the notices first published in this special section are reset to not public.
-                    string getPreviouslyPublishedTerrakeys = m_sqlQuery.GetPreviouslyPublishedTerrakeys("GE06", spscArgeNombre);
+                    string getPreviouslyPublishedTerrakeys = m_sqlQuery.GetPreviouslyPublishedTerrakeys("GE06", currentSpecSecGE06);
                     List<int> newTKs = m_dataRetriever.FillListOfInt(getPreviouslyPublishedTerrakeys);
                     // The sorted set removes duplicate terrakeys before the difference is taken.
                     // The loop below then copies the result back into a list of int.
