@@ -45,19 +45,19 @@ namespace brivodex.br.ge06.sql
             aod.terrakey = (int) rdr.GetValue(offset);
             aod.adm = ((string) rdr.GetValue(offset + 1)).Trim();
             aod.fragment = ((string) rdr.GetValue(offset + 2)).Trim();
-            object dsp_adm_ref = rdr.GetValue(offset + 3);
-            if (!IsNull(dsp_adm_ref))
+            object oadm_ref_id = rdr.GetValue(offset + 3);
+            if (!IsNull(oadm_ref_id))
             {
-                aod.adm_ref_id = ((string) dsp_adm_ref).Trim();
+                aod.adm_ref_id = ((string) oadm_ref_id).Trim();
             }
             aod.assgn_id = ((string) rdr.GetValue(offset + 4)).Trim();
             aod.ctry = ((string) rdr.GetValue(offset + 5)).Trim();
             aod.notice_typ = ((string) rdr.GetValue(offset + 6)).Trim();
             aod.site_name = ((string) rdr.GetValue(offset + 7)).Trim();
-            object dsp_tv_chan = rdr.GetValue(offset + 8);
-            if (!IsNull(dsp_tv_chan))
+            object otv_chan = rdr.GetValue(offset + 8);
+            if (!IsNull(otv_chan))
             {
-                aod.tv_chan = ((string) dsp_tv_chan).Trim();
+                aod.tv_chan = ((string) otv_chan).Trim();
             }
             
             rows.Add(aod);
