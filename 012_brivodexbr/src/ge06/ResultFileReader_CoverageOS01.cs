@@ -312,41 +312,41 @@ namespace brivodex.br.ge06
                 // The extent grows over the tx/rx shape and point columns filled above.
                 // calculated_* columns are not included, so file shapes do not widen it.
                 LocationExtent le = new LocationExtent();
-                String zz;
-                zz = "common_tx_shps_obj";
-                if (dr[zz] != null && dr[zz] != DBNull.Value)
+                String colName;
+                colName = "common_tx_shps_obj";
+                if (dr[colName] != null && dr[colName] != DBNull.Value)
                 {
-                    le.Maximize(UtilitiesGIS.GetLocationExtent((byte[])dr[zz]));
+                    le.Maximize(UtilitiesGIS.GetLocationExtent((byte[])dr[colName]));
                 }
 
-                zz = "common_tx_pts_obj";
-                if (dr[zz] != null && dr[zz] != DBNull.Value)
+                colName = "common_tx_pts_obj";
+                if (dr[colName] != null && dr[colName] != DBNull.Value)
                 {
-                    le.Maximize(UtilitiesGIS.GetLocationExtent((byte[])dr[zz]));
+                    le.Maximize(UtilitiesGIS.GetLocationExtent((byte[])dr[colName]));
                 }
 
-                zz = "notice_tx_shps_obj";
-                if (dr[zz] != null && dr[zz] != DBNull.Value)
+                colName = "notice_tx_shps_obj";
+                if (dr[colName] != null && dr[colName] != DBNull.Value)
                 {
-                    le.Maximize(UtilitiesGIS.GetLocationExtent((byte[])dr[zz]));
+                    le.Maximize(UtilitiesGIS.GetLocationExtent((byte[])dr[colName]));
                 }
 
-                zz = "common_rx_pts_obj";
-                if (dr[zz] != null && dr[zz] != DBNull.Value)
+                colName = "common_rx_pts_obj";
+                if (dr[colName] != null && dr[colName] != DBNull.Value)
                 {
-                    le.Maximize(UtilitiesGIS.GetLocationExtent((byte[])dr[zz]));
+                    le.Maximize(UtilitiesGIS.GetLocationExtent((byte[])dr[colName]));
                 }
 
-                zz = "common_rx_shps_obj";
-                if (dr[zz] != null && dr[zz] != DBNull.Value)
+                colName = "common_rx_shps_obj";
+                if (dr[colName] != null && dr[colName] != DBNull.Value)
                 {
-                    le.Maximize(UtilitiesGIS.GetLocationExtent((byte[])dr[zz]));
+                    le.Maximize(UtilitiesGIS.GetLocationExtent((byte[])dr[colName]));
                 }
 
-                zz = "notice_rx_shps_obj";
-                if (dr[zz] != null && dr[zz] != DBNull.Value)
+                colName = "notice_rx_shps_obj";
+                if (dr[colName] != null && dr[colName] != DBNull.Value)
                 {
-                    le.Maximize(UtilitiesGIS.GetLocationExtent((byte[])dr[zz]));
+                    le.Maximize(UtilitiesGIS.GetLocationExtent((byte[])dr[colName]));
                 }
 
                 dr["long_min_rdn"] = le.longMin_rdn;
