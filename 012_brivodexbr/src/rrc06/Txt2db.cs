@@ -1509,8 +1509,6 @@ namespace brivodex.br.rrc06
 			catch(Exception e)
 			{
 				// A parse or read error ends the loop and is passed on to the caller.
-				string sss = e.ToString();
-                int length = sss.Length;
 				throw;
 			}
 		}
