@@ -739,8 +739,8 @@ namespace brivodex.br.ge06
             }
             catch (WebException e)
             {
-                String _noop = e.ToString();
-                MessageBox.Show(_noop, "TIES authentication",
+                String errorText = e.ToString();
+                MessageBox.Show(errorText, "TIES authentication",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             finally
