@@ -698,13 +698,13 @@ namespace brivodex.br.ge06.data {
 		private static List<List<GeoPoint>> ContourPtDataToGeoPoint(List<List<ContourPtData>> cts)
 		{
 			List<List<GeoPoint>> ci = new List<List<GeoPoint>>(cts.Count);
-			List<GeoPoint> dppos;
-			foreach ( List<ContourPtData> odppos in cts )
+			List<GeoPoint> geoPts;
+			foreach ( List<ContourPtData> contourPts in cts )
 			{
-				dppos = new List<GeoPoint>(odppos.Count);
-				foreach ( ContourPtData odppo in odppos )
-					dppos.Add(GeoPoint.fromDegrees(odppo.lon_dec, odppo.lat_dec));
-				ci.Add(dppos);
+				geoPts = new List<GeoPoint>(contourPts.Count);
+				foreach ( ContourPtData pt in contourPts )
+					geoPts.Add(GeoPoint.fromDegrees(pt.lon_dec, pt.lat_dec));
+				ci.Add(geoPts);
 			}
 			return ci;
 		}
