@@ -667,8 +667,7 @@ namespace brivodex.br.ge06 {
             Hashtable[] mx1, Hashtable[] mx2, int maxIdx) {
             for (int idx = 1; idx <= maxIdx; idx++) {
                 if (mx1[idx] != null) {
-                    Hashtable immut2 = new Hashtable(mx1[idx]);
-                    mx2[idx] = immut2;
+                    mx2[idx] = new Hashtable(mx1[idx]);
                 }
             }
         }
