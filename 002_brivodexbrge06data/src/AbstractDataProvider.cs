@@ -283,7 +283,7 @@ namespace brivodex.br.ge06.data
             throw new Exception("The method or operation is not implemented.");
         }
 
-        public virtual void InsertIntoPubQueue(List<PubQueueData> stuff)
+        public virtual void InsertIntoPubQueue(List<PubQueueData> rows)
         {
             throw new Exception("The method or operation is not implemented.");
         }
@@ -384,7 +384,7 @@ namespace brivodex.br.ge06.data
             throw new Exception("The method or operation is not implemented.");
         }
 
-        public virtual void RemoveFromPubQueue(List<PubQueueData> stuff)
+        public virtual void RemoveFromPubQueue(List<PubQueueData> rows)
         {
             throw new Exception("The method or operation is not implemented.");
         }

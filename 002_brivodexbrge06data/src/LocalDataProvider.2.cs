@@ -461,12 +461,12 @@ namespace brivodex.br.ge06.data
         }
 
   
-        public override void InsertIntoPubQueue(List<PubQueueData> _stuff)
+        public override void InsertIntoPubQueue(List<PubQueueData> rows)
         {
-            this.InsertIntoPubQueue(_stuff, false);
+            this.InsertIntoPubQueue(rows, false);
         }
 
-        protected void InsertIntoPubQueue(List<PubQueueData> _stuff, Boolean isBackup)
+        protected void InsertIntoPubQueue(List<PubQueueData> rows, Boolean isBackup)
         {
             // A backup insert targets the table name returned by GetBak for the queue table. A
             // normal insert targets the live queue.
@@ -474,8 +474,8 @@ namespace brivodex.br.ge06.data
 
             // The typed list is copied into an ArrayList because Insert takes one. Capacity is
             // preset to the count.
-            ArrayList data = new ArrayList(_stuff.Count);
-            data.AddRange(_stuff);
+            ArrayList data = new ArrayList(rows.Count);
+            data.AddRange(rows);
 
             m_dataRetriever.Insert(pubQueue, data);
         }
@@ -512,13 +512,13 @@ namespace brivodex.br.ge06.data
             this.m_dataRetriever.Execute(sql);
         }
 
-        public override void RemoveFromPubQueue(List<PubQueueData> _stuff)
+        public override void RemoveFromPubQueue(List<PubQueueData> rows)
         {
             // Deletes always target the live queue table; there is no backup path for removal.
             String pubQueue = m_sqlQuery.m_pub_queue;
 
-            ArrayList data = new ArrayList(_stuff.Count);
-            data.AddRange(_stuff);
+            ArrayList data = new ArrayList(rows.Count);
+            data.AddRange(rows);
 
             m_dataRetriever.Delete(pubQueue, data);
         }

@@ -406,7 +406,7 @@ namespace brivodex.br.ge06
 
         void RemoveAllFromPubQueue(bool isFinal);
 
-        void RemoveFromPubQueue(List<PubQueueData> stuff);
+        void RemoveFromPubQueue(List<PubQueueData> rows);
 
         /// <summary>
         /// The interface gives only a getter, so whether a provider is read-only is fixed by the
@@ -414,7 +414,7 @@ namespace brivodex.br.ge06
         /// </summary>
         bool ReadOnly { get; }
 
-        void InsertIntoPubQueue(List<PubQueueData> stuff);
+        void InsertIntoPubQueue(List<PubQueueData> rows);
 
         ArrayList GetDigitalPlanCandidatesForPub(bool isFinal);
 

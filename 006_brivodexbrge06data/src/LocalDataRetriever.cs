@@ -203,14 +203,14 @@ namespace brivodex.br.ge06.data
 			gdp.Update(ds, tableName, adapter);
 		}
 
-		public void CopyTo(DataTable stuff, string destTable)
+		public void CopyTo(DataTable dt, string destTable)
 		{
-			gdp.CopyTo(stuff, destTable);
+			gdp.CopyTo(dt, destTable);
 		}
 
-		public void CopyTo(DataTable stuff, string destTable, CopyTransformation t)
+		public void CopyTo(DataTable dt, string destTable, CopyTransformation t)
 		{
-			gdp.CopyTo(stuff, destTable,t);
+			gdp.CopyTo(dt, destTable,t);
 		}
 
 		public void FillReaderConsumer(IReaderConsumer rc, string query1, string query2, bool isTesting)
@@ -238,19 +238,19 @@ namespace brivodex.br.ge06.data
 			gdp.RollBackTransaction();
 		}
 
-		public void Insert(string tableName, IList stuff)
+		public void Insert(string tableName, IList rows)
 		{
-			gdp.Insert(tableName, stuff);
+			gdp.Insert(tableName, rows);
 		}
 
-		public void Update(string tableName, IList stuff)
+		public void Update(string tableName, IList rows)
 		{
-			gdp.Update(tableName, stuff);
+			gdp.Update(tableName, rows);
 		}
 
-		public void Delete(string tableName, IList stuff)
+		public void Delete(string tableName, IList rows)
 		{
-			gdp.Delete(tableName, stuff);
+			gdp.Delete(tableName, rows);
 		}
 
 		public DataSet GetDataSet(string query)

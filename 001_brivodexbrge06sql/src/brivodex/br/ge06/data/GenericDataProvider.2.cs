@@ -47,9 +47,9 @@ namespace brivodex.br.ge06.data
 		void CommitTransaction();
 		void RollBackTransaction();
 
-		void Insert(string tableName, System.Collections.IList stuff);
-		void Update(string tableName, System.Collections.IList stuff);
-		void Delete(string tableName, System.Collections.IList stuff);
+		void Insert(string tableName, System.Collections.IList rows);
+		void Update(string tableName, System.Collections.IList rows);
+		void Delete(string tableName, System.Collections.IList rows);
 
 		DataTable GetDataTable(string query);
 		DataSet GetDataSet(string query);
@@ -58,8 +58,8 @@ namespace brivodex.br.ge06.data
 		void Update(DataSet ds, string tableName, DbDataAdapter adapter);
 		void Execute(string queryNoResult);
 
-		void CopyTo(DataTable stuff, string destTable);
-		void CopyTo(DataTable stuff, string destTable, CopyTransformation t);
+		void CopyTo(DataTable dt, string destTable);
+		void CopyTo(DataTable dt, string destTable, CopyTransformation t);
 
 		/// <summary>
 		/// These fill a consumer row by row from one or more queries. The two-consumer overload

@@ -128,9 +128,9 @@ namespace brivodex.br.ge06.data
 
 		#region bulk input
 
-		public virtual void Delete(string tableName, IList stuff)
+		public virtual void Delete(string tableName, IList rows)
 		{
-			if(stuff == null || stuff.Count == 0)
+			if(rows == null || rows.Count == 0)
 			{
 				return;
 			}
@@ -140,7 +140,7 @@ namespace brivodex.br.ge06.data
 				throw new ApplicationException("table " + tableName + " has no primary key");
 			}
 			StringBuilder sb;
-			foreach(object o in stuff)
+			foreach(object o in rows)
 			{
 				sb = new StringBuilder();
 				sb.Append("DELETE FROM ");
@@ -175,9 +175,9 @@ namespace brivodex.br.ge06.data
 			}
 		}
 
-		public void Insert(string tableName, IList stuff)
+		public void Insert(string tableName, IList rows)
 		{
-			if(stuff == null || stuff.Count == 0)
+			if(rows == null || rows.Count == 0)
 			{
 				return;
 			}
@@ -218,7 +218,7 @@ namespace brivodex.br.ge06.data
 			dt = ds.Tables["Table"];
 			dt.TableName = tableName;
 			List<string> writableFields = new List<string>();
-			object firstObj = stuff[0];
+			object firstObj = rows[0];
 			PropertyInfo[] piArray = firstObj.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance);
 			foreach (PropertyInfo pi in piArray)
 			{
@@ -228,7 +228,7 @@ namespace brivodex.br.ge06.data
 					writableFields.Add(columnName);
 				}
 			}
-			foreach(object o in stuff)
+			foreach(object o in rows)
 			{
 				DataRow dr = ds.Tables[tableName].NewRow();
 				foreach(string field in writableFields)
@@ -356,9 +356,9 @@ namespace brivodex.br.ge06.data
 			}
 		}
 
-		public virtual void Update(string tableName, IList stuff)
+		public virtual void Update(string tableName, IList rows)
 		{
-			if(stuff == null || stuff.Count == 0)
+			if(rows == null || rows.Count == 0)
 			{
 				return;
 			}
@@ -370,7 +370,7 @@ namespace brivodex.br.ge06.data
 				throw new ApplicationException("table " + tableName + " has no primary key");
 			}
 			List<string> lstWriableFields = new List<string>();
-			object firstObj = stuff[0];
+			object firstObj = rows[0];
 			PropertyInfo[] piArray = firstObj.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public);
 			foreach (PropertyInfo pi in piArray)
 			{
@@ -381,7 +381,7 @@ namespace brivodex.br.ge06.data
 				}
 			}
 			// update each one
-			foreach(object o in stuff)
+			foreach(object o in rows)
 			{
 				StringBuilder sb = new StringBuilder();
 				sb.Append("SELECT ");
