@@ -250,22 +250,22 @@ for VHF:
             // pull together all polys with the same terrakey.
             // We do this in the code because we can't trust SQL to preserve order while loading to the DB
             // the below solution is not well written, but since its called once per coordination, it doesnt justify the extra effort
-            Dictionary<int, List<DigitalServiceArea>> stuff = new Dictionary<int, List<DigitalServiceArea>>();
+            Dictionary<int, List<DigitalServiceArea>> areasByTerrakey = new Dictionary<int, List<DigitalServiceArea>>();
             // This groups service areas by terrakey in memory, because row order is not relied on
             // to survive loading into the database.
             foreach (DigitalServiceArea d in serviceAreas)
             {
-                if (!stuff.ContainsKey(d.terrakey))
+                if (!areasByTerrakey.ContainsKey(d.terrakey))
                 {
-                    stuff.Add(d.terrakey, new List<DigitalServiceArea>(new DigitalServiceArea[] { d }));
+                    areasByTerrakey.Add(d.terrakey, new List<DigitalServiceArea>(new DigitalServiceArea[] { d }));
                 }
                 else
                 {
-                    stuff[d.terrakey].Add(d);
+                    areasByTerrakey[d.terrakey].Add(d);
                 }
             }
             Dictionary<int, DigitalGeo> geosAll = new Dictionary<int, DigitalGeo>();
-            foreach (KeyValuePair<int, List<DigitalServiceArea>> k in stuff)
+            foreach (KeyValuePair<int, List<DigitalServiceArea>> k in areasByTerrakey)
             {
                 // This throws KeyNotFoundException if a service area has a terrakey with no
                 // matching fmtv_terra row in lookup.
@@ -273,7 +273,7 @@ for VHF:
                 geosAll.Add(k.Key, d);
                 // A single polygon is packed directly, while several polygons for the same
                 // terrakey are merged into one multi-part shape.
-                if (stuff[k.Key].Count == 1)
+                if (areasByTerrakey[k.Key].Count == 1)
                 {
                     d.shpFromFile = UtilitiesGIS.Pack(k.Value[0].shp_coords);
                 }
