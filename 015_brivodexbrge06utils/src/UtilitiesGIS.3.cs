@@ -692,47 +692,47 @@ namespace brivodex.br.ge06.utils
         public static void FormatLayerDigitalAssignedTx(TGIS_LayerVector llTx, string path)
         {
             FormatLayerDigitalAssigned(llTx);
-            TGIS_ParamsSectionVector tppvlTx = llTx.Params;
-            tppvlTx.Area.OutlineStyle = TGIS_PenStyle.Dash;
-            tppvlTx.Area.OutlineWidth = OUTLINE_WIDTH;
-            tppvlTx.Area.OutlineColor = TGIS_Utils.GIS_RENDER_COLOR();
-            tppvlTx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
+            TGIS_ParamsSectionVector paramsTx = llTx.Params;
+            paramsTx.Area.OutlineStyle = TGIS_PenStyle.Dash;
+            paramsTx.Area.OutlineWidth = OUTLINE_WIDTH;
+            paramsTx.Area.OutlineColor = TGIS_Utils.GIS_RENDER_COLOR();
+            paramsTx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
             // A clear fill draws coverage areas as outlines only, so lower layers stay visible.
-            tppvlTx.Area.Pattern = TGIS_BrushStyle.Clear;
+            paramsTx.Area.Pattern = TGIS_BrushStyle.Clear;
             // A negative marker size follows the TatukGIS convention for sizes given in screen
             // units rather than map units.
-            tppvlTx.Marker.Size = -14;
+            paramsTx.Marker.Size = -14;
             TGIS_SymbolList symbolsList = new TGIS_SymbolList();
-            tppvlTx.Marker.Symbol = symbolsList.Prepare(System.IO.Path.Combine(path, @"files\x_14_blue.bmp"));
-            tppvlTx.Marker.Color = Color.Black;
-            tppvlTx.Marker.Pattern = TGIS_BrushStyle.Solid;
+            paramsTx.Marker.Symbol = symbolsList.Prepare(System.IO.Path.Combine(path, @"files\x_14_blue.bmp"));
+            paramsTx.Marker.Color = Color.Black;
+            paramsTx.Marker.Pattern = TGIS_BrushStyle.Solid;
         }
 
         public static void FormatLayerDigitalTx(TGIS_LayerVector llTx, string path)
         {
             FormatLayerDigital(llTx);
-            TGIS_ParamsSectionVector tppvlTx = llTx.Params;
-            tppvlTx.Area.OutlineStyle = TGIS_PenStyle.Dash;
-            tppvlTx.Area.OutlineWidth = OUTLINE_WIDTH;
-            tppvlTx.Area.OutlineColor = TGIS_Utils.GIS_RENDER_COLOR();
-            tppvlTx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
-            tppvlTx.Area.Pattern = TGIS_BrushStyle.Clear;
-            tppvlTx.Marker.Size = -14;
+            TGIS_ParamsSectionVector paramsTx = llTx.Params;
+            paramsTx.Area.OutlineStyle = TGIS_PenStyle.Dash;
+            paramsTx.Area.OutlineWidth = OUTLINE_WIDTH;
+            paramsTx.Area.OutlineColor = TGIS_Utils.GIS_RENDER_COLOR();
+            paramsTx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
+            paramsTx.Area.Pattern = TGIS_BrushStyle.Clear;
+            paramsTx.Marker.Size = -14;
             TGIS_SymbolList symbolsList = new TGIS_SymbolList();
-            tppvlTx.Marker.Symbol = symbolsList.Prepare(System.IO.Path.Combine(path, @"files\x_14_blue.bmp"));
-            tppvlTx.Marker.Color = Color.Black;
-            tppvlTx.Marker.Pattern = TGIS_BrushStyle.Solid;
+            paramsTx.Marker.Symbol = symbolsList.Prepare(System.IO.Path.Combine(path, @"files\x_14_blue.bmp"));
+            paramsTx.Marker.Color = Color.Black;
+            paramsTx.Marker.Pattern = TGIS_BrushStyle.Solid;
         }
 
         public static void FormatLayerAnalogTx(TGIS_LayerVector llTx ,string path)
         {
             FormatLayerAnalog(llTx);
-            TGIS_ParamsSectionVector tppvlTx = llTx.Params;
-            tppvlTx.Marker.Size = -14;
+            TGIS_ParamsSectionVector paramsTx = llTx.Params;
+            paramsTx.Marker.Size = -14;
             TGIS_SymbolList symbolsList = new TGIS_SymbolList();
-            tppvlTx.Marker.Symbol = symbolsList.Prepare(System.IO.Path.Combine(path, @"files\x_14_red.bmp"));
-            tppvlTx.Marker.Color = Color.Black;
-            tppvlTx.Marker.Pattern = TGIS_BrushStyle.Solid;
+            paramsTx.Marker.Symbol = symbolsList.Prepare(System.IO.Path.Combine(path, @"files\x_14_red.bmp"));
+            paramsTx.Marker.Color = Color.Black;
+            paramsTx.Marker.Pattern = TGIS_BrushStyle.Solid;
         }
 
         /// <summary>
@@ -741,75 +741,75 @@ namespace brivodex.br.ge06.utils
         public static void FormatLayerOSRx(TGIS_LayerVector llRx)
         {
             FormatLayerOS(llRx);
-            TGIS_ParamsSectionVector tppvlRx = llRx.Params;
-            tppvlRx.Marker.Size = -14;
-            tppvlRx.Marker.Style = TGIS_MarkerStyle.DiagCross;
-            tppvlRx.Marker.Color = Color.Red;
-            tppvlRx.Marker.Pattern = TGIS_BrushStyle.Solid;
-            tppvlRx.Marker.OutlineStyle = TGIS_PenStyle.Clear;
-            tppvlRx.Marker.OutlineWidth = 0;
-            tppvlRx.Marker.OutlinePattern = TGIS_BrushStyle.Clear;
-            tppvlRx.Area.OutlineStyle = TGIS_PenStyle.Solid;
-            tppvlRx.Area.OutlineWidth = OUTLINE_WIDTH;
-            tppvlRx.Area.OutlineColor = Color.Black;
-            tppvlRx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
-            tppvlRx.Area.Pattern = TGIS_BrushStyle.Clear;
+            TGIS_ParamsSectionVector paramsRx = llRx.Params;
+            paramsRx.Marker.Size = -14;
+            paramsRx.Marker.Style = TGIS_MarkerStyle.DiagCross;
+            paramsRx.Marker.Color = Color.Red;
+            paramsRx.Marker.Pattern = TGIS_BrushStyle.Solid;
+            paramsRx.Marker.OutlineStyle = TGIS_PenStyle.Clear;
+            paramsRx.Marker.OutlineWidth = 0;
+            paramsRx.Marker.OutlinePattern = TGIS_BrushStyle.Clear;
+            paramsRx.Area.OutlineStyle = TGIS_PenStyle.Solid;
+            paramsRx.Area.OutlineWidth = OUTLINE_WIDTH;
+            paramsRx.Area.OutlineColor = Color.Black;
+            paramsRx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
+            paramsRx.Area.Pattern = TGIS_BrushStyle.Clear;
         }
 
         public static void FormatLayerOSTx(TGIS_LayerVector llTx, string path)
         {
             FormatLayerOS(llTx);
-            TGIS_ParamsSectionVector tppvlTx = llTx.Params;
-            tppvlTx.Area.OutlineStyle = TGIS_PenStyle.Dash;
-            tppvlTx.Area.OutlineWidth = OUTLINE_WIDTH;
-            tppvlTx.Area.OutlineColor = Color.Black;
-            tppvlTx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
-            tppvlTx.Area.Pattern = TGIS_BrushStyle.Clear;
-            tppvlTx.Marker.Size = -14;
+            TGIS_ParamsSectionVector paramsTx = llTx.Params;
+            paramsTx.Area.OutlineStyle = TGIS_PenStyle.Dash;
+            paramsTx.Area.OutlineWidth = OUTLINE_WIDTH;
+            paramsTx.Area.OutlineColor = Color.Black;
+            paramsTx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
+            paramsTx.Area.Pattern = TGIS_BrushStyle.Clear;
+            paramsTx.Marker.Size = -14;
             TGIS_SymbolList symbolsList = new TGIS_SymbolList();
-            tppvlTx.Marker.Symbol = symbolsList.Prepare(System.IO.Path.Combine(path, @"files\x_14_black.bmp"));
-            tppvlTx.Marker.Color = Color.Black;
-            tppvlTx.Marker.Pattern = TGIS_BrushStyle.Solid;
+            paramsTx.Marker.Symbol = symbolsList.Prepare(System.IO.Path.Combine(path, @"files\x_14_black.bmp"));
+            paramsTx.Marker.Color = Color.Black;
+            paramsTx.Marker.Pattern = TGIS_BrushStyle.Solid;
         }
 
         public static void FormatLayerOSRxNotified(TGIS_LayerVector llNoticeRx)
         {
             FormatLayerOS(llNoticeRx);
-            TGIS_ParamsSectionVector tppvlNoticeRx = llNoticeRx.Params;
-            tppvlNoticeRx.Area.OutlineStyle = TGIS_PenStyle.Solid;
-            tppvlNoticeRx.Area.OutlineWidth = OUTLINE_WIDTH;
-            tppvlNoticeRx.Area.OutlineColor = Color.Black;
-            tppvlNoticeRx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
-            tppvlNoticeRx.Area.Pattern = TGIS_BrushStyle.Clear;
+            TGIS_ParamsSectionVector paramsNoticeRx = llNoticeRx.Params;
+            paramsNoticeRx.Area.OutlineStyle = TGIS_PenStyle.Solid;
+            paramsNoticeRx.Area.OutlineWidth = OUTLINE_WIDTH;
+            paramsNoticeRx.Area.OutlineColor = Color.Black;
+            paramsNoticeRx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
+            paramsNoticeRx.Area.Pattern = TGIS_BrushStyle.Clear;
         }
 
         public static void FormatLayerOSTxNotified(TGIS_LayerVector llNoticeTx)
         {
             FormatLayerOS(llNoticeTx);
-            TGIS_ParamsSectionVector tppvlNoticeTx = llNoticeTx.Params;
-            tppvlNoticeTx.Area.OutlineStyle = TGIS_PenStyle.Dash;
-            tppvlNoticeTx.Area.OutlineWidth = OUTLINE_WIDTH;
-            tppvlNoticeTx.Area.OutlineColor = Color.Black;
-            tppvlNoticeTx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
-            tppvlNoticeTx.Area.Pattern = TGIS_BrushStyle.Clear;
+            TGIS_ParamsSectionVector paramsNoticeTx = llNoticeTx.Params;
+            paramsNoticeTx.Area.OutlineStyle = TGIS_PenStyle.Dash;
+            paramsNoticeTx.Area.OutlineWidth = OUTLINE_WIDTH;
+            paramsNoticeTx.Area.OutlineColor = Color.Black;
+            paramsNoticeTx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
+            paramsNoticeTx.Area.Pattern = TGIS_BrushStyle.Clear;
         }
 
         public static void FormatLayerOSRxKen(TGIS_LayerVector llKenRx)
         {
             FormatLayerOS(llKenRx);
-            TGIS_ParamsSectionVector tppvlKenRx = llKenRx.Params;
-            tppvlKenRx.Area.OutlineStyle = TGIS_PenStyle.Solid;
-            tppvlKenRx.Area.OutlineWidth = OUTLINE_WIDTH;
-            tppvlKenRx.Area.OutlineColor = Color.Black;
-            tppvlKenRx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
-            tppvlKenRx.Area.Pattern = TGIS_BrushStyle.Clear;
-            tppvlKenRx.Marker.Size = -14;
-            tppvlKenRx.Marker.Style = TGIS_MarkerStyle.DiagCross;
-            tppvlKenRx.Marker.Color = Color.Red;
-            tppvlKenRx.Marker.Pattern = TGIS_BrushStyle.Solid;
-            tppvlKenRx.Marker.OutlineStyle = TGIS_PenStyle.Clear;
-            tppvlKenRx.Marker.OutlineWidth = 0;
-            tppvlKenRx.Marker.OutlinePattern = TGIS_BrushStyle.Clear;
+            TGIS_ParamsSectionVector paramsKenRx = llKenRx.Params;
+            paramsKenRx.Area.OutlineStyle = TGIS_PenStyle.Solid;
+            paramsKenRx.Area.OutlineWidth = OUTLINE_WIDTH;
+            paramsKenRx.Area.OutlineColor = Color.Black;
+            paramsKenRx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
+            paramsKenRx.Area.Pattern = TGIS_BrushStyle.Clear;
+            paramsKenRx.Marker.Size = -14;
+            paramsKenRx.Marker.Style = TGIS_MarkerStyle.DiagCross;
+            paramsKenRx.Marker.Color = Color.Red;
+            paramsKenRx.Marker.Pattern = TGIS_BrushStyle.Solid;
+            paramsKenRx.Marker.OutlineStyle = TGIS_PenStyle.Clear;
+            paramsKenRx.Marker.OutlineWidth = 0;
+            paramsKenRx.Marker.OutlinePattern = TGIS_BrushStyle.Clear;
         }
 
        

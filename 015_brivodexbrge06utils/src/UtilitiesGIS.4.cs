@@ -17,20 +17,20 @@ namespace brivodex.br.ge06.utils
         {
             FormatLayerOS(llKenTx);
 
-            TGIS_ParamsSectionVector prmsx = llKenTx.Params;
+            TGIS_ParamsSectionVector paramsKenTx = llKenTx.Params;
 
-            prmsx.Area.OutlineStyle = TGIS_PenStyle.Dash;
-            prmsx.Area.OutlineWidth = OUTLINE_WIDTH;
-            prmsx.Area.OutlineColor = System.Drawing.Color.Black;
-            prmsx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
-            prmsx.Area.Pattern = TGIS_BrushStyle.Clear;
+            paramsKenTx.Area.OutlineStyle = TGIS_PenStyle.Dash;
+            paramsKenTx.Area.OutlineWidth = OUTLINE_WIDTH;
+            paramsKenTx.Area.OutlineColor = System.Drawing.Color.Black;
+            paramsKenTx.Area.OutlinePattern = TGIS_BrushStyle.Solid;
+            paramsKenTx.Area.Pattern = TGIS_BrushStyle.Clear;
             // A negative size is passed for the marker, as the library reads it differently from a
             // positive one.
-            prmsx.Marker.Size = -14;
+            paramsKenTx.Marker.Size = -14;
             TGIS_SymbolList syl = new TGIS_SymbolList();
-            prmsx.Marker.Symbol = syl.Prepare(Path.Combine(path, "files\\x_14_black.bmp"));
-            prmsx.Marker.Color = System.Drawing.Color.Black;
-            prmsx.Marker.Pattern = TGIS_BrushStyle.Solid;
+            paramsKenTx.Marker.Symbol = syl.Prepare(Path.Combine(path, "files\\x_14_black.bmp"));
+            paramsKenTx.Marker.Color = System.Drawing.Color.Black;
+            paramsKenTx.Marker.Pattern = TGIS_BrushStyle.Solid;
         }
 
         public static void FormatLayerOSLines(TatukGIS.NDK.TGIS_LayerVector llLines)
