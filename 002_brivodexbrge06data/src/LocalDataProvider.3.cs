@@ -368,8 +368,8 @@ namespace brivodex.br.ge06.data
             // formatted as m:ss; for example, 125 s becomes "2:05".
             seconds = DateTime.Now.Ticks - seconds;
             long secs = seconds / (10 * 1000 * 1000);
-            String strelap = "" + (secs / 60) + ":" + ((secs % 60 >= 10) ? "" : "0") + (secs % 60);
-            di.AssignCircInfo.ElapsedTime = strelap;
+            String elapsedTime = "" + (secs / 60) + ":" + ((secs % 60 >= 10) ? "" : "0") + (secs % 60);
+            di.AssignCircInfo.ElapsedTime = elapsedTime;
 
             return;
         }

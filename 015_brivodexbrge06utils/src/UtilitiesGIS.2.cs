@@ -294,11 +294,11 @@ namespace brivodex.br.ge06.utils
 					// zero-area extent (straight horizontal or vertical) gives 0 and always
 					// triggers the zoom. A zero-area visible extent would divide by zero and give
 					// infinity or NaN, so no zoom happens.
-					double ivers = TGIS_Utils.GisExtentArea(shp.Extent) / TGIS_Utils.GisExtentArea(GIS1.VisibleExtent);
+					double areaRatio = TGIS_Utils.GisExtentArea(shp.Extent) / TGIS_Utils.GisExtentArea(GIS1.VisibleExtent);
 
 					// With zoom_inside at 1.5E-4, an arc covering 1.5 square units in a 10000
 					// square-unit view is at the limit and gets zoomed to.
-					if (ivers <= zoom_inside) 
+					if (areaRatio <= zoom_inside) 
 					{
 						GIS1.VisibleExtent = StretchExtent(shp.Extent, zoom);
 					}
@@ -322,9 +322,9 @@ namespace brivodex.br.ge06.utils
 			{
 				// Same smallness test as for visible arcs, but against the enlarged view, because
 				// a small far-off arc would be lost in a view grown to reach it.
-				double ivers = TGIS_Utils.GisExtentArea(shp.Extent) / TGIS_Utils.GisExtentArea(newExtent);
+				double areaRatio = TGIS_Utils.GisExtentArea(shp.Extent) / TGIS_Utils.GisExtentArea(newExtent);
 
-				if (ivers <= zoom_inside) 
+				if (areaRatio <= zoom_inside) 
 				{
 					GIS1.VisibleExtent = StretchExtent(shp.Extent, zoom);
 				}

@@ -320,21 +320,21 @@ namespace brivodex.br.ge06.utils {
 				count2 = (int)shp2.GetField("Count");
 			}
 
-			TGIS_Shape difff1 = DifferenceForAWithinB(ll, shp1, shp2);
-			shp1.Relate(difff1, "T*T***T**");
-			shp1.Relate(difff1, "T*F***F**");
-			shp1.Relate(difff1, "T********");
-			shp1.Relate(difff1, "FF*FF****");
-			shp1.Relate(difff1, "F***T****");
-			shp1.Relate(difff1, "T*F**F***");
-			shp1.Relate(difff1, "T*****FF*");
+			TGIS_Shape difference = DifferenceForAWithinB(ll, shp1, shp2);
+			shp1.Relate(difference, "T*T***T**");
+			shp1.Relate(difference, "T*F***F**");
+			shp1.Relate(difference, "T********");
+			shp1.Relate(difference, "FF*FF****");
+			shp1.Relate(difference, "F***T****");
+			shp1.Relate(difference, "T*F**F***");
+			shp1.Relate(difference, "T*****FF*");
 
-			shp1.Cross(difff1);
-			difff1.Cross(shp1);
+			shp1.Cross(difference);
+			difference.Cross(shp1);
 
-			resList[0] = difff1;
+			resList[0] = difference;
 			if (hasCount) {
-				difff1.SetField("Count", count2);
+				difference.SetField("Count", count2);
 				shp1.SetField("Count", count1 + count2);
 			}
 			resList[1] = shp1;
@@ -581,13 +581,13 @@ namespace brivodex.br.ge06.utils {
 			llBuffer.Viewer.Add(llOrtho);
 
 
-			TGIS_Point ptctd = TGIS_Utils.GisPoint(centerOfGravity.longitude, centerOfGravity.latitude);
+			TGIS_Point centroidPt = TGIS_Utils.GisPoint(centerOfGravity.longitude, centerOfGravity.latitude);
 
 
 			TGIS_ProjectionAbstract proj = new TGIS_ProjectionOrthographic();
-			proj.SetUp(UtilsGIS.GetRadians(ptctd.X), UtilsGIS.GetRadians(ptctd.Y), 0.0, 0.0,
-				UtilsGIS.GetRadians(GetStandardParallel(ptctd.Y, m, false)),
-				UtilsGIS.GetRadians(GetStandardParallel(ptctd.Y, m, true)),
+			proj.SetUp(UtilsGIS.GetRadians(centroidPt.X), UtilsGIS.GetRadians(centroidPt.Y), 0.0, 0.0,
+				UtilsGIS.GetRadians(GetStandardParallel(centroidPt.Y, m, false)),
+				UtilsGIS.GetRadians(GetStandardParallel(centroidPt.Y, m, true)),
 				0, 0, 0, 0, 0, 0, 0, 0, 0);
 
 			llOrtho.Projection = proj;
