@@ -16,7 +16,7 @@ public class NoticePubData_pub_no_ASC_Comparer : System.Collections.IComparer
 {   
     public int Compare(object x, object y)
     {
-        return(int)((((NoticePubData)x).pub_no).CompareTo(((NoticePubData)y).pub_no));
+        return ((((NoticePubData)x).pub_no).CompareTo(((NoticePubData)y).pub_no));
     }
 }
 
@@ -26,7 +26,7 @@ public class NoticePubData_pub_no_DESC_Comparer : System.Collections.IComparer
     {
         // Int32.CompareTo returns only -1, 0 or 1, so negating it cannot overflow, even for
         // Int32.MinValue fields.
-        return (int)-(((NoticePubData)x).pub_no).CompareTo(((NoticePubData)y).pub_no);
+        return -(((NoticePubData)x).pub_no).CompareTo(((NoticePubData)y).pub_no);
     }
 }
 
@@ -45,7 +45,7 @@ public class NoticePubData_pub_prefix_ASC_Comparer : System.Collections.ICompare
         if(ty.pub_prefix == null) return 1;
         // string.CompareTo uses the current culture, so the order of mixed-case or accented
         // prefixes can change with the thread's culture.
-        return (int)(tx.pub_prefix.CompareTo(ty.pub_prefix));
+        return (tx.pub_prefix.CompareTo(ty.pub_prefix));
     }
 }
 
@@ -62,7 +62,7 @@ public class NoticePubData_pub_prefix_DESC_Comparer : System.Collections.ICompar
         if(tx.pub_prefix == null && ty.pub_prefix == null) return 0;
         if(tx.pub_prefix == null) return 1;
         if(ty.pub_prefix == null) return -1;
-        return (int)-(tx.pub_prefix.CompareTo(ty.pub_prefix));
+        return -(tx.pub_prefix.CompareTo(ty.pub_prefix));
     }
 }
 
@@ -70,7 +70,7 @@ public class NoticePubData_circ_no_ASC_Comparer : System.Collections.IComparer
 {   
     public int Compare(object x, object y)
     {
-        return(int)((((NoticePubData)x).circ_no).CompareTo(((NoticePubData)y).circ_no));
+        return ((((NoticePubData)x).circ_no).CompareTo(((NoticePubData)y).circ_no));
     }
 }
 
@@ -78,7 +78,7 @@ public class NoticePubData_circ_no_DESC_Comparer : System.Collections.IComparer
 {   
     public int Compare(object x, object y)
     {
-        return (int)-(((NoticePubData)x).circ_no).CompareTo(((NoticePubData)y).circ_no);
+        return -(((NoticePubData)x).circ_no).CompareTo(((NoticePubData)y).circ_no);
     }
 }
 
@@ -86,7 +86,7 @@ public class NoticePubData_addendum_ASC_Comparer : System.Collections.IComparer
 {   
     public int Compare(object x, object y)
     {
-        return(int)((((NoticePubData)x).addendum).CompareTo(((NoticePubData)y).addendum));
+        return ((((NoticePubData)x).addendum).CompareTo(((NoticePubData)y).addendum));
     }
 }
 
@@ -94,7 +94,7 @@ public class NoticePubData_addendum_DESC_Comparer : System.Collections.IComparer
 {   
     public int Compare(object x, object y)
     {
-        return (int)-(((NoticePubData)x).addendum).CompareTo(((NoticePubData)y).addendum);
+        return -(((NoticePubData)x).addendum).CompareTo(((NoticePubData)y).addendum);
     }
 }
 
@@ -102,7 +102,7 @@ public class NoticePubData_corrigendum_ASC_Comparer : System.Collections.ICompar
 {   
     public int Compare(object x, object y)
     {
-        return(int)((((NoticePubData)x).corrigendum).CompareTo(((NoticePubData)y).corrigendum));
+        return ((((NoticePubData)x).corrigendum).CompareTo(((NoticePubData)y).corrigendum));
     }
 }
 
@@ -110,7 +110,7 @@ public class NoticePubData_corrigendum_DESC_Comparer : System.Collections.ICompa
 {   
     public int Compare(object x, object y)
     {
-        return (int)-(((NoticePubData)x).corrigendum).CompareTo(((NoticePubData)y).corrigendum);
+        return -(((NoticePubData)x).corrigendum).CompareTo(((NoticePubData)y).corrigendum);
     }
 }
 
@@ -118,7 +118,7 @@ public class NoticePubCurrentCircData_circ_no_ASC_Comparer : System.Collections.
 {   
     public int Compare(object x, object y)
     {
-        return(int)((((NoticePubCurrentCircData)x).circ_no).CompareTo(((NoticePubCurrentCircData)y).circ_no));
+        return ((((NoticePubCurrentCircData)x).circ_no).CompareTo(((NoticePubCurrentCircData)y).circ_no));
     }
 }
 
@@ -126,7 +126,7 @@ public class NoticePubCurrentCircData_circ_no_DESC_Comparer : System.Collections
 {   
     public int Compare(object x, object y)
     {
-        return (int)-(((NoticePubCurrentCircData)x).circ_no).CompareTo(((NoticePubCurrentCircData)y).circ_no);
+        return -(((NoticePubCurrentCircData)x).circ_no).CompareTo(((NoticePubCurrentCircData)y).circ_no);
     }
 }
 
@@ -140,7 +140,7 @@ public class NoticePubCurrentCircData_d_pub_ASC_Comparer : System.Collections.IC
     {
         NoticePubCurrentCircData tx = (NoticePubCurrentCircData)x;
         NoticePubCurrentCircData ty = (NoticePubCurrentCircData)y;
-        return(int)((tx.d_pub.CompareTo(ty.d_pub)));
+        return ((tx.d_pub.CompareTo(ty.d_pub)));
     }
 }
 
@@ -150,7 +150,7 @@ public class NoticePubCurrentCircData_d_pub_DESC_Comparer : System.Collections.I
     {
         NoticePubCurrentCircData tx = (NoticePubCurrentCircData)x;
         NoticePubCurrentCircData ty = (NoticePubCurrentCircData)y;
-        return(int)(-(tx.d_pub.CompareTo(ty.d_pub)));
+        return (-(tx.d_pub.CompareTo(ty.d_pub)));
     }
 }
 
@@ -158,7 +158,7 @@ public class NoticePubTotalsData_pub_no_ASC_Comparer : System.Collections.ICompa
 {   
     public int Compare(object x, object y)
     {
-        return(int)((((NoticePubTotalsData)x).pub_no).CompareTo(((NoticePubTotalsData)y).pub_no));
+        return ((((NoticePubTotalsData)x).pub_no).CompareTo(((NoticePubTotalsData)y).pub_no));
     }
 }
 
@@ -166,7 +166,7 @@ public class NoticePubTotalsData_pub_no_DESC_Comparer : System.Collections.IComp
 {   
     public int Compare(object x, object y)
     {
-        return (int)-(((NoticePubTotalsData)x).pub_no).CompareTo(((NoticePubTotalsData)y).pub_no);
+        return -(((NoticePubTotalsData)x).pub_no).CompareTo(((NoticePubTotalsData)y).pub_no);
     }
 }
 
@@ -179,7 +179,7 @@ public class NoticePubTotalsData_pub_prefix_ASC_Comparer : System.Collections.IC
         if(tx.pub_prefix == null && ty.pub_prefix == null) return 0;
         if(tx.pub_prefix == null) return -1;
         if(ty.pub_prefix == null) return 1;
-        return (int)(tx.pub_prefix.CompareTo(ty.pub_prefix));
+        return (tx.pub_prefix.CompareTo(ty.pub_prefix));
     }
 }
 
@@ -192,7 +192,7 @@ public class NoticePubTotalsData_pub_prefix_DESC_Comparer : System.Collections.I
         if(tx.pub_prefix == null && ty.pub_prefix == null) return 0;
         if(tx.pub_prefix == null) return 1;
         if(ty.pub_prefix == null) return -1;
-        return (int)-(tx.pub_prefix.CompareTo(ty.pub_prefix));
+        return -(tx.pub_prefix.CompareTo(ty.pub_prefix));
     }
 }
 
@@ -209,7 +209,7 @@ public class NoticePubTotalsData_pub_part_ASC_Comparer : System.Collections.ICom
         if(tx.pub_part == null && ty.pub_part == null) return 0;
         if(tx.pub_part == null) return -1;
         if(ty.pub_part == null) return 1;
-        return (int)(tx.pub_part.CompareTo(ty.pub_part));
+        return (tx.pub_part.CompareTo(ty.pub_part));
     }
 }
 
@@ -222,7 +222,7 @@ public class NoticePubTotalsData_pub_part_DESC_Comparer : System.Collections.ICo
         if(tx.pub_part == null && ty.pub_part == null) return 0;
         if(tx.pub_part == null) return 1;
         if(ty.pub_part == null) return -1;
-        return (int)-(tx.pub_part.CompareTo(ty.pub_part));
+        return -(tx.pub_part.CompareTo(ty.pub_part));
     }
 }
 
@@ -230,7 +230,7 @@ public class NoticePubTotalsData_no_publish_ASC_Comparer : System.Collections.IC
 {   
     public int Compare(object x, object y)
     {
-        return(int)((((NoticePubTotalsData)x).no_publish).CompareTo(((NoticePubTotalsData)y).no_publish));
+        return ((((NoticePubTotalsData)x).no_publish).CompareTo(((NoticePubTotalsData)y).no_publish));
     }
 }
 
@@ -238,7 +238,7 @@ public class NoticePubTotalsData_no_publish_DESC_Comparer : System.Collections.I
 {   
     public int Compare(object x, object y)
     {
-        return (int)-(((NoticePubTotalsData)x).no_publish).CompareTo(((NoticePubTotalsData)y).no_publish);
+        return -(((NoticePubTotalsData)x).no_publish).CompareTo(((NoticePubTotalsData)y).no_publish);
     }
 }
 
@@ -246,7 +246,7 @@ public class NoticePubTotalsData_addendum_ASC_Comparer : System.Collections.ICom
 {   
     public int Compare(object x, object y)
     {
-        return(int)((((NoticePubTotalsData)x).addendum).CompareTo(((NoticePubTotalsData)y).addendum));
+        return ((((NoticePubTotalsData)x).addendum).CompareTo(((NoticePubTotalsData)y).addendum));
     }
 }
 
@@ -254,7 +254,7 @@ public class NoticePubTotalsData_addendum_DESC_Comparer : System.Collections.ICo
 {   
     public int Compare(object x, object y)
     {
-        return (int)-(((NoticePubTotalsData)x).addendum).CompareTo(((NoticePubTotalsData)y).addendum);
+        return -(((NoticePubTotalsData)x).addendum).CompareTo(((NoticePubTotalsData)y).addendum);
     }
 }
 
@@ -262,7 +262,7 @@ public class NoticePubTotalsData_corrigendum_ASC_Comparer : System.Collections.I
 {   
     public int Compare(object x, object y)
     {
-        return(int)((((NoticePubTotalsData)x).corrigendum).CompareTo(((NoticePubTotalsData)y).corrigendum));
+        return ((((NoticePubTotalsData)x).corrigendum).CompareTo(((NoticePubTotalsData)y).corrigendum));
     }
 }
 
@@ -270,7 +270,7 @@ public class NoticePubTotalsData_corrigendum_DESC_Comparer : System.Collections.
 {   
     public int Compare(object x, object y)
     {
-        return (int)-(((NoticePubTotalsData)x).corrigendum).CompareTo(((NoticePubTotalsData)y).corrigendum);
+        return -(((NoticePubTotalsData)x).corrigendum).CompareTo(((NoticePubTotalsData)y).corrigendum);
     }
 }
 
@@ -278,7 +278,7 @@ public class NoticeRrcAllotmentData_terrakey_ASC_Comparer : System.Collections.I
 {   
     public int Compare(object x, object y)
     {
-        return(int)((((NoticeRrcAllotmentData)x).terrakey).CompareTo(((NoticeRrcAllotmentData)y).terrakey));
+        return ((((NoticeRrcAllotmentData)x).terrakey).CompareTo(((NoticeRrcAllotmentData)y).terrakey));
     }
 }
 
@@ -286,7 +286,7 @@ public class NoticeRrcAllotmentData_terrakey_DESC_Comparer : System.Collections.
 {   
     public int Compare(object x, object y)
     {
-        return (int)-(((NoticeRrcAllotmentData)x).terrakey).CompareTo(((NoticeRrcAllotmentData)y).terrakey);
+        return -(((NoticeRrcAllotmentData)x).terrakey).CompareTo(((NoticeRrcAllotmentData)y).terrakey);
     }
 }
 
@@ -294,7 +294,7 @@ public class NoticeRrcAllotmentData_allotkey_ASC_Comparer : System.Collections.I
 {   
     public int Compare(object x, object y)
     {
-        return(int)((((NoticeRrcAllotmentData)x).allotkey).CompareTo(((NoticeRrcAllotmentData)y).allotkey));
+        return ((((NoticeRrcAllotmentData)x).allotkey).CompareTo(((NoticeRrcAllotmentData)y).allotkey));
     }
 }
 
@@ -302,7 +302,7 @@ public class NoticeRrcAllotmentData_allotkey_DESC_Comparer : System.Collections.
 {   
     public int Compare(object x, object y)
     {
-        return (int)-(((NoticeRrcAllotmentData)x).allotkey).CompareTo(((NoticeRrcAllotmentData)y).allotkey);
+        return -(((NoticeRrcAllotmentData)x).allotkey).CompareTo(((NoticeRrcAllotmentData)y).allotkey);
     }
 }
 
@@ -320,7 +320,7 @@ public class NoticeRrcAllotmentData_allot_name_ASC_Comparer : System.Collections
         if(tx.allot_name == null && ty.allot_name == null) return 0;
         if(tx.allot_name == null) return -1;
         if(ty.allot_name == null) return 1;
-        return (int)(tx.allot_name.CompareTo(ty.allot_name));
+        return (tx.allot_name.CompareTo(ty.allot_name));
     }
 }
 
@@ -333,7 +333,7 @@ public class NoticeRrcAllotmentData_allot_name_DESC_Comparer : System.Collection
         if(tx.allot_name == null && ty.allot_name == null) return 0;
         if(tx.allot_name == null) return 1;
         if(ty.allot_name == null) return -1;
-        return (int)-(tx.allot_name.CompareTo(ty.allot_name));
+        return -(tx.allot_name.CompareTo(ty.allot_name));
     }
 }
 
@@ -346,7 +346,7 @@ public class NoticeRrcAllotmentData_geo_area_ASC_Comparer : System.Collections.I
         if(tx.geo_area == null && ty.geo_area == null) return 0;
         if(tx.geo_area == null) return -1;
         if(ty.geo_area == null) return 1;
-        return (int)(tx.geo_area.CompareTo(ty.geo_area));
+        return (tx.geo_area.CompareTo(ty.geo_area));
     }
 }
 
@@ -359,7 +359,7 @@ public class NoticeRrcAllotmentData_geo_area_DESC_Comparer : System.Collections.
         if(tx.geo_area == null && ty.geo_area == null) return 0;
         if(tx.geo_area == null) return 1;
         if(ty.geo_area == null) return -1;
-        return (int)-(tx.geo_area.CompareTo(ty.geo_area));
+        return -(tx.geo_area.CompareTo(ty.geo_area));
     }
 }
 
@@ -367,7 +367,7 @@ public class NoticeRrcAllotmentData_nb_sub_areas_ASC_Comparer : System.Collectio
 {   
     public int Compare(object x, object y)
     {
-        return(int)((((NoticeRrcAllotmentData)x).nb_sub_areas).CompareTo(((NoticeRrcAllotmentData)y).nb_sub_areas));
+        return ((((NoticeRrcAllotmentData)x).nb_sub_areas).CompareTo(((NoticeRrcAllotmentData)y).nb_sub_areas));
     }
 }
 
@@ -375,7 +375,7 @@ public class NoticeRrcAllotmentData_nb_sub_areas_DESC_Comparer : System.Collecti
 {   
     public int Compare(object x, object y)
     {
-        return (int)-(((NoticeRrcAllotmentData)x).nb_sub_areas).CompareTo(((NoticeRrcAllotmentData)y).nb_sub_areas);
+        return -(((NoticeRrcAllotmentData)x).nb_sub_areas).CompareTo(((NoticeRrcAllotmentData)y).nb_sub_areas);
     }
 }
 
@@ -388,7 +388,7 @@ public class NoticeRrcAllotmentData_typ_ref_netwk_ASC_Comparer : System.Collecti
         if(tx.typ_ref_netwk == null && ty.typ_ref_netwk == null) return 0;
         if(tx.typ_ref_netwk == null) return -1;
         if(ty.typ_ref_netwk == null) return 1;
-        return (int)(tx.typ_ref_netwk.CompareTo(ty.typ_ref_netwk));
+        return (tx.typ_ref_netwk.CompareTo(ty.typ_ref_netwk));
     }
 }
 
@@ -401,7 +401,7 @@ public class NoticeRrcAllotmentData_typ_ref_netwk_DESC_Comparer : System.Collect
         if(tx.typ_ref_netwk == null && ty.typ_ref_netwk == null) return 0;
         if(tx.typ_ref_netwk == null) return 1;
         if(ty.typ_ref_netwk == null) return -1;
-        return (int)-(tx.typ_ref_netwk.CompareTo(ty.typ_ref_netwk));
+        return -(tx.typ_ref_netwk.CompareTo(ty.typ_ref_netwk));
     }
 }
 

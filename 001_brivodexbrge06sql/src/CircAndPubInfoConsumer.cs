@@ -13,7 +13,7 @@ namespace brivodex.br.ge06.sql
 		//Field list for this Datatype and SQLSelect, to be inserted between SELECT and FROM statements.
 		public override String FieldsForSQL { 
 			get { 
-				return ((String)" t.circ_no ,  t.pub_no ,  t.fragment ,  t.d_pub " )	;
+				return " t.circ_no ,  t.pub_no ,  t.fragment ,  t.d_pub ";
 			}
 		}
 		//Field count 

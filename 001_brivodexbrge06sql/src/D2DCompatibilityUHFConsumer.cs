@@ -96,7 +96,7 @@ namespace brivodex.br.ge06.sql
             }
             else
             {
-                cd.incompat_typ = ReaderConsumer<DigitalCompatibilityData>.INCOMPAT_TYP_STR[(int)((byte)o)];
+                cd.incompat_typ = ReaderConsumer<DigitalCompatibilityData>.INCOMPAT_TYP_STR[(byte)o];
             }
 
             cd.adm2 = ((string)rdr.GetValue(9 + offset)).Trim();

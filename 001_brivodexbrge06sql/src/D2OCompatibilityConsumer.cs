@@ -118,7 +118,7 @@ namespace brivodex.br.ge06.sql
 			else //It's a byte
 			{
 				//FormatMap_ConsumerToDCO
-				obj.incompat_typ = INCOMPAT_TYP_STR[(int)((byte)rdr_incompat_typ)]; //DATA_MAP table with nfs
+				obj.incompat_typ = INCOMPAT_TYP_STR[(byte)rdr_incompat_typ]; //DATA_MAP table with nfs
 			}
 			obj.adm2 = ((string)rdr.GetValue(9 + offset)).Trim();
 			obj.fragment2 = ((string)rdr.GetValue(10 + offset)).Trim();

@@ -15,7 +15,7 @@ namespace brivodex.br.ge06.sql
 			// The seven columns map to reader positions offset through offset+6 in AddRow, so the
 			// order here must stay aligned with those reads.
 			get { 
-				return ((String)" t.adm ,  t.mifr ,  t.no_rec ,  t.no_part1 ,  t.no_part2 ,  t.no_part2B ,  t.no_part3 " )	;
+				return " t.adm ,  t.mifr ,  t.no_rec ,  t.no_part1 ,  t.no_part2 ,  t.no_part2B ,  t.no_part3 ";
 			}
 		}
 		//Field count 

@@ -63,22 +63,22 @@ namespace brivodex.br.ge06.sql
             // and the "-" prefix means descending.
             myComparers[
                 "terrakey"] =
-                (IComparer) new NoticeFmtvFdgRefData_terrakey_ASC_Comparer();
+                new NoticeFmtvFdgRefData_terrakey_ASC_Comparer();
             myComparers[
                 "+terrakey"] =
-                (IComparer) new NoticeFmtvFdgRefData_terrakey_ASC_Comparer();
+                new NoticeFmtvFdgRefData_terrakey_ASC_Comparer();
             myComparers[
                 "-terrakey"] =
-                (IComparer) new NoticeFmtvFdgRefData_terrakey_DESC_Comparer();
+                new NoticeFmtvFdgRefData_terrakey_DESC_Comparer();
             myComparers[
                 "fdg_ref"] =
-                (IComparer) new NoticeFmtvFdgRefData_fdg_ref_ASC_Comparer();
+                new NoticeFmtvFdgRefData_fdg_ref_ASC_Comparer();
             myComparers[
                 "+fdg_ref"] =
-                (IComparer) new NoticeFmtvFdgRefData_fdg_ref_ASC_Comparer();
+                new NoticeFmtvFdgRefData_fdg_ref_ASC_Comparer();
             myComparers[
                 "-fdg_ref"] =
-                (IComparer) new NoticeFmtvFdgRefData_fdg_ref_DESC_Comparer();
+                new NoticeFmtvFdgRefData_fdg_ref_DESC_Comparer();
         }
 
         public Int32 terrakey {

@@ -68,31 +68,31 @@ namespace brivodex.br.ge06.sql
             // selects descending.
             myComparers[
                 "terrakey"] =
-                (IComparer) new NoticeFmtvOpPrdData_terrakey_ASC_Comparer();
+                new NoticeFmtvOpPrdData_terrakey_ASC_Comparer();
             myComparers[
                 "+terrakey"] =
-                (IComparer) new NoticeFmtvOpPrdData_terrakey_ASC_Comparer();
+                new NoticeFmtvOpPrdData_terrakey_ASC_Comparer();
             myComparers[
                 "-terrakey"] =
-                (IComparer) new NoticeFmtvOpPrdData_terrakey_DESC_Comparer();
+                new NoticeFmtvOpPrdData_terrakey_DESC_Comparer();
             myComparers[
                 "op_hh_fr"] =
-                (IComparer) new NoticeFmtvOpPrdData_op_hh_fr_ASC_Comparer();
+                new NoticeFmtvOpPrdData_op_hh_fr_ASC_Comparer();
             myComparers[
                 "+op_hh_fr"] =
-                (IComparer) new NoticeFmtvOpPrdData_op_hh_fr_ASC_Comparer();
+                new NoticeFmtvOpPrdData_op_hh_fr_ASC_Comparer();
             myComparers[
                 "-op_hh_fr"] =
-                (IComparer) new NoticeFmtvOpPrdData_op_hh_fr_DESC_Comparer();
+                new NoticeFmtvOpPrdData_op_hh_fr_DESC_Comparer();
             myComparers[
                 "op_hh_to"] =
-                (IComparer) new NoticeFmtvOpPrdData_op_hh_to_ASC_Comparer();
+                new NoticeFmtvOpPrdData_op_hh_to_ASC_Comparer();
             myComparers[
                 "+op_hh_to"] =
-                (IComparer) new NoticeFmtvOpPrdData_op_hh_to_ASC_Comparer();
+                new NoticeFmtvOpPrdData_op_hh_to_ASC_Comparer();
             myComparers[
                 "-op_hh_to"] =
-                (IComparer) new NoticeFmtvOpPrdData_op_hh_to_DESC_Comparer();
+                new NoticeFmtvOpPrdData_op_hh_to_DESC_Comparer();
         }
 
         public Int32 terrakey {

@@ -82,58 +82,58 @@ namespace brivodex.br.ge06.sql
             // means descending. For example, "-pub_no" puts pub_no 12 before 7.
             myComparers[
                 "terrakey"] =
-                (IComparer) new NoticeFmtvPubHistData_terrakey_ASC_Comparer();
+                new NoticeFmtvPubHistData_terrakey_ASC_Comparer();
             myComparers[
                 "+terrakey"] =
-                (IComparer) new NoticeFmtvPubHistData_terrakey_ASC_Comparer();
+                new NoticeFmtvPubHistData_terrakey_ASC_Comparer();
             myComparers[
                 "-terrakey"] =
-                (IComparer) new NoticeFmtvPubHistData_terrakey_DESC_Comparer();
+                new NoticeFmtvPubHistData_terrakey_DESC_Comparer();
             myComparers[
                 "pub_no"] =
-                (IComparer) new NoticeFmtvPubHistData_pub_no_ASC_Comparer();
+                new NoticeFmtvPubHistData_pub_no_ASC_Comparer();
             myComparers[
                 "+pub_no"] =
-                (IComparer) new NoticeFmtvPubHistData_pub_no_ASC_Comparer();
+                new NoticeFmtvPubHistData_pub_no_ASC_Comparer();
             myComparers[
                 "-pub_no"] =
-                (IComparer) new NoticeFmtvPubHistData_pub_no_DESC_Comparer();
+                new NoticeFmtvPubHistData_pub_no_DESC_Comparer();
             myComparers[
                 "pub_prefix"] =
-                (IComparer) new NoticeFmtvPubHistData_pub_prefix_ASC_Comparer();
+                new NoticeFmtvPubHistData_pub_prefix_ASC_Comparer();
             myComparers[
                 "+pub_prefix"] =
-                (IComparer) new NoticeFmtvPubHistData_pub_prefix_ASC_Comparer();
+                new NoticeFmtvPubHistData_pub_prefix_ASC_Comparer();
             myComparers[
                 "-pub_prefix"] =
-                (IComparer) new NoticeFmtvPubHistData_pub_prefix_DESC_Comparer();
+                new NoticeFmtvPubHistData_pub_prefix_DESC_Comparer();
             myComparers[
                 "pub_part"] =
-                (IComparer) new NoticeFmtvPubHistData_pub_part_ASC_Comparer();
+                new NoticeFmtvPubHistData_pub_part_ASC_Comparer();
             myComparers[
                 "+pub_part"] =
-                (IComparer) new NoticeFmtvPubHistData_pub_part_ASC_Comparer();
+                new NoticeFmtvPubHistData_pub_part_ASC_Comparer();
             myComparers[
                 "-pub_part"] =
-                (IComparer) new NoticeFmtvPubHistData_pub_part_DESC_Comparer();
+                new NoticeFmtvPubHistData_pub_part_DESC_Comparer();
             myComparers[
                 "addendum"] =
-                (IComparer) new NoticeFmtvPubHistData_addendum_ASC_Comparer();
+                new NoticeFmtvPubHistData_addendum_ASC_Comparer();
             myComparers[
                 "+addendum"] =
-                (IComparer) new NoticeFmtvPubHistData_addendum_ASC_Comparer();
+                new NoticeFmtvPubHistData_addendum_ASC_Comparer();
             myComparers[
                 "-addendum"] =
-                (IComparer) new NoticeFmtvPubHistData_addendum_DESC_Comparer();
+                new NoticeFmtvPubHistData_addendum_DESC_Comparer();
             myComparers[
                 "corrigendum"] =
-                (IComparer) new NoticeFmtvPubHistData_corrigendum_ASC_Comparer();
+                new NoticeFmtvPubHistData_corrigendum_ASC_Comparer();
             myComparers[
                 "+corrigendum"] =
-                (IComparer) new NoticeFmtvPubHistData_corrigendum_ASC_Comparer();
+                new NoticeFmtvPubHistData_corrigendum_ASC_Comparer();
             myComparers[
                 "-corrigendum"] =
-                (IComparer) new NoticeFmtvPubHistData_corrigendum_DESC_Comparer();
+                new NoticeFmtvPubHistData_corrigendum_DESC_Comparer();
         }
 
         public Int32 terrakey {

@@ -75,51 +75,51 @@ namespace brivodex.br.ge06.sql
             // selects descending.
             myComparers[
                 "terrakey"] =
-                (IComparer) new NoticeFmtvRmksData_terrakey_ASC_Comparer();
+                new NoticeFmtvRmksData_terrakey_ASC_Comparer();
             myComparers[
                 "+terrakey"] =
-                (IComparer) new NoticeFmtvRmksData_terrakey_ASC_Comparer();
+                new NoticeFmtvRmksData_terrakey_ASC_Comparer();
             myComparers[
                 "-terrakey"] =
-                (IComparer) new NoticeFmtvRmksData_terrakey_DESC_Comparer();
+                new NoticeFmtvRmksData_terrakey_DESC_Comparer();
             myComparers[
                 "rmk_type"] =
-                (IComparer) new NoticeFmtvRmksData_rmk_type_ASC_Comparer();
+                new NoticeFmtvRmksData_rmk_type_ASC_Comparer();
             myComparers[
                 "+rmk_type"] =
-                (IComparer) new NoticeFmtvRmksData_rmk_type_ASC_Comparer();
+                new NoticeFmtvRmksData_rmk_type_ASC_Comparer();
             myComparers[
                 "-rmk_type"] =
-                (IComparer) new NoticeFmtvRmksData_rmk_type_DESC_Comparer();
+                new NoticeFmtvRmksData_rmk_type_DESC_Comparer();
             myComparers[
                 "rmk_seq_no"] =
-                (IComparer) new NoticeFmtvRmksData_rmk_seq_no_ASC_Comparer();
+                new NoticeFmtvRmksData_rmk_seq_no_ASC_Comparer();
             myComparers[
                 "+rmk_seq_no"] =
-                (IComparer) new NoticeFmtvRmksData_rmk_seq_no_ASC_Comparer();
+                new NoticeFmtvRmksData_rmk_seq_no_ASC_Comparer();
             myComparers[
                 "-rmk_seq_no"] =
-                (IComparer) new NoticeFmtvRmksData_rmk_seq_no_DESC_Comparer();
+                new NoticeFmtvRmksData_rmk_seq_no_DESC_Comparer();
             // Sorting by rmk_code uses comparers that must tolerate the null values the consumer
             // leaves in place.
             myComparers[
                 "rmk_code"] =
-                (IComparer) new NoticeFmtvRmksData_rmk_code_ASC_Comparer();
+                new NoticeFmtvRmksData_rmk_code_ASC_Comparer();
             myComparers[
                 "+rmk_code"] =
-                (IComparer) new NoticeFmtvRmksData_rmk_code_ASC_Comparer();
+                new NoticeFmtvRmksData_rmk_code_ASC_Comparer();
             myComparers[
                 "-rmk_code"] =
-                (IComparer) new NoticeFmtvRmksData_rmk_code_DESC_Comparer();
+                new NoticeFmtvRmksData_rmk_code_DESC_Comparer();
             myComparers[
                 "rmk_text"] =
-                (IComparer) new NoticeFmtvRmksData_rmk_text_ASC_Comparer();
+                new NoticeFmtvRmksData_rmk_text_ASC_Comparer();
             myComparers[
                 "+rmk_text"] =
-                (IComparer) new NoticeFmtvRmksData_rmk_text_ASC_Comparer();
+                new NoticeFmtvRmksData_rmk_text_ASC_Comparer();
             myComparers[
                 "-rmk_text"] =
-                (IComparer) new NoticeFmtvRmksData_rmk_text_DESC_Comparer();
+                new NoticeFmtvRmksData_rmk_text_DESC_Comparer();
         }
 
         public Int32 terrakey {

@@ -109,7 +109,7 @@ namespace brivodex.br.ge06.sql
 			else //It's a byte
 			{
 				//FormatMap_ConsumerToDCO
-				obj.incompat_typ = INCOMPAT_TYP_STR[(int)((byte)rdr_incompat_typ)]; //DATA_MAP table with nfs
+				obj.incompat_typ = INCOMPAT_TYP_STR[(byte)rdr_incompat_typ]; //DATA_MAP table with nfs
 			}
 			obj.fragment2 = ((string)rdr.GetValue(9 + offset)).Trim();
 			obj.assgn_id = ((string)rdr.GetValue(10 + offset)).Trim();

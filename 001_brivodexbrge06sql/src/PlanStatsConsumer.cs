@@ -15,7 +15,7 @@ namespace brivodex.br.ge06.sql
 			// Column order here fixes the reader positions used in AddRow; adding or moving a
 			// column requires changing both this list and FieldCount.
 			get { 
-				return ((String)" t.adm ,  t.fragment ,  t.no_rec ,  t.no_treat ,  t.no_treat_affct " )	;
+				return " t.adm ,  t.fragment ,  t.no_rec ,  t.no_treat ,  t.no_treat_affct ";
 			}
 		}
 		//Field count 

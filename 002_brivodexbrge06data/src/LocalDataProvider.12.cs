@@ -551,11 +551,11 @@ namespace brivodex.br.ge06.data
                 // temporary tables are available to this call as well.
                 PrepareDataUtil.ExportMDB(
                     m_dataRetriever, destTablesAndSpecs, dir,
-                    tables, filter, (Dictionary<String, Dictionary<String, String>>)null,
+                    tables, filter, null,
                     initQueries, finalQueries,
                     true, // We *always* union with FMTV data in this method
                     isImport, 
-                    (Dictionary<string, Txt2db2.CustomDump>)null);
+                    null);
             }
         }
 

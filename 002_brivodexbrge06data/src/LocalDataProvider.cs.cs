@@ -46,17 +46,17 @@ namespace brivodex.br.ge06.data {
 				// Calculation points are stored only when a group key greater than zero came back.
 				// Each point is given that key first, so it links to the common results row.
 				if(groupKey > 0) {
-					foreach(ConformityCalcPtData data_ in ((ConformityExamArt4ResultsData)data.Results).CalcPts) {
+					foreach(ConformityCalcPtData data_ in data.Results.CalcPts) {
 						data_.groupkey = groupKey;
 					}
 					m_dataRetriever.Insert(m_sqlQuery.m_ge06_conformity_calc_pt
-					                       , GenericUtils.GetArrayList<ConformityCalcPtData>(((ConformityExamArt4ResultsData)data.Results).CalcPts));
+					                       , GenericUtils.GetArrayList<ConformityCalcPtData>(data.Results.CalcPts));
 				}
 
 				// Remarks are optional. A null or empty list inserts nothing.
-				if(((ConformityExamArt4ResultsData)data.Results).FdgRmks != null
-				   && ((ConformityExamArt4ResultsData)data.Results).FdgRmks.Count > 0) {
-					this.InsertRmks(((ConformityExamArt4ResultsData)data.Results).FdgRmks);
+				if(data.Results.FdgRmks != null
+				   && data.Results.FdgRmks.Count > 0) {
+					this.InsertRmks(data.Results.FdgRmks);
 				}
 				
 				// The conformity reason is written inside the same transaction, so it is rolled

@@ -106,7 +106,7 @@ namespace brivodex.br.ge06.utils {
 
 
         public GeoPoint getAt(int index) {
-            return (GeoPoint)m_Contour[index];
+            return m_Contour[index];
         }
 
         /// <summary>

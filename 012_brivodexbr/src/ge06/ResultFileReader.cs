@@ -967,7 +967,7 @@ namespace brivodex.br.ge06 {
 			    rf.ReadAndRewriteResultFile(dirName, ResultFileDefs.fileNamesIn[14][bandSetUHF], synth_index_filename, null);
                             wrt = new ResultFileWriter_synth_input1(linkedReqsLookup, bandSetUHF == UHF);
 			    String avail_txt_new_sorted = dirName + "\\" + ResultFileDefs.fileNamesNew[9][bandSetUHF];
-                            wrt.WriteResultFile(avail_txt_new_sorted, (Hashtable)null);
+                            wrt.WriteResultFile(avail_txt_new_sorted, null);
 			    Diff(dirName, ResultFileDefs.fileNamesNew[9][bandSetUHF],
 					ResultFileDefs.fileNamesNew[8][bandSetUHF]);
 			    if (deleteTextFiles) {
@@ -1006,7 +1006,7 @@ namespace brivodex.br.ge06 {
 			    rf.ReadAndRewriteResultFile(dirName, ResultFileDefs.fileNamesIn[16][bandSetUHF], synth_index_filename, null);
                             wrt = new ResultFileWriter_synth_input2(linkedReqsLookup, bandSetUHF == UHF);
 			    String incompat_txt_new_sorted = dirName + "\\" + ResultFileDefs.fileNamesNew[7][bandSetUHF];
-                            wrt.WriteResultFile(incompat_txt_new_sorted, (Hashtable)null);
+                            wrt.WriteResultFile(incompat_txt_new_sorted, null);
 			    Diff(dirName, ResultFileDefs.fileNamesNew[7][bandSetUHF],
 					ResultFileDefs.fileNamesNew[5][bandSetUHF]);
 			    if (deleteTextFiles) {

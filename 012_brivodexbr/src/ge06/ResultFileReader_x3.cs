@@ -113,8 +113,8 @@ namespace brivodex.br.ge06 {
 													0d,				// double Lat_Del_dbl, 
 													0,					// azi, 
 													0,			// int bdwth_int, 
-													(string)null,					// string Nominal_Country, 
-													(string)null,					// string emission, 
+													null,					// string Nominal_Country, 
+													null,					// string emission, 
 													false);							// bool isPlanned
 					
 						digLookup.Add(AdmRefID, req);

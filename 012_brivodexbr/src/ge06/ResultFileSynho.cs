@@ -675,9 +675,9 @@ for VHF:
                 // Each line is the availability bitmap of one requirement, starting from index 1;
                 // no requirement number is written.
                 if (isUHF)
-                    sw.WriteLine(ChannelUtilUHF.GetBitmapStringFromCompressed(((AssignableReq)lqs[i]).bitmapAvailableUHF));
+                    sw.WriteLine(ChannelUtilUHF.GetBitmapStringFromCompressed(lqs[i].bitmapAvailableUHF));
                 else
-                    sw.WriteLine(ChannelUtilVHF_DP.GetBitmapStr(((AssignableReq)lqs[i]).bitmapAvailableVHF));
+                    sw.WriteLine(ChannelUtilVHF_DP.GetBitmapStr(lqs[i].bitmapAvailableVHF));
             }
         }
     }

@@ -49,7 +49,7 @@ namespace brivodex.br.ge06
 				}
 				// Encoding.Default is the machine's ANSI code page, so the output bytes depend on
 				// system locale.
-				sw = new StreamWriter((Stream)fs, Encoding.Default);
+				sw = new StreamWriter(fs, Encoding.Default);
 
 				Write(sw);
 			}
@@ -101,7 +101,7 @@ namespace brivodex.br.ge06
 						tables2files.Add(TABLE[isUHF ? 1 : 0], fileName);
 					}
 				}
-				sw = new StreamWriter((Stream)fs, Encoding.Default);
+				sw = new StreamWriter(fs, Encoding.Default);
 
 				Write(sw);
 			}
@@ -186,22 +186,22 @@ namespace brivodex.br.ge06
 						 lqs[i].incompats[4],
 						 lqs[i].incompats[3], 
 
-						 ((AssignableReq)lqs[i]).channel,
-						 ((AssignableReq)lqs[i]).channelAv, 
+						 lqs[i].channel,
+						 lqs[i].channelAv, 
 						 "",														// extraNum
-						 ((AssignableReq)lqs[i]).adm,
-						 ((AssignableReq)lqs[i]).geo, 
+						 lqs[i].adm,
+						 lqs[i].geo, 
 						 lqs[i].reqs,
-						 ChannelUtil.GetFirstChannelIdxFromCompressedBitmap(((AssignableReq)lqs[i]).bitmapAcUHF, true),
-						 ChannelUtil.GetFirstChannelIdxFromCompressedBitmap(((AssignableReq)lqs[i]).bitmapAvailableUHF, true),
+						 ChannelUtil.GetFirstChannelIdxFromCompressedBitmap(lqs[i].bitmapAcUHF, true),
+						 ChannelUtil.GetFirstChannelIdxFromCompressedBitmap(lqs[i].bitmapAvailableUHF, true),
 						 -1, 														// isDAB
 						 0, 														// randomAssigned
 						 0,															// adjacentCheck
-						 ChannelUtilUHF.GetBitmapStringFromCompressed(((AssignableReq)lqs[i]).bitmapAcUHF),
-						 ChannelUtilUHF.GetBitmapStringFromCompressed(((AssignableReq)lqs[i]).bitmapAvailableUHF), 
-						 ((AssignableReq)lqs[i]).bitmapAcUHF == ChannelUtilUHF.ALL_CHANNELS_BITMAP_UHF_LONG ? 1 : 0,
-						 ((AssignableReq)lqs[i]).bitmapAvailableUHF == ChannelUtilUHF.ALL_CHANNELS_BITMAP_UHF_LONG ? 1 : 0,
-						 (((AssignableReq)lqs[i]).bitmapAvailableUHF > 0 ? 1 : 0) 
+						 ChannelUtilUHF.GetBitmapStringFromCompressed(lqs[i].bitmapAcUHF),
+						 ChannelUtilUHF.GetBitmapStringFromCompressed(lqs[i].bitmapAvailableUHF), 
+						 lqs[i].bitmapAcUHF == ChannelUtilUHF.ALL_CHANNELS_BITMAP_UHF_LONG ? 1 : 0,
+						 lqs[i].bitmapAvailableUHF == ChannelUtilUHF.ALL_CHANNELS_BITMAP_UHF_LONG ? 1 : 0,
+						 (lqs[i].bitmapAvailableUHF > 0 ? 1 : 0) 
 					};
 
 					// Widths are minimums: 648 characters per UHF record and 689 per VHF record.
@@ -212,7 +212,7 @@ namespace brivodex.br.ge06
 				}
 				else
 				{
-					ChannelUtilVHF_DP.IsBitArrayMultiChannel(((AssignableReq)lqs[i]).bitmapAvailableVHF);
+					ChannelUtilVHF_DP.IsBitArrayMultiChannel(lqs[i].bitmapAvailableVHF);
 					object[] ol_lqs = new object[30]
 					{lqs[i].idx, 
 						lqs[i].type, 
@@ -230,21 +230,21 @@ namespace brivodex.br.ge06
 						 lqs[i].incompats[4],
 						 lqs[i].incompats[3], 
 
-						 ((AssignableReq)lqs[i]).channel,
-						 ((AssignableReq)lqs[i]).channelAv, 
+						 lqs[i].channel,
+						 lqs[i].channelAv, 
 						 "",														// extraNum
-						 ((AssignableReq)lqs[i]).adm,
-						 ((AssignableReq)lqs[i]).geo, 
+						 lqs[i].adm,
+						 lqs[i].geo, 
 						 lqs[i].reqs,
-						 ChannelUtilVHF_DP.GetFirstChannelIdx(((AssignableReq)lqs[i]).bitmapAcVHF),
-						 ChannelUtilVHF_DP.GetFirstChannelIdx(((AssignableReq)lqs[i]).bitmapAvailableVHF),
+						 ChannelUtilVHF_DP.GetFirstChannelIdx(lqs[i].bitmapAcVHF),
+						 ChannelUtilVHF_DP.GetFirstChannelIdx(lqs[i].bitmapAvailableVHF),
 						 -1, 														// isDAB
 						 0, 														// randomAssigned
 						 0,															// adjacentCheck
-						 ChannelUtilVHF_DP.GetBitmapStr(((AssignableReq)lqs[i]).bitmapAcVHF),
-						 ChannelUtilVHF_DP.GetBitmapStr(((AssignableReq)lqs[i]).bitmapAvailableVHF), 
-						 ((AssignableReq)lqs[i]).isDAB ? 1 : 0,
-						 (ChannelUtilVHF_DP.GetFirstChannelIdx(((AssignableReq)lqs[i]).bitmapAvailableVHF) > -1 ? 1 : 0)
+						 ChannelUtilVHF_DP.GetBitmapStr(lqs[i].bitmapAcVHF),
+						 ChannelUtilVHF_DP.GetBitmapStr(lqs[i].bitmapAvailableVHF), 
+						 lqs[i].isDAB ? 1 : 0,
+						 (ChannelUtilVHF_DP.GetFirstChannelIdx(lqs[i].bitmapAvailableVHF) > -1 ? 1 : 0)
 					};
 					sw.WriteLine(
 						"{0,8}{1,1}{2,-33}{3,7}{4,7}{5,7}{6,7}{7,7}{8,7}{9,7}{10,7}{11,7}{12,7}{13,7}{14,7}{15,-200}{16,-200}{17,-3}{18,-3}{19,-3}{20,4}{21,2}{22,2}{23,2}{24,1}{25,1}{26,70}{27,70}{28,1}{29,1}",

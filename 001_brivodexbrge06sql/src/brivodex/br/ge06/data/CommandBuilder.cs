@@ -58,7 +58,7 @@ namespace brivodex.br.ge06.data
 				dataAdapter.Fill(emptyDataSet);
 
 				//Obtain the DataTable containing the schema
-				dataTable = (DataTable)emptyDataSet.Tables[tableName];
+				dataTable = emptyDataSet.Tables[tableName];
 			}
 			finally
 			{

@@ -163,7 +163,7 @@ namespace brivodex.br.ge06.data
                     throw new ArgumentException("must specify owner in tableName");
 
                 // The split allows only two parts, so "dbo.a.b" gives owner dbo and table "a.b".
-                string[] parts = ((string)_tableName).Split(new char[] { '.' }, 2);
+                string[] parts = _tableName.Split(new char[] { '.' }, 2);
                 string owner = parts[0];
                 string tableName = parts[1];
 
@@ -255,7 +255,7 @@ namespace brivodex.br.ge06.data
             if (_tableName.IndexOf(".") < 0)
                 throw new ArgumentException("must specify owner in tableName");
 
-            string[] data = ((string)_tableName).Split(new char[] { '.' }, 2);
+            string[] data = _tableName.Split(new char[] { '.' }, 2);
             string owner = data[0];
             string tableName = data[1];
 

@@ -18,7 +18,7 @@ namespace brivodex.br.ge06.data {
 		/// </summary>
 		public static TAdapter InstantiateAdapter<TConn, TTrans, TAdapter, TCmd> (string mySelectQuery, TConn _Connection, TTrans trans, string adapterName, string cmdName) where TConn : System.Data.Common.DbConnection where TTrans : System.Data.Common.DbTransaction where TAdapter : System.Data.IDataAdapter, new() where TCmd : System.Data.Common.DbCommand, new() {
 
-			System.Data.Common.DbConnection conn2 = _Connection as System.Data.Common.DbConnection;
+			System.Data.Common.DbConnection conn2 = _Connection;
 			if (_Connection is IngresConnectionWrapper2) {
 				conn2 = ((IngresConnectionWrapper2) (object) _Connection).IngresConnection;
 			}
@@ -63,7 +63,7 @@ namespace brivodex.br.ge06.data {
 
 		public static TCmdBuilder InstantiateCommandBuilder < TAdapter , TCmdBuilder, TConn, TTrans > (TAdapter myDataAdapterForUpdate, string cmdBuilderName, string tableName, TConn _connection, string mySelectQuery, TTrans trans, string cmdName, string adapterName) where TAdapter : System.Data.IDataAdapter, new () where TCmdBuilder : System.Data.Common.DbCommandBuilder, new () where TConn : System.Data.Common.DbConnection where TTrans : System.Data.Common.DbTransaction {
 
-			System.Data.Common.DbConnection conn2 = _connection as System.Data.Common.DbConnection;
+			System.Data.Common.DbConnection conn2 = _connection;
 			if (_connection is IngresConnectionWrapper2) {
 				conn2 = ((IngresConnectionWrapper2) (object) _connection).IngresConnection;
 			}
@@ -97,7 +97,7 @@ namespace brivodex.br.ge06.data {
 		/// </summary>
 		public static TCmd InstantiateCommand < TCmd , TConn, TTrans > (string cmdName, System.Data.Common.DbConnection _connection, TTrans _trans, string mySelectQuery) where TCmd : System.Data.Common.DbCommand, new () where TConn : System.Data.Common.DbConnection where TTrans : System.Data.Common.DbTransaction {
 
-			System.Data.Common.DbConnection conn2 = _connection as System.Data.Common.DbConnection;
+			System.Data.Common.DbConnection conn2 = _connection;
 			if (_connection is IngresConnectionWrapper2) {
 				conn2 = ((IngresConnectionWrapper2) (object) _connection).IngresConnection;
 			}

@@ -24,7 +24,7 @@ namespace brivodex.br.ge06.utils
         /// char.
         /// </summary>
         public static int hash(int aSeed, char aChar) {
-            return firstTerm(aSeed) + (int)aChar;
+            return firstTerm(aSeed) + aChar;
         }
 
         /// <summary>

@@ -96,9 +96,9 @@ namespace brivodex.br.ge06.utils
 								sb.Append(",");
 							}
 							sb.Append(" ");
-							sb.Append(((string[])fat.TableAliases)[j]);
+							sb.Append(fat.TableAliases[j]);
 							sb.Append(".");
-							sb.Append(((string[])fat.ShortFieldDBs)[j]);
+							sb.Append(fat.ShortFieldDBs[j]);
 						}
 					}
 				}

@@ -24,7 +24,7 @@ namespace brivodex.br.ge06.prop
 		/// Passed by reference to every native call as the logging switch; zero is the value used
 		/// for every call made from this class.
 		/// </summary>
-		private static int logging = (int) 0;
+		private static int logging = 0;
 
         /// <summary>
         /// Calls a DLL function to get the version string of the DLL
@@ -351,7 +351,7 @@ namespace brivodex.br.ge06.prop
 		/// </summary>
 		public static void  getDistance(int indicator_, GeoPoint Tx_, out GeoPoint Rx_, double azi_, out double dist_, double TriggerFieldStrength_, int number_, double antHeightAgl_, int idig_ana_, double hteff_, double erp_, double freq_, double time_, out double sigma_, double percLoc_, double tcaAng_, double antHeightAsl_, out double CalcFieldStrength_, out double percLocValue_, out double tcaRx_, double rxanthgt_, RxMode rxtype_  ,out int ierror_)
 		{
-            Int32 indicator = (int)indicator_;
+            Int32 indicator = indicator_;
 			float TxLong  = (float) (Tx_.longitude * (180/Math.PI));
 			float TxLat   = (float) (Tx_.latitude * (180/Math.PI));
             // The receive coordinates start at zero and are filled by the native call, which
@@ -500,7 +500,7 @@ namespace brivodex.br.ge06.prop
         /// </summary>
         public static void getFieldStrength(int indicator_, GeoPoint Tx_, GeoPoint Rx_, out double azi_, out double dist_, double TriggerFieldStrength_, int number_, double antHeightAgl_, int idig_ana_, double hteff_, double erp_, double freq_, double time_, out double sigma_, double percLoc_, double tcaAng_, double antHeightAsl_, out double CalcFieldStrength_, out double percLocValue_, out double tcaRx_, double rxanthgt_, RxMode rxtype_, out int ierror_)
         {
-            Int32 indicator = (int) indicator_;
+            Int32 indicator = indicator_;
             float TxLong = (float)(Tx_.longitude * (180 / Math.PI));
             float TxLat = (float)(Tx_.latitude * (180 / Math.PI));
             float RxLong = (float)(Rx_.longitude * (180 / Math.PI));
