@@ -19,8 +19,7 @@ namespace brivodex.br.ge06.sql {
 
 		public override int FieldCount {
 			get {  // This must be equal to the field list size above!
-				int size = 4;
-				return size;
+				return 4;
 			}
 		}
 

@@ -15,8 +15,7 @@ namespace brivodex.br.ge06.sql {
 
 		public override int FieldCount {
 			get {  // This must be equal to the field list size above!
-				int size = 3;
-				return size;
+				return 3;
 			}
 		}
 

@@ -166,29 +166,25 @@ namespace brivodex.br.ge06.data
         public override DataSet retrieveRequirementWithSameSubAreaAsBorder(string ctry)
         {
             string Query = m_sqlQuery.retrieveAllotWithSameSubAreasAsBorder(ctry);
-            DataSet ds = m_dataRetriever.GetDataSet(Query);
-            return ds;
+            return m_dataRetriever.GetDataSet(Query);
         }
 
         public override DataSet retrieveRequirementWithSameSubAreaAsContour(int contourkey)
         {
             string Query = m_sqlQuery.retrieveAllotWithSameSubAreasAsContour(contourkey);
-            DataSet ds = m_dataRetriever.GetDataSet(Query);
-            return ds;
+            return m_dataRetriever.GetDataSet(Query);
         }
 
         public override DataSet retrieveTerRaKeyDataSet(string assoc_allot_id)
         {
             string Query = m_sqlQuery.retrieveMFNAllotTerRaKey(assoc_allot_id);
-            DataSet ds = m_dataRetriever.GetDataSet(Query);
-            return ds;
+            return m_dataRetriever.GetDataSet(Query);
         }
 
         public override DataSet retrieveTerRaKeyDataSetFromAdmAllotId(string adm, string assoc_allot_id)
         {
             string Query = m_sqlQuery.retrieveMFNAssignTerRaKey(adm, assoc_allot_id);
-            DataSet ds = m_dataRetriever.GetDataSet(Query);
-            return ds;
+            return m_dataRetriever.GetDataSet(Query);
         }
 
         /// <summary>

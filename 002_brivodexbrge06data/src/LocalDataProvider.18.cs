@@ -262,8 +262,7 @@ namespace brivodex.br.ge06.data
             // Every retrieval funnels its filter text through here. Callers may append ORDER BY
             // because the text ends up at the end of the query.
             string sqltxt = m_sqlQuery.GetNotices(filter, HasPlanRemarks);
-			DataTable notices=GetDataTable(sqltxt); 
-			return notices;			
+			return GetDataTable(sqltxt);
 		}
 	
         public override void updateDBWithAllotSFNIdIfNecessary(string Adm, string AssocAllotSfnId, string AdmAllotId)
@@ -560,8 +559,7 @@ namespace brivodex.br.ge06.data
 
 			// Only the GE06L fragment is searched, limited by the receipt-date bound.
 			string sqltxt="select t.terrakey, t.notice_typ, t.stn_cls, t.adm ,t.freq_min,  t.freq_max from "+m_sqlQuery.m_fxm_terra+" t  where t.fragment = 'GE06L' and t.adm in "+filter+" and "+dateFilter;
-			DataTable osAffected=m_dataRetriever.GetDataTable(sqltxt);//regular OS
-			return osAffected;
+			return m_dataRetriever.GetDataTable(sqltxt);//regular OS
 		}
 
         public override System.Data.DataTable RetrieveTB5NoticesDataSet()
@@ -740,8 +738,7 @@ namespace brivodex.br.ge06.data
 			// Only notices received up to the day before d_rcv are considered, so the notice
 			// itself is not returned.
 			string sqltxt = "t.fragment = 'GE06D' and (assgn_code is null or assgn_code <> 'C') and  (t.adm = '"+EscapeSql(adm)+"' and t.sfn_id = '"+EscapeSql(sfn_id)+"') AND (stage <> 'VALIDATED') and "+ m_sqlQuery.GetDateCriteriaTo("t.d_rcv" , d_rcv.Subtract(new TimeSpan(1,0,0,0)))+" ";
-			DataTable pdSfn = RetrieveNoticesDataSet(sqltxt);
-			return pdSfn;
+			return RetrieveNoticesDataSet(sqltxt);
 		}
 
         public override DataTable RetrieveRelatedNoticesAlreadyInDBForConformityExamArt5DataSet(string adm, string sfn_id, System.DateTime d_rcv)

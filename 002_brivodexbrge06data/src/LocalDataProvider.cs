@@ -428,8 +428,7 @@ namespace brivodex.br.ge06.data
 			string notice_typ = (string) dt.Rows[0]["notice_typ"];
 			string stn_cls = (string) dt.Rows[0]["stn_cls"];
 			
-			EquivalentNoticeType equivType = util.getEquivalentNoticeType(notice_typ, stn_cls);
-			return equivType;
+			return util.getEquivalentNoticeType(notice_typ, stn_cls);
 		}
 		
 		public override bool IsInConformityReviewQ(int terrakey) {

@@ -377,8 +377,7 @@ namespace brivodex.br.ge06.data
                 if (o != null)
                 {
                     // A non-null result of another type throws InvalidCastException here.
-                    T t = (T)o;
-                    return t;
+                    return (T)o;
                 }
             }
             return null;
@@ -503,8 +502,7 @@ namespace brivodex.br.ge06.data
                         art4ConformityExamResultsInMemory.ContainsKey(terrakey)))
                 return true;
 
-            Boolean b = GetSingleObjectFromMethodIfHasTerrakey<Boolean>("HasCoordExamResults", new object[] { terrakey }, terrakey);
-            return b;
+            return GetSingleObjectFromMethodIfHasTerrakey<Boolean>("HasCoordExamResults", new object[] { terrakey }, terrakey);
         }
         public override List<FmtvFdgData> GetFdgs(int terrakey)
         {

@@ -524,16 +524,14 @@ public class Idwm {
         point[1] = (float)rlat;
         // Points counted as pairs. An odd trailing float in the contour is not passed as a vertex.
         int NUM_CRD = contour.Length / 2;
-        bool result = GEOPIA2(point, contour, ref NUM_CRD);
-        return result;
+        return GEOPIA2(point, contour, ref NUM_CRD);
     }
     public static bool GEOPIA2M(double rlon, double rlat, float[] contour) {
         float[] point = new float[2];
         point[0] = (float)rlon;
         point[1] = (float)rlat;
         int NUM_CRD = contour.Length / 2;
-        bool result = GEOPIA2M(point, contour, ref NUM_CRD);
-        return result;
+        return GEOPIA2M(point, contour, ref NUM_CRD);
     }
     
 

@@ -770,8 +770,7 @@ namespace brivodex.br.ge06.utils
 		public string GetDigitalLabel(string adm, string notice_typ, string admRefId, string siteOrAllotName, string channels)
         {
             string fmt = "{0,-3} {4} {1,-23} {2,-30} {3}";
-			string displayName = string.Format(fmt, adm, admRefId, siteOrAllotName, channels, notice_typ);
-			return displayName;
+			return string.Format(fmt, adm, admRefId, siteOrAllotName, channels, notice_typ);
 		}
 
         public string GetDigitalLabel(string adm, string notice_typ, string admRefId, string siteOrAllotName, string channels, bool isTx)
@@ -779,16 +778,14 @@ namespace brivodex.br.ge06.utils
             // The Tx variant narrows the reference column from 23 to 20 characters to make room
             // for the trailing "Tx".
             string fmt = isTx ? "{0,-3} {4} {1,-20} {2,-30} {3} Tx" : "{0,-3} {4} {1,-23} {2,-30} {3}";
-            string displayName = string.Format(fmt,adm, admRefId, siteOrAllotName, channels, notice_typ);
-            return displayName;
+            return string.Format(fmt,adm, admRefId, siteOrAllotName, channels, notice_typ);
         }
 
 		public string GetAnalogLabel(string adm, string notice_typ, string assgn_id, string admRefId, string site_name, string tv_chan)
 		{
 			string fmt = "{0,-3} {1} {2,-23} {3, -30} {4}";
 			// The administration reference is shown when present, otherwise the assignment id.
-			string displayName = string.Format(fmt, adm, notice_typ, (admRefId == null || admRefId.Length == 0) ? assgn_id : admRefId, site_name, tv_chan);
-			return displayName;
+			return string.Format(fmt, adm, notice_typ, (admRefId == null || admRefId.Length == 0) ? assgn_id : admRefId, site_name, tv_chan);
 		}
 
 		public void AddAnalogMenuEntry(TGIS_LayerVector layer, TGIS_Shape shp, brivodex.br.ge06.sql.DigitalPlanData dd)

@@ -63,8 +63,7 @@ namespace brivodex.br.ge06.utils {
 
         public BaseContour getBaseContour() {
             // The new contour shares the same list instance; nothing is copied.
-            BaseContour b = new BaseContour(m_Contour);
-            return b;
+            return new BaseContour(m_Contour);
         }
 
         public List<GeoPoint> getListInDegree() {
@@ -78,8 +77,7 @@ namespace brivodex.br.ge06.utils {
 
         public BaseContour getBaseContourInRadians() {
             List<GeoPoint> list = getListInRadians();
-            BaseContour b = new BaseContour(list);
-            return b;
+            return new BaseContour(list);
         }
 
         /// <summary>

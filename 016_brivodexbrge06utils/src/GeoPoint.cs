@@ -174,8 +174,7 @@ namespace brivodex.br.ge06.utils
 				Math.Sin(p1.latitude + p2.latitude) * Math.Sin((p1.longitude + p2.longitude)/2) * Math.Sin((p1.longitude - p2.longitude)/2);
 			double _z = -Math.Cos(p1.latitude) * Math.Cos(p2.latitude) * Math.Sin(p1.longitude - p2.longitude);
 
-			GeoPoint retour = GeoPoint.fromCartesian(_x, _y, _z);
-			return retour;
+			return GeoPoint.fromCartesian(_x, _y, _z);
 		}
 		
 		

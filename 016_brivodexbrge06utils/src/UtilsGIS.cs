@@ -332,8 +332,7 @@ namespace brivodex.br.ge06.utils {
                 ptsAndWeights.Add(retval, areas_sum * sign);
             }
 
-            GeoPoint cg = UtilsGIS.centroid(ptsAndWeights);
-            return cg;
+            return UtilsGIS.centroid(ptsAndWeights);
         }
 
         /// <summary>

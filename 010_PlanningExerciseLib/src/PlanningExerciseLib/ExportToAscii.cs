@@ -785,23 +785,20 @@ namespace PlanningExerciseLib
 		{
 			String tmpString;
 			tmpString = (brivodex.br.ge06.data.GenericDataUtils.IsNull(field))?"":((System.DateTime)field).ToShortDateString();
-			String fieldString = formatString( tmpString, length);
-			return fieldString;
+			return formatString( tmpString, length);
 		}
 
 		private String formatStringObject(Object field, int length)
 		{
 			String tmpString = (brivodex.br.ge06.data.GenericDataUtils.IsNull(field))?"":(String)field;
-			String fieldString = formatString( tmpString, length);
-			return fieldString;
+			return formatString( tmpString, length);
 		}
 
 		private String formatStringTVChanObject(Object field, int length)
 		{
 			String tmpString = (brivodex.br.ge06.data.GenericDataUtils.IsNull(field))?"":(String)field;
 			tmpString = tmpString.TrimStart();
-			String fieldString = formatString( tmpString, length);
-			return fieldString;
+			return formatString( tmpString, length);
 		}
 
 		/// <summary>
@@ -817,8 +814,7 @@ namespace PlanningExerciseLib
 			else
 				if(tmpString.IndexOf("VHF")>-1)
 					tmpString = "VHF";
-			String fieldString = formatString( tmpString, length);
-			return fieldString;
+			return formatString( tmpString, length);
 		}
 
 		/// <summary>
@@ -827,8 +823,7 @@ namespace PlanningExerciseLib
 		private String formatIntObject(Object field, int length)
 		{
 			String tmpString = (brivodex.br.ge06.data.GenericDataUtils.IsNull(field))?"":((int)field).ToString();
-			String fieldString = formatString( tmpString, length);
-			return fieldString;
+			return formatString( tmpString, length);
 		}
 
 		/// <summary>
@@ -839,8 +834,7 @@ namespace PlanningExerciseLib
 		private String formatDoubleToIntObject(Object field, int length)
 		{
 			String tmpString = (brivodex.br.ge06.data.GenericDataUtils.IsNull(field))?"":Convert.ToInt16((double)field).ToString();
-			String fieldString = formatString( tmpString, length);
-			return fieldString;
+			return formatString( tmpString, length);
 		}
 		
 
@@ -858,8 +852,7 @@ namespace PlanningExerciseLib
 			// A null value gives an all-space field. Any value must be a boxed double, because a
 			// decimal or single from the database would fail this cast.
 			String tmpString = (brivodex.br.ge06.data.GenericDataUtils.IsNull(field))?"":((double)(field)).ToString(format, System.Globalization.CultureInfo.InvariantCulture);
-			String fieldString = formatString( tmpString, length);
-			return fieldString;
+			return formatString( tmpString, length);
 		}
 	}
 }

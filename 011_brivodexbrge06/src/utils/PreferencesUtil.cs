@@ -87,9 +87,8 @@ namespace brivodex.br.ge06.utils
             {
                 if (s.Equals(fileName))
                 {
-                    StreamReader sr = new StreamReader(new IsolatedStorageFileStream(fileName, FileMode.Open,
+                    return new StreamReader(new IsolatedStorageFileStream(fileName, FileMode.Open,
                             isoStore));
-                    return sr;
                 }
             }
             return null;
@@ -101,9 +100,8 @@ namespace brivodex.br.ge06.utils
             {
                 if (s.Equals(fileName))
                 {
-                    BinaryReader sr = new BinaryReader(new IsolatedStorageFileStream(fileName, FileMode.Open,
+                    return new BinaryReader(new IsolatedStorageFileStream(fileName, FileMode.Open,
                             isoStore));
-                    return sr;
                 }               
             }
             return null;
@@ -465,9 +463,8 @@ namespace brivodex.br.ge06.utils
             // anything else yields the default.
             if (list == null || list.Count != 4) return deflt;
             // FromArgb throws if a stored component lies outside 0 to 255.
-            Color clr = Color.FromArgb(list[0], list[1],
+            return Color.FromArgb(list[0], list[1],
                     list[2], list[3]);
-            return clr;
         }
 
         public static void WriteColor(String file, Color clr)

@@ -817,8 +817,7 @@ End Sub
 
         public override bool IsEquivalentToNull(object o)
         {
-            bool flag = base.IsEquivalentToNull(o);
-            return flag;
+            return base.IsEquivalentToNull(o);
 
         }
         public override void WriteToStream(System.IO.TextWriter sw, object val, bool forUpload)
@@ -864,8 +863,7 @@ End Sub
 
         public override bool IsEquivalentToNull(object o)
         {
-            bool flag = base.IsEquivalentToNull(o);
-            return flag;
+            return base.IsEquivalentToNull(o);
 
         }
         public override void WriteToStream(System.IO.TextWriter sw, object val, bool forUpload)

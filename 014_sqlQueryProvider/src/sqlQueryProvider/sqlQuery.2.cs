@@ -424,8 +424,7 @@ namespace sqlQueryProvider
 
         public string GetDigitalAntHgt(string fields, string filter)
         {
-            string _txt = _GetAntHgt(fields, filter, true);
-            return _txt;
+            return _GetAntHgt(fields, filter, true);
         }
 
         private string GetPlanStatsData(string fields, string adm)
@@ -455,8 +454,7 @@ namespace sqlQueryProvider
 
         public string GetDigitalAntDiag(string fields, string filter)
         {
-            string _txt = _GetAntDiag(fields, filter, true);
-            return _txt;
+            return _GetAntDiag(fields, filter, true);
         }
 
 
@@ -485,16 +483,14 @@ namespace sqlQueryProvider
             // The values are escaped for quotes only. Any % or _ in sfn_id still acts as a LIKE
             // wildcard.
             string filter = " WHERE ( t.site_name is not null ) and t.fragment = '" + EscapeSqlLiteral(fragment) + "' and t.sfn_id LIKE '" + EscapeSqlLiteral(sfn_id) + "'";
-            string _txt = retrieveQueryDigitalAssignFeatures(filter);
-            return _txt;
+            return retrieveQueryDigitalAssignFeatures(filter);
 
         }
 
         public string retrieveSFNAllotFeatures(string sfn_id)
         {
             string filter = " WHERE  (g.allot_name is not null) AND t.sfn_id LIKE '" + EscapeSqlLiteral(sfn_id) + "'";
-            string _txt = retrieveQueryDigitalAllotFeatures(filter);
-            return _txt;
+            return retrieveQueryDigitalAllotFeatures(filter);
 
         }
 

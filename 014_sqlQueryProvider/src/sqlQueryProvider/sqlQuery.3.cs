@@ -422,20 +422,17 @@ namespace sqlQueryProvider
 
         private string GetTerRaTable(string pub_prefix)
         {
-            string terra = (pub_prefix == "GE75" || pub_prefix == "RJ81") ? m_lfmf_terra : m_fmtv_terra;
-            return terra;
+            return (pub_prefix == "GE75" || pub_prefix == "RJ81") ? m_lfmf_terra : m_fmtv_terra;
         }
 
         private string GetPubHistTable(string pub_prefix)
         {
-            string pubhist = (pub_prefix == "GE75" || pub_prefix == "RJ81") ? m_lfmf_pub_hist : m_fmtv_pub_hist;
-            return pubhist;
+            return (pub_prefix == "GE75" || pub_prefix == "RJ81") ? m_lfmf_pub_hist : m_fmtv_pub_hist;
         }
 
         private string GetCoordTable(string pub_prefix)
         {
-            string coord = (pub_prefix == "GE75" || pub_prefix == "RJ81") ? m_lfmf_coord : m_fmtv_coord;
-            return coord;
+            return (pub_prefix == "GE75" || pub_prefix == "RJ81") ? m_lfmf_coord : m_fmtv_coord;
         }
 
 

@@ -44,20 +44,17 @@ namespace sqlQueryProvider
 
         public string GetDigitalCoordForPubDoc(string fields, string filter)
         {
-            string res = _GetCoordForPubDoc(fields, filter, true, false);
-            return res;
+            return _GetCoordForPubDoc(fields, filter, true, false);
         }
 
         public string GetAnalogCoordForPubDoc(string fields, string filter)
         {
-            string res = _GetCoordForPubDoc(fields, filter, false, true);
-            return res;
+            return _GetCoordForPubDoc(fields, filter, false, true);
         }
 
         public string GetOSCoordForPubDoc(string fields, string filter)
         {
-            string res = _GetCoordForPubDoc(fields, filter, false, false);
-            return res;
+            return _GetCoordForPubDoc(fields, filter, false, false);
         }
 
         private string _GetCoordForPubDoc(string fields, string filter, bool isDigital, bool isAnalog)

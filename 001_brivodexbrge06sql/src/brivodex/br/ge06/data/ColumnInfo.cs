@@ -127,8 +127,7 @@ namespace brivodex.br.ge06.data
         /// </summary>
         public object Clone()
         {
-            ColumnInfo c = (ColumnInfo)MemberwiseClone();
-            return c;
+            return MemberwiseClone();
         }
 
         /// <summary>

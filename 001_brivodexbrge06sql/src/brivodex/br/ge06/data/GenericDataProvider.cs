@@ -1363,8 +1363,7 @@ namespace brivodex.br.ge06.data
 
 		public virtual DbCommand NewCommand(string query)
 		{
-			DbCommand cmd = (DbCommand)GenericDataUtils.InstantiateCommand<TCmd, TConn, TTrans>(cmdName, conn, trans, query);
-			return cmd;
+			return GenericDataUtils.InstantiateCommand<TCmd, TConn, TTrans>(cmdName, conn, trans, query);
 		}
 
 		public DataTable GetSchema(string collectionName, string[] restrictionValues)
