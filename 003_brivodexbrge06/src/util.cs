@@ -771,9 +771,8 @@ namespace brivodex.br.ge06
                     }
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                String o = e.ToString();
             }
             return isNewVersion;
         }

@@ -196,10 +196,9 @@ namespace brivodex.br.ge06.data
                 
 				cmd.ExecuteNonQuery();
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
 				
-				string msg = e.Message;
 				throw;
 			}
 			finally
@@ -294,9 +293,8 @@ namespace brivodex.br.ge06.data
                     }
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string msg = e.Message;
                 // MaxValue tells callers not to start any work after a failure; int.MinValue left
                 // in place means nothing was found.
                 nextTestPacketId = int.MaxValue; // do not allow anybody to work in anything.
@@ -341,9 +339,8 @@ namespace brivodex.br.ge06.data
 				SqlDataAdapter adapter = new SqlDataAdapter(cmd);
 				adapter.Fill(ds);
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				string msg = e.Message;
 				throw;
 			}
 			finally
@@ -380,9 +377,8 @@ namespace brivodex.br.ge06.data
 				SqlDataAdapter adapter = new SqlDataAdapter(cmd);
 				adapter.Fill(ds);
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				string msg = e.Message;
 				throw;
 			}
 			finally
@@ -425,9 +421,8 @@ namespace brivodex.br.ge06.data
 				SqlDataAdapter adapter = new SqlDataAdapter(cmd);
 				adapter.Fill(ds);
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				string msg = e.Message;
 				throw;
 			}
 			finally
@@ -466,9 +461,8 @@ namespace brivodex.br.ge06.data
 				SqlDataAdapter adapter = new SqlDataAdapter(cmd);
 				adapter.Fill(ds);
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				string msg = e.Message;
 				throw;
 			}
 			finally
@@ -503,9 +497,8 @@ namespace brivodex.br.ge06.data
 				SqlDataAdapter adapter = new SqlDataAdapter(cmd);
 				adapter.Fill(ds);
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				string msg = e.Message;
 				throw;
 			}
 			finally

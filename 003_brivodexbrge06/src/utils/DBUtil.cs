@@ -674,20 +674,17 @@ namespace brivodex.br.ge06.utils
 				// Each caught error writes its message to sb and makes the method return false;
 				// any other exception type still reaches the caller, after the finally block has
 				// run.
-				string m = exc.Message;
-				sb.Append(m);
+				sb.Append(exc.Message);
 				return false;
 			}
 			catch (System.Runtime.InteropServices.COMException comExc)
 			{
-				string m = comExc.Message;
-				sb.Append(m);
+				sb.Append(comExc.Message);
 				return false;
 			}
 			catch (System.Reflection.TargetInvocationException targetExc)
 			{
-				string m = targetExc.Message;
-				sb.Append(m);
+				sb.Append(targetExc.Message);
 				return false;
 			}
 			finally

@@ -692,13 +692,11 @@ namespace PlanningExerciseLib
 				outFile.Close();
 
 			}
-			catch(OleDbException ex)
+			catch(OleDbException)
 			{
-				String erro = ex.Message;
 			}
-			catch(Exception e)
+			catch(Exception)
 			{
-				String erro = e.Message;
 			}
 			finally
 			{

@@ -404,9 +404,8 @@ namespace PlanningExerciseLib
 
                 return 0;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string s = e.Message;
                 // Any failure while scheduling or copying is reported only as -1.
                 return -1;
             }

@@ -1375,9 +1375,8 @@ namespace brivodex.br.rrc06
 					index++;
 				}
 			}
-			catch(Exception ex)
+			catch(Exception)
 			{
-				string what = ex.ToString();
 				return false;
 			}
 			finally
@@ -1506,7 +1505,7 @@ namespace brivodex.br.rrc06
 					i++;
 				}
 			}
-			catch(Exception e)
+			catch(Exception)
 			{
 				// A parse or read error ends the loop and is passed on to the caller.
 				throw;
