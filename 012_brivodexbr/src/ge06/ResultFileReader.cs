@@ -282,7 +282,7 @@ namespace brivodex.br.ge06 {
                             }
 			} 
 			if (!rxModeExists) {
-                            if (refPlanCode != 0) {
+                            if (refPlanCode != ReqUtil.RPC_NONE) {
                                 isOutdoor = ReqUtil.IsOutdoorRPC(refPlanCode);
 			    } else {
 				throw new Exception("Cannot determine indoor/outdoor for adm ref id: " + admRefId);

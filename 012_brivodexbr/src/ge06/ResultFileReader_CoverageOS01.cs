@@ -84,7 +84,7 @@ namespace brivodex.br.ge06
 
                 #region old way
                 DataRow dr = dt.NewRow();
-                dr["os_type"] = osgsByThisTk0.isTx ? 2 : 1;
+                dr["os_type"] = osgsByThisTk0.isTx ? ReqUtil.OS_TYPE_TX : ReqUtil.OS_TYPE_RX;
                 dr["terrakey"] = osgsByThisTk0.terrakey;
 
                 switch (osgsByThisTk0.geo_type)
