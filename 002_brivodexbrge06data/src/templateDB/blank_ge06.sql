@@ -1,5 +1,5 @@
 -- templateDB\blank_ge06.mdb: the empty target of LocalDataProvider.ExportMDBForDigitalBackwardCompatible
--- (002 LocalDataProvider.11.cs) for the GE06 plan (Art4, and Art4 with Art5). Only the tables and columns that the
+-- (LocalDataProvider.ExportDigitalBackwardCompatible.cs) for the GE06 plan (Art4, and Art4 with Art5). Only the tables and columns that the
 -- export writes, in the order of its selects. The build makes the SQLite file: cat import_specs.sql blank_ge06.sql | sqlite3 blank_ge06.mdb
 -- The import specs come first, from import_specs.sql.
 

@@ -1,5 +1,5 @@
 -- templateDB\blank_ntfdrr.mdb: the empty target of LocalDataProvider.ExportMDBForDigitalBackwardCompatible
--- (002 LocalDataProvider.11.cs) for Art5 (NTFD_RR) alone: as blank_ge06.sql without the allotment/contour tables.
+-- (LocalDataProvider.ExportDigitalBackwardCompatible.cs) for Art5 (NTFD_RR) alone: as blank_ge06.sql without the allotment/contour tables.
 -- The build makes the SQLite file: cat import_specs.sql blank_ntfdrr.sql | sqlite3 blank_ntfdrr.mdb
 -- The import specs come first, from import_specs.sql.
 
