@@ -16,7 +16,7 @@ using brivodex.br.ge06.DBHost;
 namespace GE06Tests
 {
 	/// <summary>
-	/// The local data providers (002) over the retrievers (006) and the SQL builders (014), on the
+	/// The local data providers over the retrievers and the SQL builders, on the
 	/// MDB stand-in (an SQLite file) and on the Ingres stand-in.
 	/// </summary>
 	public class data_Tests : IDisposable

@@ -15,7 +15,7 @@ using brivodex.br.ge06.utils;
 
 namespace GE06Tests
 {
-	/// <summary>Jobs of 012 (result files, dumps and diffs, text exports) and 010 (planning-exercise export).</summary>
+	/// <summary>Jobs of the result files, dumps and diffs, text exports (brivodex.br.ge06, brivodex.br.rrc06) and of the planning-exercise export (PlanningExerciseLib).</summary>
 	public class results_Tests
 	{
 		/// <summary>The LF/MF upload files are reformatted column by column and sorted (the lost overload).</summary>

@@ -15,7 +15,7 @@ using Xunit;
 namespace GE06Tests
 {
 	/// <summary>
-	/// The jobs of 001: the generic data provider on the MDB stand-in (DataProviderForAccess)
+	/// The jobs of the generic data provider on the MDB stand-in (DataProviderForAccess)
 	/// and on the Ingres stand-in (DataProviderForIngres2), the row classes and their comparers, the
 	/// connection strings and saved server lists.
 	/// </summary>

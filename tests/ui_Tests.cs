@@ -14,8 +14,8 @@ using brivodex.br.ge06.data;
 namespace GE06Tests
 {
 	/// <summary>
-	/// Jobs of 008 (Form1: command-line modes and buttons), 011 (DBMS chooser, its dialogs, preferences)
-	/// and 017 (run-time settings). Command-line modes run in a child process; buttons are called on a
+	/// Jobs of Form1 (command-line modes and buttons), of the DBMS chooser (its dialogs, preferences)
+	/// and of the run-time settings. Command-line modes run in a child process; buttons are called on a
 	/// Form1 made under Xvfb, its message boxes answered by <see cref="ModalAnswerer"/>.
 	/// </summary>
 	public class ui_Tests : OwnPreferences
@@ -66,7 +66,7 @@ namespace GE06Tests
 			Assert.Equal(1L, Scalar(mdb, "select min(rmk_seq_no) from " + p + "fmtv_rmks"));
 		}
 
-		// ---------- 008 command-line modes (child process) ----------
+		// ---------- Form1's command-line modes (child process) ----------
 
 		/// <summary>`GE06PrepareDB.exe &lt;mdb&gt;` fills the derived fields of the notices.</summary>
 		[Fact]
@@ -204,7 +204,7 @@ namespace GE06Tests
 			Assert.Equal(2L, Scalar(mdb, "select count(*) from rrc_contour_pt"));
 		}
 
-		// ---------- 008 buttons on the window ----------
+		// ---------- Form1's buttons on the window ----------
 
 		/// <summary>
 		/// Answers the modal boxes that a handler opens while it runs: each message box's text is
@@ -577,7 +577,7 @@ namespace GE06Tests
 			PreferencesUtil.WriteString("MRU_DBMS.txt1", "MDB");
 		}
 
-		// ---------- 011 DBMS chooser, its dialogs and preferences ----------
+		// ---------- DBMS chooser, its dialogs and preferences ----------
 
 		/// <summary>
 		/// With no file to choose, the chooser says so; two Browse picks leave both files in the MDB list; the connection
@@ -791,7 +791,7 @@ namespace GE06Tests
 			Assert.Equal(value, PreferencesUtil.ReadString("UI_TEST_SAVED.txt"));
 		}
 
-		/// <summary>localize loads RunTimeSettings.RunTimeSetting, so the texts 003 and 015 read come back.</summary>
+		/// <summary>localize loads RunTimeSettings.RunTimeSetting, so the texts that util and the GIS helpers read come back.</summary>
 		[Fact]
 		public void LanguageSetting_LocalizeLoadsTexts()
 		{

@@ -19,10 +19,10 @@ using static GE06Tests.TestUtil;
 
 namespace GE06Tests
 {
-	/// <summary>The jobs of 003 (helpers, replanning model, channel rasters, DB helpers) and 007 (GE06 rules).</summary>
+	/// <summary>The jobs of the helpers (replanning model, channel rasters, DB helpers) and of the GE06 rules (GE06UtilLib).</summary>
 	public class util1_Tests
 	{
-		// ---------- 007 GE06UtilLib ----------
+		// ---------- GE06UtilLib ----------
 
 		[Fact]
 		public void Ge06Util_DabPowerDbKwAndSpectrumMaskBounds()
@@ -86,7 +86,7 @@ namespace GE06Tests
 			Assert.Matches("^[a-z]{4}[0-9]{4}[A-Z]{2}$", n);
 		}
 
-		// ---------- 003 util ----------
+		// ---------- util ----------
 
 		[Fact]
 		public void Util_StatsTableFromMonthlyStats()
@@ -243,7 +243,7 @@ namespace GE06Tests
 			Assert.False(File.Exists(Path.Combine(d, "a.txt")));
 		}
 
-		// ---------- 003 DBUtil on the MDB stand-in ----------
+		// ---------- DBUtil on the MDB stand-in ----------
 
 		private static string Jet(string f)
 		{
@@ -313,7 +313,7 @@ namespace GE06Tests
 			Assert.Contains("nospec", sb.ToString());
 		}
 
-		// ---------- 003 BRIFIC calendar ----------
+		// ---------- BRIFIC calendar ----------
 
 		[Fact]
 		public void BRIFICUtil_Calendar()
@@ -329,7 +329,7 @@ namespace GE06Tests
 			Assert.Equal(2567, BRIFICUtil.Circs[BRIFICUtil.Circs.Count - 1]);
 		}
 
-		// ---------- 003 channel rasters and the replanning model ----------
+		// ---------- Channel rasters and the replanning model ----------
 
 		[Fact]
 		public void ChannelUtil_UhfAndVhfRasters()
@@ -455,7 +455,7 @@ namespace GE06Tests
 			Assert.Equal("xy", tb.Text);
 		}
 
-		// ---------- 003 WinForms helpers (under Xvfb) ----------
+		// ---------- WinForms helpers (under Xvfb) ----------
 
 		[Fact]
 		public void ValidationUtil_NumericTextBoxAndErrorProvider()
@@ -499,7 +499,7 @@ namespace GE06Tests
 			}
 		}
 
-		// ---------- 004 MSAccessLib ----------
+		// ---------- MSAccessLib ----------
 
 		[Fact]
 		public void MsAccess_DatabasePathsFromBrificInf()

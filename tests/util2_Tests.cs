@@ -15,7 +15,7 @@ using brivodex.br.ge06.utils;
 
 namespace GE06Tests
 {
-	/// <summary>Jobs of 009 (world-map calls), 015 (GIS helpers), 016 (geometry, coordinates) and 013 (propagation).</summary>
+	/// <summary>Jobs of the world-map calls (Idwm), the GIS helpers (UtilitiesGIS), geometry and coordinates, and propagation (brivodex.br.ge06.prop).</summary>
 	public class util2_Tests : OwnPreferences
 	{
 		private static GeoPoint Deg(double lon, double lat) { return GeoPoint.fromDegrees(lon, lat); }
@@ -60,7 +60,7 @@ namespace GE06Tests
 			Assert.Equal(Math.Pow(UtilsGIS.GetRadians(2), 2), UtilsGIS.GetArea(square), 9);
 		}
 
-		/// <summary>Coordinates formatted by the formatter factory, as the 001 consumers call it.</summary>
+		/// <summary>Coordinates formatted by the formatter factory, as the row consumers call it.</summary>
 		[Fact]
 		public void UtilsGIS_FormatCoordinate_UsesCurrentFormat()
 		{

@@ -1,5 +1,5 @@
 // Stands in for the MS Access application (COM automation, namespace Access): the members that
-// 003 DBUtil.RunAccessModuleWithParams2 calls. There is no Access here; Run does what the
+// DBUtil.RunAccessModuleWithParams2 calls. There is no Access here; Run does what the
 // project's import module ("txt2db": DoCmd.TransferText acImportFixed, spec, table, file) does:
 // it loads the fixed-width text file into the table by the import spec stored in the
 // MSysIMEXSpecs/MSysIMEXColumns tables (see FixedWidthImport.cs). The database is the

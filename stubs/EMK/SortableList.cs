@@ -1,5 +1,5 @@
 // Stand-in for EMK.Collections.SortableList (an outside collections library that can't be had).
-// 012 ReqOrAssgnInfo.cs declares a field of this type (PlanInfo.linkeds); no member of it is
+// ReqOrAssgnInfo.cs declares a field of this type (PlanInfo.linkeds); no member of it is
 // called anywhere, so it is the list it derives from.
 namespace EMK.Collections
 {

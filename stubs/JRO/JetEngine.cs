@@ -1,4 +1,4 @@
-// Stands in for the Jet compaction engine (JRO.JetEngine, COM), the one member that 003
+// Stands in for the Jet compaction engine (JRO.JetEngine, COM), the one member that
 // DBUtil.CompactAndRepair calls. There is no Jet here: the databases are the SQLite files that
 // the System.Data.OleDb stand-in opens, and CompactDatabase writes a compacted copy of the
 // source file to the destination with SQLite's VACUUM INTO.

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the native world-map library idwm32d.dll that 009 Idwm.cs calls through P/Invoke
+ * Stand-in for the native world-map library idwm32d.dll that Idwm.cs calls through P/Invoke
  * (mapped for Mono by <dllmap> in GE06PrepareDB.exe.config to libidwm32d.so, built by gcc from
  * the project file). It exports the entry points behind Idwm's wrappers, with their Fortran-style
  * by-reference arguments. Geometry is computed for real on a sphere (sphere.h): distance and

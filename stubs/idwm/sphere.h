@@ -1,6 +1,6 @@
 /*
  * Stand-in support: great-circle geometry on a sphere of radius 6373 km (the radius of the
- * project's managed ports, 003 util.GEOPDAP and 016 UtilsGIS). Angles in radians, distances in km,
+ * project's managed ports, util.GEOPDAP and UtilsGIS). Angles in radians, distances in km,
  * azimuths in degrees clockwise from north. Shared by the world-map library stand-in (idwm.c)
  * and the propagation engine stand-ins (../prop).
  */

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the GE06 propagation DLL prop_mdl_dll_idwm.dll that 013 PropDirect calls through
+ * Stand-in for the GE06 propagation DLL prop_mdl_dll_idwm.dll that PropDirect calls through
  * P/Invoke (mapped for Mono by <dllmap> in GE06PrepareDB.exe.config to libprop_mdl_dll_idwm.so,
  * built by gcc from the project file). It exports the entry points PropDirect calls (GETNUI6 is
  * never called: PropDirect refuses that path), with their by-reference arguments and the array

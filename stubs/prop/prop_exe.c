@@ -1,5 +1,5 @@
 /*
- * Stand-in for the GE06 propagation executable prop_mdl_exec_idwm.exe that 013 PropExecutable
+ * Stand-in for the GE06 propagation executable prop_mdl_exec_idwm.exe that PropExecutable
  * starts with "<name>.in" (its path comes from the appSettings key "prop_mdl_exec_idwm" of
  * GE06PrepareDB.exe.config; the build compiles this file with gcc into the program's folder).
  * It keeps the executable's file protocol as PropExecutable and PropExeParser read it:

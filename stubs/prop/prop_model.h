@@ -1,6 +1,6 @@
 /*
  * Stand-in support for the GE06 propagation engine (prop_mdl_dll_idwm.dll and
- * prop_mdl_exec_idwm.exe, called by 013 PropDirect and PropExecutable), which can't be had.
+ * prop_mdl_exec_idwm.exe, called by PropDirect and PropExecutable), which can't be had.
  * A plain model computed from the input, not the GE06 curves:
  *   - field strength of a transmitter in free space, E (dBuV/m) = 106.9 + e.r.p. (dBkW) - 20 log10 d (km),
  *     with the e.r.p. of a polarisation lowered by the antenna attenuation (dB, 36 values at 10 degree
