@@ -35,8 +35,9 @@ namespace brivodex.br.ge06 {
             if (isMSDE)
             {
                 // SQL Server connections go to the fixed rrc06display2 database, and dbName is
-                // used as the server name. Otherwise dbName is the path of the Access file.
-                this.connectionStr = "Server=" + dbName + "; Database=rrc06display2; Integrated Security=false; User ID=sa; Pwd=PASSWORD_PLACEHOLDER";
+                // used as the server name; the login comes from the program's settings. Otherwise
+                // dbName is the path of the Access file.
+                this.connectionStr = "Server=" + dbName + "; Database=rrc06display2; Integrated Security=false; User ID=" + System.Configuration.ConfigurationManager.AppSettings["rrc06display2.User"] + "; Pwd=" + System.Configuration.ConfigurationManager.AppSettings["rrc06display2.Password"];
             }
             else
             {
