@@ -530,7 +530,7 @@ namespace brivodex.br.ge06
         private static string GetModuleCode()
         {
             // VBA run inside Access. It imports one fixed-width file with the named spec and no
-            // header row. An error shows a message box and exits.
+            // header row. An error is raised again to the caller (RunAccessModuleWithParams2).
             return @"
  Sub txt2db(spec_name As String, table_name As String, file_name As String) 
  On Error GoTo txt2db_Err 
@@ -542,7 +542,7 @@ namespace brivodex.br.ge06
   Exit Sub 
  
  txt2db_Err: 
- MsgBox Error$ 
+ Err.Raise Err.Number, , Err.Description 
  Resume txt2db_Exit 
  
 End Sub 

@@ -1294,9 +1294,8 @@ namespace brivodex.br.rrc06
         private static string GetModuleCode()
          {
 			// Generated module source. TransferText is called with the table name as both the spec
-			// name and the target table, with no header row. On error the message is shown in a
-			// box and the sub exits, so a failure in one file does not stop the caller from
-			// invoking the next one.
+			// name and the target table, with no header row. An error is raised again to the
+			// caller, so RunAccessModuleWithParams2 reports the failed file and returns false.
 			string retValue = "\n Sub txt2db(table_name As String, file_name As String) \n" +
 				" On Error GoTo txt2db_Err \n" +
 				" \n" +
@@ -1307,7 +1306,7 @@ namespace brivodex.br.rrc06
 				"  Exit Sub \n" +
 				" \n" +
 				" txt2db_Err: \n" +
-				" MsgBox Error$ \n" +
+				" Err.Raise Err.Number, , Err.Description \n" +
 				" Resume txt2db_Exit \n" +
 				" \n" +
 				"End Sub \n";
