@@ -561,6 +561,29 @@ namespace sqlQueryProvider
 			return sqlSelect + sqlFrom + sqlWhere;
 		}
 
+		public string GetAnalogPlanSelectedForPubHavingRmks(string fields, object isFinal)
+		{
+
+			string sqlSelect = "SELECT " + fields;
+			string sqlFrom = " FROM (( " + m_fmtv_terra + " t  INNER JOIN "
+				+ m_pub_queue + " AS q ON t.terrakey = q.terrakey) INNER JOIN " + m_fmtv_rmks + " AS r ON t.terrakey = r.terrakey ) ";
+
+			string sqlWhere = " WHERE t.fragment = 'GE06A' AND r.rmk_type = 'GE06Process' AND (r.rmk_text = '4.1.2.4b' OR r.rmk_text = '4.1.5.3' OR r.rmk_text = '4.1.5.3 (40d)') ";
+			if (isFinal != null)
+			{
+				if ((bool)isFinal == true)
+				{
+					sqlWhere += " AND (q.pub_part = 'B2' OR q.pub_part = 'C2') ";
+				}
+				else
+				{
+					sqlWhere += " AND (q.pub_part = 'A2') ";
+				}
+
+			}
+			return sqlSelect + sqlFrom + sqlWhere;
+		}
+
 
 		#endregion ==============================================================================
 

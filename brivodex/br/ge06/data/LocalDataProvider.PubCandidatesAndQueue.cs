@@ -280,9 +280,20 @@ namespace brivodex.br.ge06.data
             Dictionary<Int32, TData> auxTerrakey = new Dictionary<Int32, TData>();
             Dictionary<Int32, TData> _finalTerrakeys = new Dictionary<Int32, TData>();
 
+            // consumer derived from the parent to insert remarks
+            TConsumerDerived serviceRemarks = new TConsumerDerived();
+            String sql = m_sqlQuery.GetAnalogPlanSelectedForPubHavingRmks(serviceRemarks.FieldsForSQL, isFinal);
+            m_dataRetriever.FillReaderConsumer(serviceRemarks, sql);
+
+            // Dictionary with the remarks
+            foreach (TData data in serviceRemarks.Rows)
+            {
+                auxTerrakey.Add(data.terrakey, data);
+            }
+
             // returning the remaining ones 
             TConsumerParent service = new TConsumerParent();
-            String sql = this.m_sqlQuery.GetAnalogPlanSelectedForPub(service.FieldsForSQL, isFinal);
+            sql = this.m_sqlQuery.GetAnalogPlanSelectedForPub(service.FieldsForSQL, isFinal);
             m_dataRetriever.FillReaderConsumer(service, sql);
 
             // if remarks is empty, do not continue the merge process and returns the non remarked rows
