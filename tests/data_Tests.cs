@@ -949,6 +949,11 @@ namespace GE06Tests
 			Assert.Equal(new[] { 1, 3 }, Tks(dp.GetDigitalPlanSelectedForPub(false)));
 			Assert.Equal(new[] { 4 }, Tks(dp.GetDigitalPlanSelectedForPub(true)));
 			Assert.Equal(new[] { 11 }, Tks(dp.GetAnalogPlanSelectedForPub(false)));
+			// an analogue notice with a process remark comes with its remark, once
+			Exec(db, "INSERT INTO fmtv_rmks VALUES (11, 'GE06Process', NULL, '4.1.5.3 (40d)', 1)");
+			Assert.Equal("4.1.5.3 (40d)", dp.GetAnalogPlanSelectedForPub(false).Cast<NoticeInPubQueueData>().Single().rmk_text);
+			Assert.Empty(dp.GetAnalogPlanSelectedForPub(true));
+			Assert.Equal(new[] { 11 }, dp.GetAnalogPlanSelectedForPubTerrakeys());
 			dp.RemoveFromPubQueue(new List<PubQueueData> { q(3, "A1") });
 			dp.RemoveAllFromPubQueue(true);
 			Assert.Equal("1,11", Scalar(db, "SELECT group_concat(terrakey) FROM (SELECT terrakey FROM pub_queue ORDER BY terrakey)"));
