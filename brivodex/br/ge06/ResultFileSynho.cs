@@ -509,25 +509,25 @@ for VHF:
             FreqRange[] lqf = null;
             if (isUHF)
             {
-                // The "as" writers pass isAvCh false, so lqf stays null and they write no rows.
-                if (isAvCh && aq.bitmapAvailableUHF > 0UL)
+                // The "as" writers pass isAvCh false and write the ranges of the assigned channel.
+                if (!isAvCh || aq.bitmapAvailableUHF > 0UL)
                 {
-                    lqf = ChannelUtilUHF.getFrequencyRanges(aq.channelAv);
+                    lqf = ChannelUtilUHF.getFrequencyRanges(isAvCh ? aq.channelAv : aq.channel);
                 }
             }
             else
             {
                 // VHF checks availability by first channel index rather than by the raw bitmap; an
-                // index of 0 is treated as none.
-                if (isAvCh && ChannelUtilVHF_DP.GetFirstChannelIdx(aq.bitmapAvailableVHF) > 0)
+                // index of 0 is treated as none. The assigned channel needs no such check.
+                if (!isAvCh || ChannelUtilVHF_DP.GetFirstChannelIdx(aq.bitmapAvailableVHF) > 0)
                 {
                     if (aq.isDAB)
                     {
-                        lqf = ChannelUtilVHF_DP.getFrequencyRangesDAB(aq.channelAv);
+                        lqf = ChannelUtilVHF_DP.getFrequencyRangesDAB(isAvCh ? aq.channelAv : aq.channel);
                     }
                     else
                     {
-                        lqf = ChannelUtilVHF_DP.getFrequencyRanges(aq.channelAv, aq.geo);
+                        lqf = ChannelUtilVHF_DP.getFrequencyRanges(isAvCh ? aq.channelAv : aq.channel, aq.geo);
                     }
                 }
             }
