@@ -471,6 +471,11 @@ namespace GE06Tests
 			Assert.Equal(new[] { "1|2", "2|1" }, lookup);
 			DataRow os = r.GetDataTable("SELECT terrakey_dig, incompat_dir, ch_dig, terrakey_os, freq_os, stc_used FROM rrc_result_os_incompat_UHF").Rows[0];
 			Assert.Equal("1|84|21|500|480|NB", string.Join("|", Array.ConvertAll(os.ItemArray, o => Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture))));
+			// the assigned channel 21 (470-478 MHz) of each requirement and of each linked set
+			var assigned = new List<string>();
+			foreach (DataRow row in r.GetDataTable("SELECT terrakey, ctry, freq_min, freq_max FROM rrc_aux_freq_as ORDER BY terrakey").Rows) assigned.Add(string.Join("|", row.ItemArray));
+			foreach (DataRow row in r.GetDataTable("SELECT idx, ctry, freq_min, freq_max FROM rrc_aux_freq_linked_as ORDER BY idx").Rows) assigned.Add(string.Join("|", row.ItemArray));
+			Assert.Equal(new[] { "1|F|470|478", "2|D|470|478", "1|D|470|478", "2|F|470|478" }, assigned);
 		}
 
 		private class Server : PlanningExerciseLib.ReplanningExerciseServer
