@@ -241,7 +241,7 @@ namespace brivodex.br.ge06.data {
                     new Txt2dbStringColumn2("rmk_code", false, false, 12),
                     new Txt2dbStringColumn2("rmk_text", false, false, 80)
                 }));
-                } else if (toBackward && !newForm) {
+                } else if (toBackward) {
 
                     // The old layout needs rmk_seq_no, which the source lacks, so each row gets
                     // the constant 1 from the query.
