@@ -352,11 +352,11 @@ namespace GE06Tests
 			Assert.Equal("COORD REQUIRED", Scalar(db, "SELECT coord_st FROM fmtv_coord WHERE terrakey = 1 AND adm = 'D'"));
 		}
 
-		/// <summary>An LF/MF source in the new form (emi_cls): notice 11 of GE75 with a publication and a power row.</summary>
+		/// <summary>An LF/MF source in the new form (emi_cls, after freq_assgn as in the old layout of GE75_terra): notice 11 of GE75 with a publication and a power row.</summary>
 		private static string[] LfMfSqls()
 		{
 			return new[] {
-				"CREATE TABLE lfmf_terra (terrakey INTEGER PRIMARY KEY, intent TEXT(8), assgn_id TEXT(9), adm TEXT(3), adm_ref_id TEXT(20), addr_code TEXT(2), call_sign TEXT(10), stn_id TEXT(20), ctry TEXT(3), d_adm_ntc DATETIME, d_inuse DATETIME, d_rcv DATETIME, notice_typ TEXT(3), op_agcy TEXT(3), fragment TEXT(8), prov TEXT(12), region TEXT(1), freq_assgn DOUBLE, lat_deg INTEGER, lat_ns TEXT(1), lat_min INTEGER, lat_sec INTEGER, lat_dec DOUBLE, lat_rdn DOUBLE, long_deg INTEGER, long_ew TEXT(1), long_min INTEGER, long_sec INTEGER, long_dec DOUBLE, long_rdn DOUBLE, site_name TEXT(30), sync_net TEXT(20), gnd_cond DOUBLE, rj81_id INTEGER, rj81_cls TEXT(1), noise_zn TEXT(1), src_notice TEXT(8), d_updated DATETIME, src_update TEXT(20), stage TEXT(12), is_notice TEXT(5), is_public TEXT(5), is_resub TEXT(5), target INTEGER, amend_type TEXT(12), is_pub_req TEXT(5), d_pub_req DATETIME, fdg_observ TEXT(1), d_recog DATETIME, emi_cls TEXT(5))",
+				"CREATE TABLE lfmf_terra (terrakey INTEGER PRIMARY KEY, intent TEXT(8), assgn_id TEXT(9), adm TEXT(3), adm_ref_id TEXT(20), addr_code TEXT(2), call_sign TEXT(10), stn_id TEXT(20), ctry TEXT(3), d_adm_ntc DATETIME, d_inuse DATETIME, d_rcv DATETIME, notice_typ TEXT(3), op_agcy TEXT(3), fragment TEXT(8), prov TEXT(12), region TEXT(1), freq_assgn DOUBLE, emi_cls TEXT(5), lat_deg INTEGER, lat_ns TEXT(1), lat_min INTEGER, lat_sec INTEGER, lat_dec DOUBLE, lat_rdn DOUBLE, long_deg INTEGER, long_ew TEXT(1), long_min INTEGER, long_sec INTEGER, long_dec DOUBLE, long_rdn DOUBLE, site_name TEXT(30), sync_net TEXT(20), gnd_cond DOUBLE, rj81_id INTEGER, rj81_cls TEXT(1), noise_zn TEXT(1), src_notice TEXT(8), d_updated DATETIME, src_update TEXT(20), stage TEXT(12), is_notice TEXT(5), is_public TEXT(5), is_resub TEXT(5), target INTEGER, amend_type TEXT(12), is_pub_req TEXT(5), d_pub_req DATETIME, fdg_observ TEXT(1), d_recog DATETIME)",
 				"INSERT INTO lfmf_terra (terrakey, intent, assgn_id, adm, ctry, d_rcv, notice_typ, fragment, region, freq_assgn, lat_deg, lat_ns, lat_min, lat_sec, lat_dec, lat_rdn, long_deg, long_ew, long_min, long_sec, long_dec, long_rdn, site_name, stage, emi_cls) "
 					+ "VALUES (11, 'ADD', 'X1', 'F', 'F', '2020-01-01 00:00:00', 'T01', 'GE75', '1', 1.25, 48, 'N', 30, 0, 48.5, 0.846, 2, 'E', 15, 0, 2.25, 0.039, 'ALLOUIS', 'RECORDED', 'X1AS1')",
 				"CREATE TABLE lfmf_coord (terrakey INTEGER, adm TEXT(3), coord_prov TEXT(12), coord_st TEXT(15), src_status TEXT(12), d_coord_st DATETIME, decl_affct TEXT(12))",
@@ -376,7 +376,7 @@ namespace GE06Tests
 		[Fact]
 		public void LfMfUploadFilesAreWritten()
 		{
-			string db = Mdb("lfmf.mdb", LfMfSqls());
+			string db = Mdb("lfmf.mdb", LfMfSqls().Concat(new[] { "INSERT INTO lfmf_rmks VALUES (11, 'A', 1, 'X', 'C1', 'R11')" }).ToArray());
 			// the publication history already uploaded: the Ingres desktop database (Ingres stand-in), still without 2700
 			string ingres = TestUtil.NewTempDir();
 			Directory.CreateDirectory(Path.Combine(ingres, "trsdb"));
@@ -385,9 +385,11 @@ namespace GE06Tests
 			string old = Environment.GetEnvironmentVariable("GE06_INGRES_DIR");
 			Environment.SetEnvironmentVariable("GE06_INGRES_DIR", ingres);
 			string dir = TestUtil.NewTempDir();
+			string back = TestUtil.NewTempDir();
 			try
 			{
 				new DataProviderAccess(db).GenerateFilesForGE75(dir, false, 2701, true);
+				new DataProviderAccess(db).GenerateFilesForGE75(back, true, 2701, true);
 			}
 			finally
 			{
@@ -400,6 +402,9 @@ namespace GE06Tests
 			Assert.Equal("002", terra[0].Split('\t')[24]);
 			Assert.Contains("DRM_A2", File.ReadAllText(Path.Combine(dir, "lfmf_oper_r13.txt")));
 			Assert.Equal("2700^GE75^2701", File.ReadAllText(Path.Combine(dir, "PubAdd.txt")).Trim());
+			// the backward upload writes the remarks in the old layout: rmk_seq_no 1 between rmk_type and rmk_code
+			string[] rmks = File.ReadAllLines(Path.Combine(back, "GE75_rmks.txt"));
+			Assert.Equal(new[] { "X", "1", "C1" }, rmks[0].Split('\t').Skip(3).Take(3).Select(v => v.Trim()).ToArray());
 		}
 
 		[Fact]
