@@ -696,7 +696,8 @@ namespace brivodex.br.ge06
 
         public static bool authenticateTIES(String user, String pass)
         {
-            String _uri = "http://www.portal.example/cgi-bin/htsh/mm/scripts/tiesquery?username=" + Uri.EscapeDataString(user ?? "") + "&password=" + Uri.EscapeDataString(pass ?? "");
+            String _uri = "https://www.portal.example/cgi-bin/htsh/mm/scripts/tiesquery";
+            byte[] form = Encoding.ASCII.GetBytes("username=" + Uri.EscapeDataString(user ?? "") + "&password=" + Uri.EscapeDataString(pass ?? ""));
             bool authenticated = false;
             HttpWebRequest request = null;
             HttpWebResponse response = null;
@@ -705,6 +706,11 @@ namespace brivodex.br.ge06
                 request = (HttpWebRequest)WebRequest.Create(PointAtServer(_uri));
                 request.Credentials = CredentialCache.DefaultCredentials;
                 request.Accept = "text/xml"; 
+                request.Method = "POST";
+                request.ContentType = "application/x-www-form-urlencoded";
+                request.ContentLength = form.Length;
+                using (Stream formStream = request.GetRequestStream())
+                    formStream.Write(form, 0, form.Length);
                 response = (HttpWebResponse)request.GetResponse();
                 Stream xmlResponseStream = response.GetResponseStream();
                 XmlTextReader reader = new XmlTextReader(xmlResponseStream);
