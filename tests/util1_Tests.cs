@@ -4,7 +4,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -104,15 +107,17 @@ namespace GE06Tests
 			Assert.Equal(FmTvPendingType.CoordMoreEqual1Year, util.GetPendingType(util.COORD_MORE1YEAR));
 		}
 
-		/// <summary>A one-connection loopback server: answers each line by reply(line) and records what it got.</summary>
+		/// <summary>A one-connection loopback server: answers each line by reply(line) and records what it got.
+		/// Given a certificate, it speaks TLS when the client opens with a TLS handshake (Tls tells), else plain.</summary>
 		private class LoopbackServer
 		{
 			public readonly TcpListener Listener = new TcpListener(IPAddress.Loopback, 0);
 			public readonly StringBuilder Received = new StringBuilder();
+			public bool Tls;
 			private Thread m_thread;
 			public int Port { get { return ((IPEndPoint)Listener.LocalEndpoint).Port; } }
 
-			public LoopbackServer(Action<StreamReader, StreamWriter, StringBuilder> serve)
+			public LoopbackServer(Action<StreamReader, StreamWriter, StringBuilder> serve, X509Certificate2 cert = null)
 			{
 				Listener.Start();
 				m_thread = new Thread(() => {
@@ -121,8 +126,17 @@ namespace GE06Tests
 						using (TcpClient c = Listener.AcceptTcpClient())
 						using (NetworkStream ns = c.GetStream())
 						{
-							StreamReader r = new StreamReader(ns, Encoding.ASCII);
-							StreamWriter w = new StreamWriter(ns, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
+							byte[] first = new byte[1];
+							Stream s = ns;
+							if (cert != null && c.Client.Receive(first, 1, SocketFlags.Peek) == 1 && first[0] == 22) // 22: a TLS handshake record
+							{
+								SslStream ssl = new SslStream(ns);
+								ssl.AuthenticateAsServer(cert);
+								s = ssl;
+								Tls = true;
+							}
+							StreamReader r = new StreamReader(s, Encoding.ASCII);
+							StreamWriter w = new StreamWriter(s, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
 							serve(r, w, Received);
 						}
 					}
@@ -172,28 +186,60 @@ namespace GE06Tests
 			Assert.Contains("body text", got2);
 		}
 
-		/// <summary>An HTTP server for one request: records the request line and answers body.</summary>
-		private static LoopbackServer HttpServer(string body)
+		/// <summary>An HTTP server for one request: records the request line, headers and form and answers body.</summary>
+		private static LoopbackServer HttpServer(string body, X509Certificate2 cert = null)
 		{
 			return new LoopbackServer((r, w, got) => {
 				string line;
+				int length = 0;
 				while ((line = r.ReadLine()) != null && line.Length > 0)
+				{
 					got.AppendLine(line);
+					if (line.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase))
+						length = int.Parse(line.Substring(15).Trim());
+				}
+				char[] form = new char[length];
+				got.Append(form, 0, r.ReadBlock(form, 0, length));
 				byte[] b = Encoding.ASCII.GetBytes(body);
 				w.Write("HTTP/1.0 200 OK\r\nContent-Type: text/xml\r\nContent-Length: " + b.Length + "\r\nConnection: close\r\n\r\n" + body);
-			});
+			}, cert);
+		}
+
+		/// <summary>A self-signed certificate for 127.0.0.1 with its key, made here (Mono.Security), for a loopback TLS server.</summary>
+		private static X509Certificate2 SelfSignedCertificate()
+		{
+			RSA rsa = new RSACryptoServiceProvider(2048);
+			Mono.Security.X509.X509CertificateBuilder b = new Mono.Security.X509.X509CertificateBuilder(3);
+			b.SerialNumber = new byte[] { 1 };
+			b.IssuerName = b.SubjectName = "CN=127.0.0.1";
+			b.NotBefore = DateTime.UtcNow.AddDays(-1);
+			b.NotAfter = DateTime.UtcNow.AddDays(1);
+			b.SubjectPublicKey = rsa;
+			b.Hash = "SHA256";
+			Mono.Security.X509.PKCS12 p12 = new Mono.Security.X509.PKCS12();
+			p12.Password = "test"; // Mono imports no PKCS#12 without a password
+			p12.AddCertificate(new Mono.Security.X509.X509Certificate(b.Sign(rsa)));
+			p12.AddPkcs8ShroudedKeyBag(rsa);
+			return new X509Certificate2(p12.GetBytes(), "test");
 		}
 
 		[Fact]
 		public void Util_TiesLoginAndInternetCheckGoToTheServerSetForThePortal()
 		{
-			LoopbackServer ok = HttpServer("<?xml version=\"1.0\"?><ties><response>OK user</response></ties>");
+			// the login goes over TLS, to a certificate this test makes and alone accepts
+			X509Certificate2 cert = SelfSignedCertificate();
+			ServicePointManager.ServerCertificateValidationCallback = (o, c, ch, e) => c != null && c.GetCertHashString() == cert.GetCertHashString();
+			LoopbackServer ok = HttpServer("<?xml version=\"1.0\"?><ties><response>OK user</response></ties>", cert);
 			util.ServerSettings["www.portal.example"] = "127.0.0.1:" + ok.Port;
 			try
 			{
 				Assert.True(util.authenticateTIES("jdoe", "secret"));
-				Assert.Contains("username=jdoe", ok.Stop());
-				LoopbackServer no = HttpServer("<ties><response>DENIED</response></ties>");
+				string login = ok.Stop();
+				Assert.True(ok.Tls);
+				// the credentials in the posted form, not in the url
+				Assert.StartsWith("POST /cgi-bin/htsh/mm/scripts/tiesquery HTTP/", login);
+				Assert.EndsWith("\nusername=jdoe&password=secret", login);
+				LoopbackServer no = HttpServer("<ties><response>DENIED</response></ties>", cert);
 				util.ServerSettings["www.portal.example"] = "127.0.0.1:" + no.Port;
 				Assert.False(util.authenticateTIES("jdoe", "wrong"));
 				no.Stop();
@@ -205,6 +251,7 @@ namespace GE06Tests
 			finally
 			{
 				util.ServerSettings.Remove("www.portal.example");
+				ServicePointManager.ServerCertificateValidationCallback = null;
 			}
 		}
 
